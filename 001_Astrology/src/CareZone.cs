@@ -1,0 +1,332 @@
+#region
+
+using System;
+using System.Data.SQLite;
+
+#endregion
+
+namespace Astrology
+{
+	public class RasiType
+	{
+      public static bool IsTrikona(int Pos1,int Pos2, out int Position)
+      {
+         Position = RasiPosition(Pos1,Pos2);
+         if(Position == 1 || Position == 5 || Position == 9) return true;
+         return false;
+      }
+
+      public static bool IsKendhra(int Pos1,int Pos2, out int Position)
+      {
+         Position = RasiPosition(Pos1,Pos2);
+         if(Position == 1 || Position==4 || Position == 7 || Position == 10) return true;
+          return false;
+      }
+
+      public static bool IsPanaPara(int Pos1,int Pos2, out int Position)
+      {
+         Position = RasiPosition(Pos1,Pos2);
+         if(Position == 2 || Position==5 || Position == 8 || Position == 11) return true;
+         return false;
+      }
+      public static bool IsApaklema(int Pos1,int Pos2, out int Position)
+      {
+         Position = RasiPosition(Pos1,Pos2);
+         if(Position == 3 || Position==6 || Position == 9 || Position == 12) return true;
+         return false;
+      }
+
+      public static bool IsChathurasraya(int Pos1,int Pos2, out int Position)
+      {
+         Position = RasiPosition(Pos1,Pos2);
+         if(Position == 4 || Position==8) return true;
+         return false;
+      }
+      public static bool IsUpachayaNotApachaya(int Pos1,int Pos2, out int Position)
+      {
+         //Upachaya-MTrik-signs
+         Position = RasiPosition(Pos1,Pos2);
+         if(Position == 3 || Position==6 || Position == 10 || Position == 11) return true;
+         return false;
+      }
+
+      public static bool IsThrishdaya(int Pos1,int Pos2, out int Position)
+      {
+         //trishdaya sthanas
+         Position = RasiPosition(Pos1,Pos2);
+         if(Position == 3 || Position==6 || Position == 11) return true;
+         return false;
+      }
+
+
+      public static bool IsCharaRasi(int Rasi)
+      {
+         if(Rasi == 1 || Rasi == 4 || Rasi == 7 || Rasi == 10) return true;
+         return false;
+      }
+      public static bool IsSthiraRasi(int Rasi)
+      {
+         if(Rasi == 2 || Rasi == 5 || Rasi == 8 || Rasi == 11) return true;
+         return false;
+      }
+      public static bool IsUbhayaRasi(int Rasi)
+      {
+         if(Rasi == 3 || Rasi == 6 || Rasi == 9 || Rasi == 12) return true;
+         return false;
+      }
+      /// <summary>
+      /// Counts signs inclusively from Pos1 to Pos2, so the same sign is 1. Example: Pos1 = 10,
+      /// Pos2 = 2 gives 2 - 10 + 1 = -7, then +12 = 5. Inputs are expected in 1..12; a difference
+      /// larger than 12 is not wrapped.
+      /// </summary>
+      private static int RasiPosition(int Pos1, int Pos2)
+      {
+         int Pos =  Pos2 - Pos1 + 1;
+         if(Pos<1) Pos+=12; 
+         return Pos;
+      }
+
+   }
+
+	public class YearlyPanchanga
+	{
+      string DataConnString1, DataConnString2,Language;
+      Planets Plan;
+      public LatLonLoc Location;
+
+		public YearlyPanchanga(PanchangaDataIn panDataIn)
+      {
+         this.Language = panDataIn.Language;
+         DataConnString1 = Miscellaneous.GetSQLiteProphetURI();
+         DataConnString2 = Miscellaneous.GetSQLiteCustomerURI();
+         // Clears the Panchanga table on every construction, so each run replaces the rows written
+         // before it.
+         SqlData.TancateTableLite(DataConnString2, "Panchanga");
+         // This declares a local variable that hides the public Location field, so the field is
+         // not set here.
+         LatLonLoc Location = new LatLonLoc(panDataIn.LatLonStr1);
+         Plan = new Planets(Location, Ayanamsa.Lahari);
+         // The day loop starts at midnight. Each pass adds one day, so a start later than ToTime
+         // still writes one row.
+         panDataIn.FromTime = Miscellaneous.InitTimeto12AM(panDataIn.FromTime);
+
+         string RaKaStr = SqlData.GetSqlDataLite(DataConnString1, "HeadStrings", "HED" + Language, "IdStr", "Ephe1");
+         // One struct is reused for every day. Remarks is only set when isGulika is on, and
+         // Panchaga is reset on each pass.
+         PanchangaTurn Instance = default(PanchangaTurn);
+         Instance.Remarks = "";
+         Instance.Panchaga = "";
+
+         do
+         {
+            // Sunrise, sunset, the local date and the inauspicious period are taken at noon. The
+            // 12 hours are taken back off below, so the end-time searches start at midnight.
+            panDataIn.FromTime = panDataIn.FromTime.AddHours(12.0); // start from noon
+            Instance.Engdate = panDataIn.FromTime;
+            DateTime sunRiseTime = Plan.SunRise(panDataIn.FromTime);
+            DateTime sunSetTime = Plan.SunSet(panDataIn.FromTime);
+            MalDateTimeString MalTime = Horoscope.MalDateTimeStr(Plan.EngDateToMalayalam(panDataIn.FromTime), Language);
+            Instance.MalDate = MalTime.SakaDate + ", " + MalTime.Date + ", " + MalTime.Week + ", " + MalTime.Rethu + ", " + MalTime.Ayanam;
+            Instance.MalDate += " | " + sunRiseTime.ToShortTimeString() + ", " + sunSetTime.ToShortTimeString(); // sunrise-sunset                    
+            if(panDataIn.isRahuKal)
+            {
+               Instance.MalDate += " | " + RaKaStr + ": " + Planets.GetRahuKalamYearly(panDataIn.FromTime, sunRiseTime, sunSetTime);
+            }
+
+            panDataIn.FromTime = panDataIn.FromTime.AddHours(-12.0);
+            Instance.Panchaga = "";
+
+            if(panDataIn.isStar)
+            {// Star
+               Instance.Panchaga += GetStarRise(panDataIn.FromTime) + " | ";
+            }
+            if(panDataIn.isThithi)
+            {// Thithi
+               Instance.Panchaga += GetThithiRise(panDataIn.FromTime) + " | ";
+            }
+            if(panDataIn.isNithyaYoga)
+            {// NityaYoga
+               Instance.Panchaga += GetNiYogaRise(panDataIn.FromTime) + " | ";
+            }
+            DateTime outDateTime;
+            if(panDataIn.isKarana)
+            {// Karanam
+               // Three half-day end times are chained; each call continues from the out time of
+               // the one before it.
+               Instance.Panchaga = Instance.Panchaga + GetKaranamRise(panDataIn.FromTime, out outDateTime, 0);
+               Instance.Panchaga += " " + GetKaranamRise(outDateTime, out outDateTime, 1);
+               Instance.Panchaga += " " + GetKaranamRise(outDateTime, out outDateTime, 1);
+            }
+            if(panDataIn.isGulika)
+            {
+               Instance.Remarks = Planets.GetPlanetDayRiseTime(panDataIn.FromTime, sunRiseTime, sunSetTime, this.DataConnString1, Language);
+            }
+            SqlData.InserInPanchagaLite(DataConnString2, Instance);
+            panDataIn.FromTime = panDataIn.FromTime.AddDays(1.0);
+         }
+         while(panDataIn.FromTime <= panDataIn.ToTime);
+		}
+
+      private string GetNiYogaRise(DateTime birTime)
+      {
+         int Thithi, Karana, ThithiForward, NityaYoga;
+         GetThithiKaranamYogaNumber(birTime, out Thithi, out Karana);
+         string NityaYogaStr = SqlData.GetSqlDataLite(DataConnString1, "HeadStrings","HED"+Language, 
+                                                      "IdStr", "NitYog" + Karana);
+
+         // GetThithiKaranamYogaNumber returns the half-day flag in its second out value and the
+         // yoga number in the third, so the variable named Karana here holds the half-day flag.
+         // The yoga name below is looked up from that flag.
+         NityaYoga = Karana;
+         // Steps one hour at a time until the value changes, then goes back one hour and steps by
+         // minutes, so the change is found to the minute. A change that lasts less than an hour
+         // and flips back inside that step is missed.
+         do
+         {
+            birTime = birTime.AddHours(1.0);
+            GetThithiKaranamYogaNumber(birTime, out Thithi, out ThithiForward);
+         } while(Karana == ThithiForward);
+
+         birTime = birTime.AddHours(-1.0);
+         ThithiForward = Karana;
+
+         do
+         {
+            birTime = birTime.AddMinutes(1.0);
+            GetThithiKaranamYogaNumber(birTime, out Thithi, out ThithiForward);
+         } while(Karana == ThithiForward);
+
+         return NityaYogaStr + " " + birTime.ToString("dd-MMM hh:mm:ss tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "HeadStrings", "HED"+Language, "IdStr", "NitYog" + ThithiForward);
+      }
+
+      private string GetKaranamRise(DateTime birTime, out DateTime outbirTime, int flag)
+      {
+         int ThithiForward, Karana;
+         int Thithi = GetThithiKaranamYogaNumber(birTime, out Karana, out ThithiForward);
+         string KaranamStr = SqlData.GetSqlDataLite(DataConnString1, "TITHI", "KAR" + Karana + Language, "IdStr", "T"+Thithi);
+         int OldKarana = Karana;
+         do
+         {
+            birTime = birTime.AddHours(1.0);
+            Thithi = GetThithiKaranamYogaNumber(birTime, out Karana, out ThithiForward);
+         } while(OldKarana == Karana);
+
+         birTime = birTime.AddHours(-1.0);
+         Karana = OldKarana;
+         do
+         {
+            birTime = birTime.AddMinutes(1.0);
+            Thithi = GetThithiKaranamYogaNumber(birTime, out Karana, out ThithiForward);
+         } while(OldKarana == Karana);
+         // The next call starts five minutes past this change, so it reads the following half-day
+         // and does not find the same boundary again.
+         outbirTime = birTime.AddMinutes(5.0);
+         // Only the first of the three chained calls prints the starting half-day name; the later
+         // ones print just the end time and the next name.
+         if(flag == 0)
+         {  //Karanam
+            return KaranamStr + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "TITHI", "KAR"+Karana + Language, "IdStr", "T"+Thithi);
+         }
+         else
+         {  //no Karanam
+            return " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "TITHI","KAR"+Karana + Language, "IdStr", "T"+Thithi);
+         }
+      }
+
+      private string GetThithiRise(DateTime birTime)
+      {
+         int ThithiForward, Karana;
+         int Thithi = GetThithiKaranamYogaNumber(birTime,out Karana, out ThithiForward);
+         int OldTithi = Thithi;
+         string ThithiStr = SqlData.GetSqlDataLite(DataConnString1, "TITHI","TIT"+Language, "IdStr", "T"+Thithi);
+         do
+         {
+            birTime = birTime.AddHours(1.0);
+            // The return value is the lunar day, so ThithiForward is overwritten with it even
+            // though it is also passed as an out parameter.
+            ThithiForward = GetThithiKaranamYogaNumber(birTime, out Karana, out ThithiForward);
+         } while(Thithi == ThithiForward);
+
+         birTime = birTime.AddHours(-1.0);
+         ThithiForward = Thithi;
+
+         do
+         {
+            birTime = birTime.AddMinutes(1.0);
+            ThithiForward = GetThithiKaranamYogaNumber(birTime, out Karana, out ThithiForward);
+         } while(Thithi == ThithiForward);
+
+         return ThithiStr + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "TITHI","TIT"+Language, "IdStr", "T"+ThithiForward);
+      }
+
+      private string GetStarRise(DateTime birTime)
+      {
+         double Rahu_c;
+         double Ketu_c;
+         double dStar = Plan.MoonRahuKethu(birTime,out  Rahu_c,out  Ketu_c);
+         // The lunar mansion is the longitude times 3/40, i.e. 13 degrees 20 minutes per mansion.
+         // Example: 100 degrees gives 7.5, so mansion 7.
+         int star1 = (int) (dStar*3.0/40.0);
+
+         int star2 = star1;
+         string StarStr = SqlData.GetSqlDataLite(DataConnString1, "NAKSHATRA", "NAK"+Language, "IdStr", "S"+star1);
+         do
+         {
+            birTime = birTime.AddHours(1.0);
+            dStar = Plan.MoonRahuKethu(birTime,out  Rahu_c,out  Ketu_c);
+            star2 = (int) (dStar*3.0/40.0);
+         } while(star1 == star2);
+
+         birTime = birTime.AddHours(-1.0);
+         star2 = star1;
+
+         do
+         {
+            birTime = birTime.AddMinutes(1.0);
+            dStar = Plan.MoonRahuKethu(birTime,out  Rahu_c,out  Ketu_c);
+            star2 = (int) (dStar*3.0/40.0);
+         } while(star1 == star2);
+
+         return StarStr + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "NAKSHATRA","NAK"+Language, "IdStr", "S"+star2);
+      }
+
+      int GetThithiKaranamYogaNumber(DateTime birTime, out int KaranaNo, out int nYogaNo)
+      {
+         double Rahu_c;
+         double Ketu_c;
+         double a = Plan.MoonRahuKethu(birTime, out Rahu_c, out Ketu_c);
+         double s = Plan.Sun(birTime);
+         double d = a - s;
+         if (d < 0.0)
+            d += 360.0;
+
+         // The cast binds before the division, so d is truncated to whole degrees first; 0..359
+         // degrees gives lunar day 0..29.
+         int Thithi = (int)d/12;
+         /* calculate Karanam */
+         if (fract(d/12.0) < 0.5) 
+         {
+            KaranaNo = 1; // 0,1st, same flow
+         } 
+         else
+         {
+            KaranaNo = 2; // 1,2nd, opposit flow
+         }
+         /* calc nitya Yoga */
+         d = (a + s)*3.0/40.0;
+         // The sum of two longitudes times 3/40 can reach almost 54, so one subtraction of 27
+         // brings it into 0..27. Exactly 27 is not reduced.
+         if(d > 27)
+         {
+            d -= 27;
+         }
+         nYogaNo = (int) d;
+         return Thithi;
+      }
+      public static double fract(double x)
+      {
+         // Casting to long truncates toward zero, so for a negative x the result is negative.
+         return x - (long)x;
+      }
+   }
+}
