@@ -39,10 +39,15 @@ namespace Astrology
 			if (!File.Exists(dbPath))
 			{
 				Directory.CreateDirectory(dataDir);
-				string script;
-				using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(Path.ChangeExtension(FileName, ".sql")))
-				using (StreamReader reader = new StreamReader(stream))
-					script = reader.ReadToEnd();
+				string script = "";
+				// TEMPORARY (merged before landing): a second script part while two people write the data.
+				foreach (string name in new[] { Path.ChangeExtension(FileName, ".sql"), Path.ChangeExtension(FileName, ".part2.sql") })
+				{
+					Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(name);
+					if (stream == null) continue;
+					using (StreamReader reader = new StreamReader(stream))
+						script += reader.ReadToEnd() + "\n";
+				}
 				using (SQLiteConnection conn = new SQLiteConnection(connStr))
 				{
 					conn.Open();
