@@ -970,7 +970,7 @@ namespace Astrology
             int iHeight = imageSize.Height;
             int LagnaRasi;
             Bitmap RasiBitmap = new Bitmap(iWidth, iHeight);
-            Image StarImage = Image.FromFile(startupPath + "\\Images\\General\\StarSmall.jpg");
+            Image StarImage = Image.FromFile(Path.Combine(startupPath, "Images", "General", "StarSmall.jpg"));
 
             StringFormat stringFormat = new StringFormat(StringFormatFlags.NoClip);
             stringFormat.LineAlignment = StringAlignment.Center;
