@@ -406,7 +406,7 @@ namespace Astrology
 				if (months == 0 && m.Date == x.Date)
 					break;
 				// Into the next or previous month first, then to the date.
-				d = d.AddDays(months == 0 ? m.Date - x.Date : months > 1 || months < -1 ? months * 30 : months < 0 ? -x.Date : 32 - x.Date);
+				d = d.AddDays(months == 0 ? m.Date - x.Date : months > 1 || months < -1 ? months * 30 : months < 0 ? -x.Date : 33 - x.Date);
 			}
 			return (m.AfterSunSet ? SunSet(d) : SunRise(d)).AddSeconds(m.Nazika * 1440 + m.Vinazika * 24);
 		}

@@ -98,9 +98,10 @@ namespace PROPHET2024.Tests
         public void KeralaDatesAndTheirInverse()
         {
             // Chingam 1, 1200 (a Saturday); the day before ends Karkidakam 1199 with 32 days;
-            // Vishu (Medam 1); before sunrise the night of 1 January 2024 (a Monday).
-            DateTime[] times = { new DateTime(2024, 8, 17, 10, 0, 0), new DateTime(2024, 8, 16, 10, 0, 0), new DateTime(2024, 4, 14, 10, 0, 0), new DateTime(2024, 1, 2, 5, 0, 0) };
-            int[,] expected = { { 1200, 1, 1, 6 }, { 1199, 12, 32, 5 }, { 1199, 9, 1, 0 }, { 1199, 5, 16, 1 } };
+            // Vishu (Medam 1); before sunrise the night of 1 January 2024 (a Monday); Kanni 1 after
+            // a 32-day Chingam.
+            DateTime[] times = { new DateTime(2024, 8, 17, 10, 0, 0), new DateTime(2024, 8, 16, 10, 0, 0), new DateTime(2024, 4, 14, 10, 0, 0), new DateTime(2024, 1, 2, 5, 0, 0), new DateTime(2023, 9, 18, 10, 0, 0) };
+            int[,] expected = { { 1200, 1, 1, 6 }, { 1199, 12, 32, 5 }, { 1199, 9, 1, 0 }, { 1199, 5, 16, 1 }, { 1199, 2, 1, 1 } };
             for (int i = 0; i < times.Length; i++)
             {
                 MalDateTime m = K.EngDateToMalayalam(times[i]);
