@@ -26,7 +26,7 @@ namespace PROPHET2024
                 // coordinates from the first.
                 using (var client = new HttpClient())
                 {
-                    var data = await client.GetStringAsync(string.Format("https://maps.googleapis.com/maps/api/geocode/json?address="
+                    var data = await client.GetStringAsync(string.Format(Program.MapsUrl + "/maps/api/geocode/json?address="
                         + Uri.EscapeDataString(comboBoxPlace.Text) + "&key=YOUR_GOOGLE_API_KEY"));
                     dynamic rootObject1 = JObject.Parse(data);
 
@@ -35,7 +35,7 @@ namespace PROPHET2024
                     double latitude = rootObject1.results[0].geometry.location.lat;
                     double logitude = rootObject1.results[0].geometry.location.lng;
 
-                    var data2 = await client.GetStringAsync(string.Format("https://maps.googleapis.com/maps/api/timezone/json?location="
+                    var data2 = await client.GetStringAsync(string.Format(Program.MapsUrl + "/maps/api/timezone/json?location="
                         + latitude.ToString(CultureInfo.InvariantCulture) + "," + logitude.ToString(CultureInfo.InvariantCulture) +
                         "&timestamp=1458000000&key=YOUR_GOOGLE_API_KEY"));
                     dynamic rootObject2 = JObject.Parse(data2);
@@ -55,7 +55,7 @@ namespace PROPHET2024
 
                     // The label holds latitude|longitude|zone text, the layout BtnYES_Click splits
                     // on '|'.
-                    labelLatLon.Text = LatLonLoc.ParseLatitude(latitude) + "|" + LatLonLoc.ParseLongitude(logitude) + "|" + sign + hours.ToString() + ":" + String.Format("{00}", minutes) + ", " + rootObject2.timeZoneName;
+                    labelLatLon.Text = LatLonLoc.ParseLatitude(latitude) + "|" + LatLonLoc.ParseLongitude(logitude) + "|" + sign + hours.ToString() + ":" + Math.Abs(minutes) + ", " + rootObject2.timeZoneName;
 
                     // The typed place is replaced by the geocoder's address, so the saved entry
                     // and the registry use that form.

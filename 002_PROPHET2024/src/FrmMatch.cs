@@ -7,8 +7,6 @@ using System.Data;
 using System.Data.SQLite;
 using Astrology;
 using System.Resources;
-using Syncfusion.DocIO.DLS;
-using Syncfusion.DocIO;
 
 using Microsoft.Win32;
 using System.Net.Http;
@@ -16,7 +14,6 @@ using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
-using Syncfusion.Licensing;
 
 namespace PROPHET2024
 {
@@ -965,7 +962,7 @@ namespace PROPHET2024
                 {
                     MatchR.StarMatch.StarMatchList[ix].MatchName,
                     MatchR.StarMatch.StarMatchList[ix].MatchValueStr,
-                    (MatchR.StarMatch.StarMatchList[ix].MatchResult / 2.0).ToString("0.0"),
+                    ((int)MatchR.StarMatch.StarMatchList[ix].MatchResult / 2.0).ToString("0.0"),
                 }));
             }
             splitContainerStarM.Visible = true;
@@ -1481,15 +1478,15 @@ namespace PROPHET2024
                 using (HttpClient client = new HttpClient())
                 {
                     string uri1 = string.Format(
-                    "https://maps.googleapis.com/maps/api/geocode/json?address=" + cbDistrictF.Text + "&key=YOUR_GOOGLE_API_KEY");
+                    Program.MapsUrl + "/maps/api/geocode/json?address=" + Uri.EscapeDataString(cbDistrictF.Text) + "&key=YOUR_GOOGLE_API_KEY");
 
                     var result = await client.GetStringAsync(uri1);
                     dynamic rootObject1 = JObject.Parse(result);
                     double latitude = rootObject1.results[0].geometry.location.lat;
                     double logitude = rootObject1.results[0].geometry.location.lng;
                     dynamic jObject = JObject.Parse(await client.GetStringAsync(string.Format(
-                    "https://maps.googleapis.com/maps/api/timezone/json?location=" + latitude.ToString()
-                    + "," + logitude.ToString() + "&timestamp=1458000000&key=YOUR_GOOGLE_API_KEY")));
+                    Program.MapsUrl + "/maps/api/timezone/json?location=" + latitude.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                    + "," + logitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&timestamp=1458000000&key=YOUR_GOOGLE_API_KEY")));
 
                     // rawOffset is the standard offset in seconds, excluding any daylight-saving
                     // part. For example, 19800 gives Hours 5 and Minutes 30, which is written as
@@ -1503,7 +1500,7 @@ namespace PROPHET2024
                     int Hours = Secs / 3600;
                     int Minutes = (Secs - (Hours * 3600)) / 60;
                     labelLatLonF.Text = LatLonLoc.ParseLatitude(latitude) + "|" + LatLonLoc.ParseLongitude(logitude) + "|" + MinusPlus + Hours.ToString() + ":" +
-                        string.Format("{00}", Minutes) + ", " + jObject.timeZoneName;
+                        Math.Abs(Minutes) + ", " + jObject.timeZoneName;
                     // The service's formatted address replaces the typed text. That name is also
                     // the key if the place is added to the local database below.
                     cbDistrictF.Text = rootObject1.results[0].formatted_address;
@@ -1540,15 +1537,15 @@ namespace PROPHET2024
                 using (HttpClient client = new HttpClient())
                 {
                     string uri1 = string.Format(
-                    "https://maps.googleapis.com/maps/api/geocode/json?address=" + cbDistrictM.Text + "&key=YOUR_GOOGLE_API_KEY");
+                    Program.MapsUrl + "/maps/api/geocode/json?address=" + Uri.EscapeDataString(cbDistrictM.Text) + "&key=YOUR_GOOGLE_API_KEY");
 
                     var result = await client.GetStringAsync(uri1);
                     dynamic rootObject1 = JObject.Parse(result);
                     double latitude = rootObject1.results[0].geometry.location.lat;
                     double logitude = rootObject1.results[0].geometry.location.lng;
                     dynamic jObject = JObject.Parse(await client.GetStringAsync(string.Format(
-                    "https://maps.googleapis.com/maps/api/timezone/json?location=" + latitude.ToString()
-                    + "," + logitude.ToString() + "&timestamp=1458000000&key=YOUR_GOOGLE_API_KEY")));
+                    Program.MapsUrl + "/maps/api/timezone/json?location=" + latitude.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                    + "," + logitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&timestamp=1458000000&key=YOUR_GOOGLE_API_KEY")));
 
                     int Secs = jObject.rawOffset;
                     string MinusPlus = "";
@@ -1559,7 +1556,7 @@ namespace PROPHET2024
                     int Hours = Secs / 3600;
                     int Minutes = (Secs - (Hours * 3600)) / 60;
                     labelLatLonM.Text = LatLonLoc.ParseLatitude(latitude) + "|" + LatLonLoc.ParseLongitude(logitude) + "|" + MinusPlus + Hours.ToString() + ":" +
-                        string.Format("{00}", Minutes) + ", " + jObject.timeZoneName;
+                        Math.Abs(Minutes) + ", " + jObject.timeZoneName;
                     cbDistrictM.Text = rootObject1.results[0].formatted_address;
                     if (MessageBox.Show(cbDistrictM.Text + "\n" + labelLatLonM.Text + "\n\nDo you want to add this to your local database..?", "Place from Google data", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {

@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using Xunit;
+
+// Forms and the per-process settings they read are shared, so test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace PROPHET2024.Tests
 {
