@@ -1705,6 +1705,7 @@ namespace Astrology
                     ARasi = DistanceBetweenPlanets(Moon, SaturnPos);
                 }
                 while ((ARasi == SRasi) && DTime < UntilTime);
+                if (ARasi == SRasi) break; // UntilTime came with no change
 
                 // The entry text depends on the house Saturn left. For example, coming from 12
                 // into 1 is forward motion, and any other way in is taken as backward motion.
@@ -1773,6 +1774,7 @@ namespace Astrology
                     ARasi = DistanceBetweenPlanets(Moon, SaturnPos);
                 }
                 while ((ARasi == SRasi) && DTime < UntilTime);
+                if (ARasi == SRasi) break; // UntilTime came with no change
 
                 // Reports entries into houses 4, 7 and 10, and the moves out of them into the
                 // neighbouring houses. Houses 3, 6 and 9 are reported only when reached by
@@ -1871,6 +1873,7 @@ namespace Astrology
                     ARasi = DistanceBetweenPlanets(Moon, SaturnPos);
                 }
                 while ((ARasi == SRasi) && DTime < UntilTime);
+                if (ARasi == SRasi) break; // UntilTime came with no change
 
                 // Reports Saturn entering the 8th house from the Moon, and leaving it into the 7th
                 // or 9th.
@@ -1904,17 +1907,15 @@ namespace Astrology
         }
 
         /// <summary>
-        /// Counts whole 30-degree steps from FromPos itself, not from the start of its rasi, so the
-        /// result is 1 to 12. For example, Moon 350 and Saturn 10 give 370/30 - 350/30 = 0.67,
-        /// which truncates to 0, so the result is 1. Moon 100 and Saturn 95 give 455/30 - 100/30 =
-        /// 11.83, so the result is 12.
+        /// The rasi of ToPos counted from the rasi of FromPos, 1 to 12. For example, Moon 350 and
+        /// Saturn 10 give rasi 1 counted from rasi 12, so the result is 2.
         /// </summary>
         private int DistanceBetweenPlanets(double FromPos, double ToPos)
         {
             // Lifting ToPos by a full circle keeps the difference non-negative when the target has
             // wrapped past 0 degrees.
             if (ToPos < FromPos) ToPos += 360;
-            int Distance = (int)((ToPos / 30) - (FromPos / 30)) + 1;
+            int Distance = (int)(ToPos / 30) - (int)(FromPos / 30) + 1;
             if (Distance < 1) Distance += 12;
             if (Distance > 12) Distance -= 12;
             return Distance;

@@ -39,15 +39,10 @@ namespace Astrology
 			if (!File.Exists(dbPath))
 			{
 				Directory.CreateDirectory(dataDir);
-				string script = "";
-				// TEMPORARY (merged before landing): a second script part while two people write the data.
-				foreach (string name in new[] { Path.ChangeExtension(FileName, ".sql"), Path.ChangeExtension(FileName, ".part2.sql") })
-				{
-					Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(name);
-					if (stream == null) continue;
-					using (StreamReader reader = new StreamReader(stream))
-						script += reader.ReadToEnd() + "\n";
-				}
+				string script;
+				using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(Path.ChangeExtension(FileName, ".sql")))
+				using (StreamReader reader = new StreamReader(stream))
+					script = reader.ReadToEnd();
 				using (SQLiteConnection conn = new SQLiteConnection(connStr))
 				{
 					conn.Open();
@@ -66,17 +61,16 @@ namespace Astrology
 		public static GenOptions GetRegistryGenOptions()
 		{
 			GenOptions options = new GenOptions();
-			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RegistryRoot + "GenOptions"))
-			{
-				options.ConLanguage = GetString(key, "ConLanguage", "ENG");
-				options.ConFontName = GetString(key, "ConFontName", "Arial");
-				options.ConFontSize = float.Parse(GetString(key, "ConFontSize", "10"), System.Globalization.CultureInfo.InvariantCulture);
-				options.RelSymbol = GetString(key, "RelSymbol", "*");
-				options.OwnAddress = GetString(key, "OwnAddress", "");
-				options.RasiChartSouth = bool.Parse(GetString(key, "RasiChartSouth", "True"));
-				options.RasiChartNorth = bool.Parse(GetString(key, "RasiChartNorth", "False"));
-				options.RasiChartBW = bool.Parse(GetString(key, "RasiChartBW", "False"));
-			}
+			// Not disposed: under Mono, closing one handle of a key empties the others open on it.
+			RegistryKey key = Registry.CurrentUser.OpenSubKey(RegistryRoot + "GenOptions");
+			options.ConLanguage = GetString(key, "ConLanguage", "ENG");
+			options.ConFontName = GetString(key, "ConFontName", "Arial");
+			options.ConFontSize = float.Parse(GetString(key, "ConFontSize", "10"), System.Globalization.CultureInfo.InvariantCulture);
+			options.RelSymbol = GetString(key, "RelSymbol", "*");
+			options.OwnAddress = GetString(key, "OwnAddress", "");
+			options.RasiChartSouth = bool.Parse(GetString(key, "RasiChartSouth", "True"));
+			options.RasiChartNorth = bool.Parse(GetString(key, "RasiChartNorth", "False"));
+			options.RasiChartBW = bool.Parse(GetString(key, "RasiChartBW", "False"));
 			return options;
 		}
 
@@ -95,16 +89,14 @@ namespace Astrology
 		private static PapaExceptions GetRegistryPapaExceptions(string SubKey)
 		{
 			PapaExceptions exceptions = new PapaExceptions();
-			using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RegistryRoot + SubKey))
-			{
-				exceptions.Ucham = bool.Parse(GetString(key, "ExUcham", "True"));
-				exceptions.MoolaTrikona = bool.Parse(GetString(key, "ExMoolaTrikona", "True"));
-				exceptions.SwaShethram = bool.Parse(GetString(key, "ExSwaShethram", "True"));
-				exceptions.Neecham = bool.Parse(GetString(key, "ExNeecham", "True"));
-				exceptions.JupiterAspect = bool.Parse(GetString(key, "ExJupiterAspect", "True"));
-				exceptions.Mowddyam = bool.Parse(GetString(key, "ExMowddyam", "True"));
-				exceptions.Ret = bool.Parse(GetString(key, "ExRet", "True"));
-			}
+			RegistryKey key = Registry.CurrentUser.OpenSubKey(RegistryRoot + SubKey);
+			exceptions.Ucham = bool.Parse(GetString(key, "ExUcham", "True"));
+			exceptions.MoolaTrikona = bool.Parse(GetString(key, "ExMoolaTrikona", "True"));
+			exceptions.SwaShethram = bool.Parse(GetString(key, "ExSwaShethram", "True"));
+			exceptions.Neecham = bool.Parse(GetString(key, "ExNeecham", "True"));
+			exceptions.JupiterAspect = bool.Parse(GetString(key, "ExJupiterAspect", "True"));
+			exceptions.Mowddyam = bool.Parse(GetString(key, "ExMowddyam", "True"));
+			exceptions.Ret = bool.Parse(GetString(key, "ExRet", "True"));
 			return exceptions;
 		}
 

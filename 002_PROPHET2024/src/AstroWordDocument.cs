@@ -30,6 +30,16 @@ namespace PROPHET2024
         private MatchInData matchData;
         private RasiTurnDataIn rasiTurnDataIn;
 
+        // Hands the saved file to the desktop. Mono cannot shell-open a document (its fall-back to
+        // the desktop opener never runs), so there the opener is called directly.
+        private static void OpenDocument(string file)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + file.Replace('\\', '/') + "\"");
+            else
+                Process.Start(file);
+        }
+
         // This is the constructor creates a document for Rasiturn
         public AstroWordDocument(RasiTurnDataIn rasiTurnDataIn)
         {
@@ -111,7 +121,7 @@ namespace PROPHET2024
             string SaveFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + rasiTurnDataIn.LatLonStr1.Place + ".docx";
             document.Save(SaveFile, FormatType.Docx);
             //---------------------------------------------
-            Process.Start(SaveFile);
+            OpenDocument(SaveFile);
         }
 
         // This is the constructor creates a document for the Ephemeris
@@ -191,7 +201,7 @@ namespace PROPHET2024
             string SaveFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + panchangaDataIn.LatLonStr1.Place + ".docx";
             document.Save(SaveFile, FormatType.Docx);
             //---------------------------------------------
-            Process.Start(SaveFile);
+            OpenDocument(SaveFile);
         }
 
         public AstroWordDocument(HoroscopeInData horoData, StatusStrip statusStrip1)
@@ -225,7 +235,7 @@ namespace PROPHET2024
             document.Save(SaveFile, FormatType.Docx);
             //---------------------------------------------
 
-            Process.Start(SaveFile);
+            OpenDocument(SaveFile);
             statusStrip1.Items[0].Text = "Ready";
         }
 
@@ -733,7 +743,7 @@ namespace PROPHET2024
             string SaveFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + horoData.Name + ".docx";
             document.Save(SaveFile, FormatType.Docx);
             //---------------------------------------------
-            Process.Start(SaveFile);
+            OpenDocument(SaveFile);
             statusStrip1.Items[0].Text = "Ready";
 
         }
@@ -835,7 +845,7 @@ namespace PROPHET2024
             // "Page X of Y".
             paragraph1.ParagraphFormat.HorizontalAlignment = HorizontalAlignment.Left;
             // The logo is loaded from the Images folder beside the program and must exist there.
-            paragraph1.AppendPicture(Image.FromFile(Application.StartupPath + @"\Images\General\StarSmall.jpg"));
+            paragraph1.AppendPicture(Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Images", "General", "StarSmall.jpg")));
             paragraph1.AppendText("  " + Name + "\r\n");
             Shape paragraphShape2 = paragraph1.AppendShape(AutoShapeType.Line, 530, 0);
             paragraphShape2.LineFormat.Color = System.Drawing.Color.Green;
@@ -1840,7 +1850,7 @@ namespace PROPHET2024
             string SaveFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" + matchData.FemaleHoroscopeInput.Name + "_" + matchData.MaleHoroscopeInput.Name + ".docx";
             document.Save(SaveFile, FormatType.Docx);
             //---------------------------------------------
-            Process.Start(SaveFile);
+            OpenDocument(SaveFile);
         }
         private void BuildMatch(WordDocument document, MatchInData MatchInData, StatusStrip statusStrip, string cDPath)
         {
@@ -2227,7 +2237,7 @@ namespace PROPHET2024
             //---------------------------------------------
             document.Save(SaveFile, FormatType.Docx);
             //---------------------------------------------
-            Process.Start(SaveFile);
+            OpenDocument(SaveFile);
         }
         private void BuildHoroscopeWordDoc(WordDocument document, HoroscopeInData horoInData, DateTime dasaStartTime, DateTime dasaEndTime, StatusStrip statusStrip, string cDpath)
         {
@@ -2257,7 +2267,7 @@ namespace PROPHET2024
                 section1.PageSetup.Margins.All = 72;
                 IWParagraph paragraph2 = section1.AddParagraph();
                 paragraph2.ParagraphFormat.HorizontalAlignment = HorizontalAlignment.Left;
-                paragraph2.AppendPicture(Image.FromFile(Application.StartupPath + @"\Images\General\SSlogo2.png"));
+                paragraph2.AppendPicture(Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Images", "General", "SSlogo2.png")));
                 paragraph2.AppendText("\r\n");
                 Shape paragraphShape2 = paragraph2.AppendShape(AutoShapeType.Line, 470, 0);
                 paragraphShape2.LineFormat.Color = Color.Green;
@@ -2274,7 +2284,7 @@ namespace PROPHET2024
                 // These blank lines push the star picture down the cover page.
                 paragraph5.AppendText("\r\n\r\n\r\n\r\n\r\n\r\n\r\n");
 
-                paragraph5.AppendPicture(HoroM.DrawStarWithReliSymbal(Application.StartupPath + @"\Images\General\Star.jpg", 48, GenOpts.RelSymbol));
+                paragraph5.AppendPicture(HoroM.DrawStarWithReliSymbal(System.IO.Path.Combine(Application.StartupPath, "Images", "General", "Star.jpg"), 48, GenOpts.RelSymbol));
 
 
                 // The cover section carries only its own footer with the link. AddHeadersFooters

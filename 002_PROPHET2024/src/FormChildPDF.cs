@@ -803,9 +803,9 @@ namespace PROPHET2024
                     g1.DrawLine(new PdfPen(Color.Green, 0.1f), 5, pdfPage1.GetClientSize().Height - 50, pdfPage1.GetClientSize().Width - 20, pdfPage1.GetClientSize().Height - 50);
                 }
                 section1.PageSettings.SetMargins(50,50,50,50);
-                PdfBitmap pdfBitmap1 = new PdfBitmap(Image.FromFile(Application.StartupPath + @"\Images\General\SSlogo2.png"));
+                PdfBitmap pdfBitmap1 = new PdfBitmap(Image.FromFile(Path.Combine(Application.StartupPath, "Images", "General", "SSlogo2.png")));
                 pdfBitmap1.Draw(pdfPage1, 10, 0);
-                PdfBitmap bitmap2 = new PdfBitmap(Image.FromFile(Application.StartupPath + @"\Images\General\Star.jpg"));
+                PdfBitmap bitmap2 = new PdfBitmap(Image.FromFile(Path.Combine(Application.StartupPath, "Images", "General", "Star.jpg")));
                 // The star image is offset from the centre by a third of its size, not by half.
                 bitmap2.Draw(pdfPage1, pdfPage1.GetClientSize().Width / 2 - bitmap2.Width / 3, pdfPage1.GetClientSize().Height / 2 - bitmap2.Height / 3);
                 string HeadStr = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PG10") + "\r\n" +

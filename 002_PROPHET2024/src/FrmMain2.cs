@@ -337,7 +337,7 @@ namespace PROPHET2024
                 HoroscopeInData Data = (HoroscopeInData)Ff.Tag;
 
                 Cursor = Cursors.WaitCursor;
-                AstroWordDocument WD = new AstroWordDocument(Data, statusStrip1,"cDPath");
+                AstroWordDocument WD = new AstroWordDocument(Data, statusStrip1,CDPath);
             }
             // The dialog is disposed only after both branches have read its Tag.
             Ff.Dispose();

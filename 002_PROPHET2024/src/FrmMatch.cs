@@ -495,13 +495,13 @@ namespace PROPHET2024
             MyKey.SetValue(@"FinalResult", true);
 
             MyKey.SetValue(@"NameF", "Female name");
-            MyKey.SetValue(@"DateTimeF", "11/21/2009 12:52:06 PM");
+            MyKey.SetValue(@"DateTimeF", "01/01/2024 12:00:00 PM");
             MyKey.SetValue(@"StateF", "KERALA");
             MyKey.SetValue(@"DistrictF", "TRIVANDRUM");
             MyKey.SetValue(@"LatLonTZF", "8:31 N|77:0 E|+5:30, Indian Time");
 
             MyKey.SetValue(@"NameM", "Male name");
-            MyKey.SetValue(@"DateTimeM", "11/21/2009 12:52:06 PM");
+            MyKey.SetValue(@"DateTimeM", "01/01/2024 12:00:00 PM");
             MyKey.SetValue(@"StateM", "KERALA");
             MyKey.SetValue(@"DistrictM", "TRIVANDRUM");
             MyKey.SetValue(@"LatLonTZM", "8:31 N|77:0 E|+5:30, Indian Time");

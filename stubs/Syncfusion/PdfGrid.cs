@@ -174,12 +174,12 @@ namespace Syncfusion.Pdf.Grid
 
 namespace Syncfusion.Pdf.Interactive
 {
-    /// <summary>Text with a link annotation over it.</summary>
+    /// <summary>Text with a link annotation over it; drawn at a point, it is not wrapped.</summary>
     public class PdfTextWebLink : PdfTextElement
     {
         public string Url { get; set; }
-        public PdfLayoutResult DrawTextWebLink(PdfPage page, PointF point) => Flow(page, point.X, point.Y, page.GetClientSize().Width - point.X, Url);
+        public PdfLayoutResult DrawTextWebLink(PdfPage page, PointF point) => Flow(page, point.X, point.Y, 0, Url);
         public void DrawTextWebLink(PdfGraphics graphics, PointF point) =>
-            TextLayout.Block(graphics, Text, Font ?? TextLayout.DefaultFont, PdfBrushes.Black, StringFormat ?? new PdfStringFormat(), point.X, point.Y, graphics.ClientSize.Width - point.X, Url);
+            TextLayout.Block(graphics, Text, Font ?? TextLayout.DefaultFont, PdfBrushes.Black, StringFormat ?? new PdfStringFormat(), point.X, point.Y, 0, Url);
     }
 }

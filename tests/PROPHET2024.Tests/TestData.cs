@@ -9,7 +9,7 @@ namespace PROPHET2024.Tests
 {
     /// <summary>
     /// Gives each test run its own per-user data folder, so the databases are created fresh from
-    /// the scripts. Test classes that touch data call TestData.Use() in their constructor.
+    /// the scripts. Test classes that touch data or forms call TestData.Use() in their constructor.
     /// </summary>
     public static class TestData
     {
@@ -19,6 +19,11 @@ namespace PROPHET2024.Tests
         {
             Directory.CreateDirectory(ConfigDir);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigDir);
+            // The program loads its pictures from beside the running exe, here the test host.
+            string images = Path.Combine(System.Windows.Forms.Application.StartupPath, "Images", "General");
+            Directory.CreateDirectory(images);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "General")))
+                File.Copy(file, Path.Combine(images, Path.GetFileName(file)), true);
         }
 
         public static void Use() { }
