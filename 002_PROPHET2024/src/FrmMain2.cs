@@ -351,17 +351,6 @@ namespace PROPHET2024
             
         }
 
-        /// <summary>
-        /// The toolbar button is wired to this handler, which only shows the mode 3 dialog and
-        /// discards the result. The menu item is wired to MenuItemPanchangam_Click_1, which
-        /// produces the output.
-        /// </summary>
-        private void MenuItemPanchangam_Click(object sender, EventArgs e)
-        {
-            FrmHDI Ff = new FrmHDI(CDPath, 3);
-            DialogResult DR = Ff.ShowDialog(this);
-            Ff.Dispose();
-        }
 
         
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1212,7 +1201,7 @@ namespace PROPHET2024
             this.toolStripButtonEphemeris.DisplayStyle = ToolStripItemDisplayStyle.Image;
             resources.ApplyResources(this.toolStripButtonEphemeris, "toolStripButtonEphemeris");
             this.toolStripButtonEphemeris.Name = "toolStripButtonEphemeris";
-            this.toolStripButtonEphemeris.Click += new EventHandler(this.MenuItemPanchangam_Click);
+            this.toolStripButtonEphemeris.Click += new EventHandler(this.MenuItemPanchangam_Click_1);
             // 
             // toolStripButtonPrasanam
             // 
