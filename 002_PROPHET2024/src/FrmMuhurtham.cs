@@ -75,7 +75,9 @@ namespace PROPHET2024
             // "Multipurpose" type.
             this.DrawGraph(LatLonStr1, Language, StartDateTime.Value, numericUpDownDays.Value, "Multipurpose");
             // If this changes the value, it raises ValueChanged and so runs UpdatePanchanga, which
-            // needs DataConnString, Language, Font1 and ChStyle to be set first.
+            // needs DataConnString, Language, Font1 and ChStyle to be set first. Mono reformats a rich
+            // text box written before its window exists (and can throw then), so the window comes first.
+            _ = richTextBoxDay.Handle;
             dateTimePickerPanchanga.Value = StartDateTime.Value;
             Cursor = Cursors.Default;
         }
