@@ -131,6 +131,7 @@ namespace PROPHET2024
             }
             finally
             {
+                reader.Close();
                 sqlcommand.Dispose();
                 conn.Close();
                 conn.Dispose();

@@ -584,6 +584,7 @@ namespace PROPHET2024
             }
             finally
             {
+                sqlData.Close();
                 cmd.Dispose();
                 conn.Close();
                 conn.Dispose();

@@ -176,6 +176,7 @@ namespace PROPHET2024
             }
             finally
             {
+                reader.Close();
                 cmd.Dispose();
                 conn.Close();
                 conn.Dispose();
@@ -212,6 +213,7 @@ namespace PROPHET2024
             }
             finally
             {
+                reader.Close();
                 cmd.Dispose();
                 conn.Close();
                 conn.Dispose();
@@ -1279,6 +1281,7 @@ namespace PROPHET2024
             {
                 RegNo = 0;
             }
+            reader.Close();
             cmd.Dispose();
             conn.Close();
             conn.Dispose();
