@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 // Forms and the per-process settings they read are shared, so test classes run one at a time.
@@ -27,5 +30,31 @@ namespace PROPHET2024.Tests
         }
 
         public static void Use() { }
+
+        // Runs act while a timer answers the modal dialogs and message boxes it opens: the first
+        // ones with answers in turn, every later one with Yes; returns the captions answered Yes.
+        public static List<string> Answer(Action act, params Action<Form>[] answers)
+        {
+            var boxes = new List<string>();
+            var queue = new Queue<Action<Form>>(answers);
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
+                        if (queue.Count > 0)
+                            queue.Dequeue()(f);
+                        else
+                        {
+                            boxes.Add(f.Text);
+                            f.DialogResult = DialogResult.Yes;
+                        }
+                };
+                timer.Start();
+                act();
+            }
+            Assert.Empty(queue);
+            return boxes;
+        }
     }
 }

@@ -51,34 +51,9 @@ namespace PROPHET2024.Tests.App
         static T Field<T>(FrmMain2 main, string name) =>
             (T)typeof(FrmMain2).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
 
-        // Clicks a menu item; the first modal dialog that shows is handed to answer, every later
-        // box is closed with Yes and its caption returned.
-        static List<string> Click(FrmMain2 main, string item, Action<Form> answer = null)
-        {
-            var boxes = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
-                    {
-                        Action<Form> a = answer;
-                        answer = null;
-                        if (a != null)
-                            a(f);
-                        else
-                        {
-                            boxes.Add(f.Text);
-                            f.DialogResult = DialogResult.Yes;
-                        }
-                    }
-                };
-                timer.Start();
-                Field<ToolStripItem>(main, item).PerformClick();
-            }
-            Assert.Null(answer);
-            return boxes;
-        }
+        // Clicks a menu item; see TestData.Answer.
+        static List<string> Click(FrmMain2 main, string item, params Action<Form>[] answers) =>
+            TestData.Answer(() => Field<ToolStripItem>(main, item).PerformClick(), answers);
 
         static void Horoscope(Form f, string button)
         {

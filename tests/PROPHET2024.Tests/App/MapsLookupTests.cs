@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -58,31 +57,21 @@ namespace PROPHET2024.Tests
             form.Dispose();
         }
 
-        // Shows the dialog, types the place and runs the look-up as btnGoogle does, pumping
-        // messages until the wait cursor is off; returns the captions of the boxes answered.
+        // Shows the dialog, types the place and presses the look-up button, pumping messages
+        // until the wait cursor is off; returns the captions of the boxes answered (all Yes).
         private static (FrmHDI, List<string>) LookUp(string place)
         {
-            var captions = new List<string>();
             SynchronizationContext old = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             FrmHDI form = new FrmHDI("Evl", 0);
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            form.Show();
+            form.Controls.Find("comboBoxPlace", true)[0].Text = place;
+            List<string> captions = TestData.Answer(() =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
-                    {
-                        captions.Add(box.Text);
-                        box.DialogResult = DialogResult.Yes;
-                    }
-                };
-                timer.Start();
-                form.Show();
-                form.Controls.Find("comboBoxPlace", true)[0].Text = place;
-                form.GetLatLon();
+                ((Button)form.Controls.Find("btnGoogle", true)[0]).PerformClick();
                 for (DateTime end = DateTime.UtcNow.AddSeconds(30); form.UseWaitCursor && DateTime.UtcNow < end; Thread.Sleep(10))
                     Application.DoEvents();
-            }
+            });
             SynchronizationContext.SetSynchronizationContext(old);
             Assert.False(form.UseWaitCursor, "look-up did not finish");
             return (form, captions);

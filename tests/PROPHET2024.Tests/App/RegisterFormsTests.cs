@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
@@ -9,8 +10,8 @@ using Xunit;
 namespace PROPHET2024.Tests
 {
     /// <summary>
-    /// The register, import, Malayalam date and table editor screens, driven as their callers
-    /// (FrmHDI, FrmMatch, FrmMain2) use them.
+    /// Records saved from FrmHDI and FrmMatch and brought back by number or from the register's
+    /// list, the Malayalam date dialog and the table editor, driven as their callers use them.
     /// </summary>
     public class RegisterFormsTests
     {
@@ -24,86 +25,114 @@ namespace PROPHET2024.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
-        static long Insert(string connStr, string sql, params object[] values)
+        static void Insert(string sql)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(connStr))
+            using (SQLiteConnection conn = new SQLiteConnection(Miscellaneous.GetSQLiteProphetURI()))
             using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
             {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 conn.Open();
                 cmd.ExecuteNonQuery();
-                return conn.LastInsertRowId;
             }
         }
 
-        // The record FrmHDI.btnSave_Click stores (AddRecord's INSERT).
-        static long SaveCustomer(string name, bool male, DateTime birth)
-        {
-            return Insert(Miscellaneous.GetSQLiteCustomerURI(), "INSERT INTO Horoscope ([RegDate], [Name],[Sex], [BTime], [State], [District]) VALUES (@p0, @p1, @p2, @p3, '', @p4)",
-                new DateTime(2024, 2, 1), name, male, birth, "TRIVANDRUM, KERALA");
-        }
+        static void Click(Form form, string button) => Find<Button>(form, button).PerformClick();
 
-        static string[] Names(FormCustomer form)
+        readonly List<string> messages = new List<string>();
+        List<string> listed;
+        string regNo;
+
+        // Answers the import dialog: each number typed and imported in turn, its message kept.
+        Action<Form> ByNumber(params string[] numbers) => f =>
         {
-            return Find<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()).ToArray();
+            foreach (string n in numbers)
+            {
+                Find<TextBox>(f, "tbRegNo").Text = n;
+                Click(f, "btnOK");
+                messages.Add(Find<Label>(f, "lblMessage").Text);
+            }
+        };
+
+        // Answers the import dialog with Browse, then the register's list: keeps the names listed
+        // and the RegNo of the name picked.
+        Action<Form>[] Browse(string name) => new Action<Form>[]
+        {
+            f => Click(f, "btnBrowse"),
+            f =>
+            {
+                DataGridView grid = Find<DataGridView>(f, "dataGridView1");
+                listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()).ToList();
+                grid.CurrentCell = grid.Rows[listed.IndexOf(name)].Cells[0];
+                regNo = grid.CurrentRow.Cells["RegNo"].Value.ToString();
+                Click(f, "btnOK");
+            }
+        };
+
+        static readonly DateTime Birth = new DateTime(2023, 5, 6, 7, 8, 9);
+        static readonly object[] Saved = { "Picked Groom", true, Birth, "TRIVANDRUM, KERALA" }, Other = { "Other", false, Birth.AddDays(9), "KOCHI, KERALA" };
+
+        // FrmHDI's name, sex, birth time and place, typed in (values given) and read back.
+        static object[] Fields(FrmHDI f, object[] values = null)
+        {
+            string[] names = { "TxbName", "RbtnMale", "bDateTime", "comboBoxPlace" };
+            if (values != null)
+            {
+                Find<TextBox>(f, names[0]).Text = (string)values[0];
+                Find<RadioButton>(f, (bool)values[1] ? "RbtnMale" : "RbtnFemale").Checked = true;
+                Find<DateTimePicker>(f, names[2]).Value = (DateTime)values[2];
+                Find<ComboBox>(f, names[3]).Text = (string)values[3];
+            }
+            return new object[] { Find<TextBox>(f, names[0]).Text, Find<RadioButton>(f, names[1]).Checked, Find<DateTimePicker>(f, names[2]).Value, Find<ComboBox>(f, names[3]).Text };
         }
 
         [Fact]
-        public void SavedCustomerIsListedOnItsSideAndPickedBack()
+        public void CustomerSavedFromHDIIsPickedBackFromTheListAndByNumber()
         {
-            DateTime birth = new DateTime(2023, 5, 6, 7, 8, 9);
-            SaveCustomer("Picked Groom", true, birth);
-            using (FormCustomer women = new FormCustomer(true, 3))
-                Assert.DoesNotContain("Picked Groom", Names(women));
-            using (FormCustomer men = new FormCustomer(true, 4))
+            using (FrmHDI form = new FrmHDI("Evl", 0))
             {
-                men.Show();
-                DataGridView grid = Find<DataGridView>(men, "dataGridView1");
-                grid.CurrentCell = grid.Rows[Array.IndexOf(Names(men), "Picked Groom")].Cells[0];
-                Find<Button>(men, "btnOK").PerformClick();
+                form.Show();
+                Fields(form, Saved);
+                Assert.Equal(new[] { "New record added to customers database" }, TestData.Answer(() => Click(form, "btnSave")));
+                // Saving again asks first; No adds nothing.
+                Assert.Empty(TestData.Answer(() => Click(form, "btnSave"), f => f.DialogResult = DialogResult.No));
 
-                Assert.Equal(DialogResult.OK, men.DialogResult);
-                HoroscopeInData inData = (HoroscopeInData)men.Tag;
-                Assert.Equal("Picked Groom", inData.Name);
-                Assert.True(inData.Sex);
-                Assert.Equal(birth, inData.BirTime);
-                Assert.Equal("TRIVANDRUM, KERALA", inData.Location.Place);
+                Fields(form, Other);
+                Assert.Empty(TestData.Answer(() => Click(form, "BtnImport"), Browse("Picked Groom")));
+                Assert.Equal(Saved, Fields(form));
+
+                // Mistaken numbers keep the dialog open with a message; the right one imports.
+                Fields(form, Other);
+                Assert.Empty(TestData.Answer(() => Click(form, "BtnImport"), ByNumber("", "999999", regNo)));
+                Assert.Contains("enter", messages[0]);
+                Assert.Contains("999999", messages[1]);
+                Assert.Equal(Saved, Fields(form));
             }
         }
 
         [Fact]
-        public void RecordIsImportedByNumberFromEitherRegister()
+        public void BureauRecordSavedFromMatchIsPickedBackFromTheListAndByNumber()
         {
-            long customer = SaveCustomer("Imported Bride", false, new DateTime(2022, 3, 4, 5, 6, 0));
-            long bureau = Insert(Miscellaneous.GetSQLiteCustomerURI(), "INSERT INTO MarriageBureau (Name, Sex, BTime, State, District) VALUES (@p0, @p1, @p2, '', @p3)",
-                "Bureau Groom", true, new DateTime(2025, 6, 7, 8, 9, 0), "TRIVANDRUM, KERALA");
-            foreach (var (form, regNo, name) in new[] { (new FrmImportH(), customer, "Imported Bride"), (new FrmImportH(1), bureau, "Bureau Groom") })
+            using (FrmMatch form = new FrmMatch("Evl"))
             {
                 form.Show();
-                Find<TextBox>(form, "tbRegNo").Text = regNo.ToString();
-                Find<Button>(form, "btnOK").PerformClick();
+                TextBox name = Find<TextBox>(form, "tbNameF");
+                DateTimePicker birth = Find<DateTimePicker>(form, "dtBirthTimeF");
+                name.Text = "Bureau Bride";
+                birth.Value = Birth;
+                Find<TextBox>(form, "tbNameM").Text = "Bureau Groom";
+                foreach (string side in new[] { "btnSaveF", "btnSaveM" })
+                    Assert.Equal(new[] { "New record added to marriage bureau database" }, TestData.Answer(() => Click(form, side)));
 
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.Equal(name, ((HoroscopeInData)form.Tag).Name);
-                form.Dispose();
-            }
-        }
+                // The bride's side lists the bureau's women only.
+                name.Text = "";
+                Assert.Empty(TestData.Answer(() => Click(form, "btnImportF"), Browse("Bureau Bride")));
+                Assert.DoesNotContain("Bureau Groom", listed);
+                Assert.Equal("Bureau Bride", name.Text);
 
-        [Theory]
-        [InlineData("")]
-        [InlineData("999999")]
-        public void ImportWithoutAKnownNumberStaysOpenWithAMessage(string regNo)
-        {
-            using (FrmImportH form = new FrmImportH())
-            {
-                form.Show();
-                Find<TextBox>(form, "tbRegNo").Text = regNo;
-                Find<Button>(form, "btnOK").PerformClick();
-
-                Assert.Equal(DialogResult.None, form.DialogResult);
-                Assert.Null(form.Tag);
-                Assert.Contains(regNo == "" ? "enter" : regNo, Find<Label>(form, "lblMessage").Text);
+                name.Text = "";
+                birth.Value = Birth.AddDays(9);
+                Assert.Empty(TestData.Answer(() => Click(form, "btnImportF"), ByNumber(regNo)));
+                Assert.Equal("Bureau Bride", name.Text);
+                Assert.Equal(Birth, birth.Value);
             }
         }
 
@@ -154,7 +183,7 @@ namespace PROPHET2024.Tests
         [Fact]
         public void TableEditIsSavedAndShownOnReopening()
         {
-            Insert(Miscellaneous.GetSQLiteProphetURI(), "INSERT INTO HeadStrings (IdStr, HEDENG) VALUES ('FormsTest', 'before')");
+            Insert("INSERT INTO HeadStrings (IdStr, HEDENG) VALUES ('FormsTest', 'before')");
             OpenTestRow(out FormDatabase form).Value = "after";
             Find<Button>(form, "btnSave").PerformClick();
             form.Dispose();
