@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Linq;
 using System.Windows.Forms;
 using Astrology;
 
@@ -31,6 +32,28 @@ namespace PROPHET2024
             dataGridView1.DataSource = Table;
         }
 
+        // Mono's DataGridView ends the program when its new-row line (*) is used on a bound table,
+        // so an editable grid gets an empty last row of the table instead; new rows left empty
+        // are not saved.
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!dataGridView1.AllowUserToAddRows)
+                return;
+            dataGridView1.AllowUserToAddRows = false;
+            DataRowChangeEventHandler keepEmptyRow = (sender, args) => { if (!Table.Rows.Cast<DataRow>().Any(IsEmpty)) Table.Rows.Add(); };
+            Table.RowChanged += keepEmptyRow;
+            Table.RowDeleted += keepEmptyRow;
+            keepEmptyRow(this, null);
+        }
+
+        // A new row whose cells were left empty: the grid writes "" for an empty text cell and
+        // DateTime.MinValue for an empty date cell.
+        private static bool IsEmpty(DataRow row)
+        {
+            return row.RowState == DataRowState.Added && row.ItemArray.All(value => Convert.ToString(value) == "" || DateTime.MinValue.Equals(value));
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             // Commits the cell being edited before the changed rows are collected.
@@ -38,7 +61,7 @@ namespace PROPHET2024
             BindingContext[Table].EndCurrentEdit();
             try
             {
-                Adapter.Update(Table);
+                Adapter.Update(Table.Rows.Cast<DataRow>().Where(row => !IsEmpty(row)).ToArray());
             }
             catch (Exception ex) when (ex is SQLiteException || ex is DBConcurrencyException || ex is InvalidOperationException)
             {
@@ -49,7 +72,7 @@ namespace PROPHET2024
         private void FormDatabase_FormClosing(object sender, FormClosingEventArgs e)
         {
             Validate();
-            if (Table.GetChanges() != null && MessageBox.Show("Save the changes in " + Text + "?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (Table.Rows.Cast<DataRow>().Any(row => row.RowState != DataRowState.Unchanged && !IsEmpty(row)) && MessageBox.Show("Save the changes in " + Text + "?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 btnSave_Click(sender, e);
         }
     }

@@ -45,7 +45,7 @@ namespace PROPHET2024.Tests.App
                 DataGridView grid = Find<DataGridView>(form, "dataGridView1");
                 grid.Rows.Cast<DataGridViewRow>().First(r => r.DataBoundItem is DataRowView v && v.Row == row).Cells["TZName"].Value = "Edited Time";
                 Find<Button>(form, "btnSave").PerformClick();
-                Assert.Null(Places(form).GetChanges());
+                Assert.Equal(DataRowState.Unchanged, row.RowState);
             }
             using (FrmLatLon form = new FrmLatLon(0))
                 Assert.Equal("Edited Time", Places(form).Select("PLACE = 'TEST PLACE, NOWHERE'").Single()["TZName"]);
