@@ -2335,9 +2335,9 @@ namespace PROPHET2024
             {
                 statusStrip.Items[0].Text = "Writing papa value table... Please Wait...";
                 statusStrip.Refresh();
-                // RasiPapaOrBavaPapa decides which papa table is drawn. true selects the bhava
+                // RasiPapaOrBavaPapa decides which papa table is drawn. true selects the rasi
                 // values.
-                PapaValueOnBhavaAndRasi(bool.Parse((string)key1.GetValue("RasiPapaOrBavaPapa", true)), section);
+                PapaValueOnBhavaAndRasi(!bool.Parse((string)key1.GetValue("RasiPapaOrBavaPapa", true)), section);
 
                 statusStrip.Items[0].Text = "Writing Bhava Charts... Please Wait...";
                 statusStrip.Refresh();

@@ -903,7 +903,7 @@ namespace PROPHET2024
                 page1New = false;
                 statusStrip.Items[0].Text = "Writing papa value table... Please Wait...";
                 statusStrip.Refresh();
-                layoutResult = PapaValueOnBhavaAndRasi(bool.Parse((string)regKey1.GetValue("RasiPapaOrBavaPapa", true)), page1, isOnTop, layoutResult);
+                layoutResult = PapaValueOnBhavaAndRasi(!bool.Parse((string)regKey1.GetValue("RasiPapaOrBavaPapa", true)), page1, isOnTop, layoutResult);
                 statusStrip.Items[0].Text = "Writing Bhava Charts... Please Wait...";
                 statusStrip.Refresh();
                 layoutResult = DrawBhavamChakram(page1, layoutResult);

@@ -61,11 +61,12 @@ namespace PROPHET2024.Tests.App
             C<RadioButton>(f, "RbtnFemale").Checked = true;
             C<DateTimePicker>(f, "bDateTime").Value = Birth;
             C<ComboBox>(f, "comboBoxPlace").SelectedItem = Place;
-            // Every section on A4, whatever an earlier run saved; the options page's buttons
-            // click only while it shows.
+            // Every section on A4 and the bhava based papa table, whatever an earlier run saved;
+            // the options page's buttons click only while it shows.
             C<TabControl>(f, "tabControl2").SelectedIndex = 1;
             C<Button>(f, "BtnSelect").PerformClick();
             C<RadioButton>(f, "rbA4inA4").Checked = true;
+            C<RadioButton>(f, "rbBhavaBasedPapa").Checked = true;
             C<Button>(f, button).PerformClick();
         }
 
@@ -95,7 +96,7 @@ namespace PROPHET2024.Tests.App
         static readonly Dictionary<string, (Action<Form, bool> Answer, string Title, int Pages, string File, string[] Texts)> Jobs = new Dictionary<string, (Action<Form, bool>, string, int, string, string[])>
         {
             ["HoroscopeMenu"] = ((f, pdf) => Horoscope(f, pdf ? "BtnHoroscope" : "BtnWordHoroscope"), "Horoscope: Asha Test", 10, "Asha Test",
-                new[] { "Asha Test, Female", "10-03-2024, 09:30:00 AM, Sunday", Place, "Planet positions", "Aquarius;25°52'38\"", "Bhava (house) table", "Ashtakavarga", "Vimshottari dasa periods", "Dasa:Rahu - Bhukti:Mars", "Days of the birth star" }),
+                new[] { "Asha Test, Female", "10-03-2024, 09:30:00 AM, Sunday", Place, "Planet positions", "Aquarius;25°52'38\"", "Bhava (house) table", "Ashtakavarga", "Vimshottari dasa periods", "Dasa:Rahu - Bhukti:Mars", "Days of the birth star", "Papa points (bhava based)" }),
             ["toolStripMenuItemPrasanam"] = ((f, pdf) => Horoscope(f, pdf ? "buttonPrasnam" : "btnWordPrasnam"), "Prasnam: Asha Test", 1, "Asha Test",
                 new[] { "Planets and sphutas", "Asha Test, 10-03-2024, 09:30:00 AM, Sunday, " + Place, "Trisphuta", "Mrityu sphuta", "Sphutas are sums" }),
             ["MenuItemPanchangam"] = ((f, pdf) => Horoscope(f, pdf ? "buttonPanchangam" : "btnWordPanchangam"), "One Page Horoscope: Asha Test", 4, "Asha Test",
