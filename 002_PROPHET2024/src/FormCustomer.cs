@@ -19,6 +19,10 @@ namespace PROPHET2024
             InitializeComponent();
             btnOK.Visible = btnCancel.Visible = selectMode;
             btnSave.Visible = !selectMode;
+            // An unchecked Sex box is a woman; a new record takes the RegNo the database gave it,
+            // so it can be corrected before the window closes.
+            ((DataTable)dataGridView1.DataSource).Columns["Sex"].DefaultValue = false;
+            Adapter.RowUpdated += (sender, e) => { if (e.StatementType == StatementType.Insert && e.Status == UpdateStatus.Continue) e.Row["RegNo"] = ((SQLiteConnection)e.Command.Connection).LastInsertRowId; };
             if (selectMode)
             {
                 dataGridView1.ReadOnly = true;

@@ -47,11 +47,11 @@ namespace PROPHET2024
             keepEmptyRow(this, null);
         }
 
-        // A new row whose cells were left empty: the grid writes "" for an empty text cell and
-        // DateTime.MinValue for an empty date cell.
+        // A new row whose cells were left empty or at their column's default: the grid writes ""
+        // for an empty text cell and DateTime.MinValue for an empty date cell.
         private static bool IsEmpty(DataRow row)
         {
-            return row.RowState == DataRowState.Added && row.ItemArray.All(value => Convert.ToString(value) == "" || DateTime.MinValue.Equals(value));
+            return row.RowState == DataRowState.Added && row.Table.Columns.Cast<DataColumn>().All(column => Convert.ToString(row[column]) == "" || DateTime.MinValue.Equals(row[column]) || row[column].Equals(column.DefaultValue));
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -105,6 +105,26 @@ namespace PROPHET2024.Tests
                 Assert.Contains("enter", messages[0]);
                 Assert.Contains("999999", messages[1]);
                 Assert.Equal(Saved, Fields(form));
+
+                // A woman typed in Edit > Customer with the Sex box left unchecked, then corrected
+                // before the window closes, is imported by her number.
+                using (FormCustomer register = new FormCustomer(false, 5))
+                {
+                    register.Show();
+                    DataGridView grid = Find<DataGridView>(register, "dataGridView1");
+                    DataGridViewCellCollection cells = grid.Rows[grid.Rows.Count - 1].Cells;
+                    cells["Name"].Value = "Meera";
+                    cells["BTime"].Value = Birth;
+                    cells["District"].Value = "KOCHI, KERALA";
+                    Assert.Empty(TestData.Answer(() => Click(register, "btnSave")));
+                    cells["Name"].Value = "Meera Das";
+                    Assert.Empty(TestData.Answer(() => Click(register, "btnSave")));
+                    Assert.Empty(TestData.Answer(() => Click(form, "BtnImport"), ByNumber(cells["RegNo"].Value.ToString())));
+                }
+                Assert.Equal(new object[] { "Meera Das", false, Birth, "KOCHI, KERALA" }, Fields(form));
+                // The empty last row was not stored.
+                using (SQLiteConnection conn = new SQLiteConnection(Miscellaneous.GetSQLiteCustomerURI()))
+                    Assert.Equal(0L, new SQLiteCommand("SELECT COUNT(*) FROM Horoscope WHERE Name IS NULL", conn.OpenAndReturn()).ExecuteScalar());
             }
         }
 
