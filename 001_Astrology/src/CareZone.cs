@@ -102,9 +102,7 @@ namespace Astrology
          // Clears the Panchanga table on every construction, so each run replaces the rows written
          // before it.
          SqlData.TancateTableLite(DataConnString2, "Panchanga");
-         // This declares a local variable that hides the public Location field, so the field is
-         // not set here.
-         LatLonLoc Location = new LatLonLoc(panDataIn.LatLonStr1);
+         Location = new LatLonLoc(panDataIn.LatLonStr1);
          Plan = new Planets(Location, Ayanamsa.Lahari);
          // The day loop starts at midnight. Each pass adds one day, so a start later than ToTime
          // still writes one row.

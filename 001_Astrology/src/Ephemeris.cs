@@ -264,10 +264,10 @@ namespace Astrology
             Sun1 = "          --?" + GetNjattuvela(BirTime);
 
 
+            s5 = "";
             if (Planets.Distance(sTh, mTh) <= 12.0)
                 s5 = s5 + "@";
-            // The assignment here overwrites s5, including the '@' just added.
-            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mTh) / 40)).ToString());
+            s5 = s5 + " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mTh) / 40)).ToString());
             PSnum = (int)(mTh / 30) + 1;
             Moon = DayPlnPosStr2[2] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mTh - ((PSnum - 1) * 30), true) + s5;
             Moon = Moon + "?" + GetMoonRiseSet(BirTime, 1) + " To " + GetMoonRiseSet(BirTime, -1);
@@ -275,8 +275,7 @@ namespace Astrology
             Moon1 = ChandraVelaEtc(mTh);
 
 
-            // One day ahead is compared with now to pick the '>' or '<' direction mark. The s5
-            // assignment a few lines down then overwrites the mark.
+            // One day ahead is compared with now to pick the '>' or '<' direction mark.
             double mno = Plan.Mars(BirTime.AddDays(1));
             if (mn < mno)
                 s5 = ">";
@@ -284,7 +283,7 @@ namespace Astrology
                 s5 = "<";
             if (Planets.Distance(sTh, mn) <= 17.0)
                 s5 = s5 + "@";
-            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mn) / 40)).ToString());
+            s5 = s5 + " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mn) / 40)).ToString());
             PSnum = (int)(mn / 30) + 1;
             Mars = DayPlnPosStr2[3] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mn - ((PSnum - 1) * 30), true) + s5;
             Mars = Mars + "?" + GetMarsRiseSet(BirTime, 1) + " To " + GetMarsRiseSet(BirTime, -1);
@@ -298,32 +297,32 @@ namespace Astrology
                 s5 = "<";
             if (Planets.Distance(sTh, mao) <= 13.0)
                 s5 = s5 + "@";
-            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mao) / 40)).ToString());
+            s5 = s5 + " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mao) / 40)).ToString());
             PSnum = (int)(mao / 30) + 1;
             Mercury = DayPlnPosStr2[4] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mao - ((PSnum - 1) * 30), true) + s5;
             Mercury = Mercury + "?" + GetMercuryRiseSet(BirTime, 1) + " To " + GetMercuryRiseSet(BirTime, -1);
 
             mno = Plan.Jupitar(BirTime.AddDays(1));
-            if (mao < mno)
+            if (j < mno)
                 s5 = ">";
             else
                 s5 = "<";
             if (Planets.Distance(sTh, j) <= 11.0)
                 s5 = s5 + "@";
             PSnum = (int)(j / 30) + 1;
-            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * j) / 40)).ToString());
+            s5 = s5 + " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * j) / 40)).ToString());
             Jupitar = DayPlnPosStr2[5] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(j - ((PSnum - 1) * 30), true) + s5;
             Jupitar = Jupitar + "?" + GetJupitarRiseSet(BirTime, 1) + " To " + GetJupitarRiseSet(BirTime, -1);
 
             mno = Plan.Venus(BirTime.AddDays(1));
-            if (mao < mno)
+            if (v < mno)
                 s5 = ">";
             else
                 s5 = "<";
             if (Planets.Distance(sTh, v) <= 9.0)
                 s5 = s5 + "@";
             PSnum = (int)(v / 30) + 1;
-            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * v) / 40)).ToString());
+            s5 = s5 + " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * v) / 40)).ToString());
             Venus = DayPlnPosStr2[6] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(v - ((PSnum - 1) * 30), true) + s5;
             Venus = Venus + "?" + GetVenusRiseSet(BirTime, 1) + " To " + GetVenusRiseSet(BirTime, -1);
 
@@ -336,7 +335,7 @@ namespace Astrology
 
             if (Planets.Distance(sTh, mao) <= 15.0)
                 s5 = s5 + "@";
-            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mao) / 40)).ToString());
+            s5 = s5 + " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mao) / 40)).ToString());
             PSnum = (int)(mao / 30) + 1;
             Saturn = DayPlnPosStr2[7] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mao - ((PSnum - 1) * 30), true) + s5;
             Saturn = Saturn + "?" + GetSaturnRiseSet(BirTime, 1) + " To " + GetSaturnRiseSet(BirTime, -1);
@@ -1164,9 +1163,7 @@ namespace Astrology
                 str = str + "|";
 
             t1 = StarRise.AddSeconds((ush * stdi) / 60);
-            t2 = StarRise.AddSeconds((ush + 4) * stdi / 60);
-            // The label shows ush+bal, but the window itself always uses a fixed width of 4
-            // nazhika.
+            t2 = StarRise.AddSeconds((ush + bal) * stdi / 60);
             str = str + "(" + ush.ToString() + " - " + (ush + bal).ToString() + ")?" + t1.ToString("dd-MM-yyyy hh:mm:ss tt") + " To " + t2.ToString("dd-MM-yyyy hh:mm:ss tt");
             if ((t1 <= BirTime) && (t2 > BirTime))
                 str = str + VAU;

@@ -960,6 +960,7 @@ namespace Astrology
                 DrawImage.DrawImage(StarImage, iWidth / 2 - StarImage.Width / 2, iHeight / 2 - StarImage.Height / 2);
                 DrawImage.DrawString(ReliSymbal, new Font("Wingdings", fontSize, FontStyle.Regular), Drawer, iWidth / 2, iHeight / 2, stringFormat);
             }
+            StarImage.Dispose();
             return RasiBitmap;
         }
 
@@ -1176,6 +1177,7 @@ namespace Astrology
                     RasiChart.DrawString(PlanetStr[0], AscFont, Drawer, DrawRect, stringFormat); //Ascendant
                 }
             }
+            StarImage.Dispose();
             return RasiBitmap;
         }
                 

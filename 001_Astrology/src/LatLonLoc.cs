@@ -31,9 +31,10 @@ namespace Astrology
 			value = Math.Abs(value);
 
 			double degrees = Math.Truncate(value);
-			// Seconds are truncated, not rounded: 12.99 becomes "12:59 N".
+			// Seconds are truncated, not rounded: 12.99 becomes "12:59 N". The rounding at nine
+			// places only takes off floating-point error, so 28 + 36/60 gives "28:36 N" again.
 			value = (value - degrees) * 60.0;
-			double minutes = Math.Truncate(value);
+			double minutes = Math.Truncate(Math.Round(value, 9));
 
 			return degrees.ToString() + ":" + minutes.ToString() + direction;
 		}

@@ -732,8 +732,8 @@ namespace Astrology
         }
 
         /// <summary>
-        /// Reads the options from the current user's registry. Each missing value defaults to
-        /// "true", and the rasi and navamsa charts are always enabled.
+        /// Reads the options from the current user's registry. Each missing value, or a missing
+        /// key, defaults to "true", and the rasi and navamsa charts are always enabled.
         /// </summary>
         public static MatchNeedFlags GetNeededMatchFlags()
         {
@@ -744,20 +744,22 @@ namespace Astrology
             regKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2024\\MatchOptions");
             // GetValue returns a string here, and Boolean.Parse accepts only "true" or "false" (in
             // any case), so any other stored text throws.
-            regValue = (String)regKey.GetValue("FacePage", "true");
+            regValue = regKey == null ? "true" : (String)regKey.GetValue("FacePage", "true");
             mFlags.FacePage = Boolean.Parse(regValue);
             mFlags.RasiChart = true;
             mFlags.NavamsaChart = true;
-            regValue = (String)regKey.GetValue("StarMatch", "true");
+            regValue = regKey == null ? "true" : (String)regKey.GetValue("StarMatch", "true");
             mFlags.StarMatch = Boolean.Parse(regValue);
-            regValue = (String)regKey.GetValue("PapaSamya", "true");
+            regValue = regKey == null ? "true" : (String)regKey.GetValue("PapaSamya", "true");
             mFlags.Papasamya = Boolean.Parse(regValue);
-            regValue = (String)regKey.GetValue("RasiOrBava", "true");
+            regValue = regKey == null ? "true" : (String)regKey.GetValue("RasiOrBava", "true");
             mFlags.RasiBased = Boolean.Parse(regValue);
-            regValue = (String)regKey.GetValue("DasaMatch", "true");
+            regValue = regKey == null ? "true" : (String)regKey.GetValue("DasaMatch", "true");
             mFlags.DasaMatch = Boolean.Parse(regValue);
-            regValue = (String)regKey.GetValue("FinalResult", "true");
+            regValue = regKey == null ? "true" : (String)regKey.GetValue("FinalResult", "true");
             mFlags.FinalResult = Boolean.Parse(regValue);
+            if (regKey != null)
+                regKey.Close();
 
             return mFlags;
         }

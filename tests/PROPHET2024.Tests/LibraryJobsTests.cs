@@ -106,6 +106,14 @@ namespace PROPHET2024.Tests
             // The part of the night that holds the moment is marked once in each table.
             foreach (string table in new[] { e.PlanetRiseTimes, e.KalaHora, e.MuhoorthaTime, e.BhodhodhayaTime, e.RithuKalodhyam })
                 Assert.Single(Regex.Matches(table, "<<<-"));
+            // A window spans the nazhikas its label gives: the ushna one (8 or 10) as the visha one (4).
+            Func<string, double> perNazhika = window =>
+            {
+                var m = Regex.Match(window, @"\(([\d.]+) - ([\d.]+)\)\?(.{22}) To (.{22})");
+                TimeSpan span = DateTime.ParseExact(m.Groups[4].Value, "dd-MM-yyyy hh:mm:ss tt", null) - DateTime.ParseExact(m.Groups[3].Value, "dd-MM-yyyy hh:mm:ss tt", null);
+                return span.TotalSeconds / (double.Parse(m.Groups[2].Value) - double.Parse(m.Groups[1].Value));
+            };
+            Assert.InRange(perNazhika(e.UshnaShikaTime), perNazhika(e.VishaTime) - 1, perNazhika(e.VishaTime) + 1);
         }
 
         [Fact]

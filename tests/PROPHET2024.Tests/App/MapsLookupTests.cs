@@ -42,7 +42,10 @@ namespace PROPHET2024.Tests
             // A negative half-hour zone keeps its minutes positive, so it reads back as -3.5 h.
             Assert.Equal("47:33 N|52:42 W|-3:30, Newfoundland Standard Time", label);
             string[] parts = label.Split('|');
-            Assert.Equal(-3.5 + 12, new LatLonLoc(parts[0], parts[1], parts[2], "", "").TimeZoneValue);
+            LatLonLoc place = new LatLonLoc(parts[0], parts[1], parts[2], "", "");
+            Assert.Equal(-3.5 + 12, place.TimeZoneValue);
+            // Read back, the place prints as the label gave it.
+            Assert.Equal(parts[0], LatLonLoc.ParseLatitude(place.LatValue));
             Assert.Equal("-3:30", Row("St. John's, NL, Canada"));
             form.Dispose();
         }
