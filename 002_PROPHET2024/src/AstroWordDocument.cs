@@ -111,7 +111,7 @@ namespace PROPHET2024
                     }
                 }
             }
-            catch (SQLiteException ex) { Console.WriteLine("SQLite Error: " + ex.Message); }
+            catch (SQLiteException ex) { MessageBox.Show(ex.Message, "SQLite Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
             // Write some Additional Empty Lines and the declaration linkon the end
             section1.AddParagraph().AppendText("\r\n");
@@ -191,7 +191,7 @@ namespace PROPHET2024
                     }
                 }
             }
-            catch (SQLiteException ex) { Console.WriteLine("SQLite Error: " + ex.Message); }
+            catch (SQLiteException ex) { MessageBox.Show(ex.Message, "SQLite Error", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
             // Write some Additional Empty Lines and the declaration linkon the end
             section1.AddParagraph().AppendText("\r\n");
@@ -917,12 +917,12 @@ namespace PROPHET2024
             string YYMMDD = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "YYMMDD");
 
             int Psn = 1;
-            // The option is read from HoroOptions as text and parsed with bool.Parse, so it must
-            // hold "True" or "False".
-            bool AntharDasaBool = bool.Parse((string)key1.GetValue("AntharDasa", false));
-            bool PratyantarDasaBool = bool.Parse((string)key1.GetValue("PratyantarDasa", false));
-            bool PredictionsMahaDasaBool = bool.Parse((string)key1.GetValue("PredictionsMahaDasa", false));
-            bool PredictionsAntharDasaBool = bool.Parse((string)key1.GetValue("PredictionsAntharDasa", false));
+            // The option is read from HoroOptions as text and parsed with bool.Parse; a value not
+            // yet written counts as "False".
+            bool AntharDasaBool = bool.Parse((string)key1.GetValue("AntharDasa", "False"));
+            bool PratyantarDasaBool = bool.Parse((string)key1.GetValue("PratyantarDasa", "False"));
+            bool PredictionsMahaDasaBool = bool.Parse((string)key1.GetValue("PredictionsMahaDasa", "False"));
+            bool PredictionsAntharDasaBool = bool.Parse((string)key1.GetValue("PredictionsAntharDasa", "False"));
             IWParagraph paragraph0 = section.AddParagraph();
             paragraph0.ApplyStyle("IndianHeaderStyle");
             paragraph0.AppendText(Age0Str[0]);
@@ -2244,7 +2244,7 @@ namespace PROPHET2024
             RegistryKey key1;
             key1 = Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2024\\HoroOptions");
 
-            HoroM = new Horoscope(horoInData, "CDpath", Miscellaneous.GetRegistryHoroPapaExceptions());
+            HoroM = new Horoscope(horoInData, cDpath, Miscellaneous.GetRegistryHoroPapaExceptions());
 
             CharStyle = RasiCharStyle.NOTSET;
             if (GenOpts.RasiChartSouth)

@@ -863,9 +863,9 @@ namespace PROPHET2024
             }
             if (bool.Parse((string)regKey1.GetValue("Rasi", false)))
             { // 2 Rasi and Nava Charts for PDF
-                // An A5 page holds one block, so A5 always starts a new page. On A4 a new page is
-                // taken only when the block goes on top of a used page.
-                if (pageSize == PdfPageSize.A5 || (isOnTop && !page1New))
+                // An A5 page holds one block, so A5 starts a new page once page1 is used. On A4 a
+                // new page is taken only when the block goes on top of a used page.
+                if ((pageSize == PdfPageSize.A5 || isOnTop) && !page1New)
                     page1 = section.Pages.Add();
                 page1New = false;
                 statusStrip.Items[0].Text = "Writing Rasi and Navamsa Chart... Please Wait...";
@@ -875,7 +875,7 @@ namespace PROPHET2024
             }
             if (bool.Parse((string)regKey1.GetValue("Position", false))) // 3 Page 2 Positions
             {
-                if (pageSize == PdfPageSize.A5 || (isOnTop && !page1New))
+                if ((pageSize == PdfPageSize.A5 || isOnTop) && !page1New)
                     page1 = section.Pages.Add();
                 page1New = false;
                 statusStrip.Items[0].Text = "Writing planatery Positions... Please Wait...";
@@ -885,7 +885,7 @@ namespace PROPHET2024
             }
             if (bool.Parse((string)regKey1.GetValue("BhavaTable", false)))
             {
-                if (pageSize == PdfPageSize.A5 || (isOnTop && !page1New))
+                if ((pageSize == PdfPageSize.A5 || isOnTop) && !page1New)
                     page1 = section.Pages.Add();
                 page1New = false; 
                 statusStrip.Items[0].Text = "Writing Lagna Bhava Table... Please Wait...";
@@ -911,7 +911,7 @@ namespace PROPHET2024
             }
             if (bool.Parse((string)regKey1.GetValue("AmsakamCharts", false)))
             {
-                if (pageSize == PdfPageSize.A5 || (isOnTop && !page1New))
+                if ((pageSize == PdfPageSize.A5 || isOnTop) && !page1New)
                     page1 = section.Pages.Add();
                 page1New = false;
                 statusStrip.Items[0].Text = "Writing Amsaka Charts... Please Wait...";
@@ -921,7 +921,7 @@ namespace PROPHET2024
             }
             if (bool.Parse((string)regKey1.GetValue("Varga", false)))
             { // Vargams
-                if (pageSize == PdfPageSize.A5 || (isOnTop && !page1New))
+                if ((pageSize == PdfPageSize.A5 || isOnTop) && !page1New)
                     page1 = section.Pages.Add();
                 page1New = false;
                 statusStrip.Items[0].Text = "Writing Varga Table... Please Wait...";
@@ -931,7 +931,7 @@ namespace PROPHET2024
             }
             if (bool.Parse((string)regKey1.GetValue("Astak", false))) // Ashtakvargam
             {
-                if (pageSize == PdfPageSize.A5 || (isOnTop && !page1New))
+                if ((pageSize == PdfPageSize.A5 || isOnTop) && !page1New)
                     page1 = section.Pages.Add();
                 page1New = false;
                 statusStrip.Items[0].Text = "Writing Ashtaka varga table... Please Wait..."; 
@@ -1011,6 +1011,7 @@ namespace PROPHET2024
                 starOccElement1.Font = new PdfTrueTypeFont(new Font(GenOpts.ConFontName, GenOpts.ConFontSize, FontStyle.Regular), true);
                 layoutResult = starOccElement1.Draw(layoutResult.Page, new RectangleF(0, layoutResult.Bounds.Bottom + 10, page1.GetClientSize().Width, page1.GetClientSize().Height));
             }
+            regKey1.Close();
             MemoryStream stream = new MemoryStream();
             // Two A5 pages go side by side on each landscape A4 sheet. At zero margins, 842 by 595
             // points holds two A5 pages of 420 by 595.
@@ -1035,7 +1036,7 @@ namespace PROPHET2024
                         PdfGraphics graphics = newView.Graphics;
                         graphics.DrawLine(pen, graphics.ClientSize.Width / 2, 0, graphics.ClientSize.Width / 2, graphics.ClientSize.Height);
                         // AddHeaderAndFooter receives the left page's index i, and prints i + 1
-                        // and i + 2 as the two page numbers.
+                        // and, where that page exists, i + 2 as the two page numbers.
                         AddHeaderAndFooter(graphics, i, Pdfdoc.Pages.Count, HoroM.Name);
                     }
                     else
@@ -1128,6 +1129,7 @@ namespace PROPHET2024
             bool rasiPapa;
             RegistryKey regKey1 = Registry.CurrentUser.OpenSubKey(@"Software\SoldavoPROPHET2024\MatchOptions");
             rasiPapa = bool.Parse((string)regKey1.GetValue("RasiOrBava", true));
+            regKey1.Close();
             string papaStr;
             if (rasiPapa) papaStr = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "MatPapa0");
             else papaStr = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "MatPapa1");
@@ -1434,10 +1436,10 @@ namespace PROPHET2024
             List<string> tableHeads = SqlData.GetSqlDataGroupLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "DA", 0, 3);
             string mdY = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "YYMMDD");
             int pageCount = 1;
-            bool predictADAP = bool.Parse((string)regKey1.GetValue("AntharDasa", false));
-            bool predictPD = bool.Parse((string)regKey1.GetValue("PratyantarDasa", false));
-            bool predictMDP = bool.Parse((string)regKey1.GetValue("PredictionsMahaDasa", false));
-            bool predictADP = bool.Parse((string)regKey1.GetValue("PredictionsAntharDasa", false));
+            bool predictADAP = bool.Parse((string)regKey1.GetValue("AntharDasa", "False"));
+            bool predictPD = bool.Parse((string)regKey1.GetValue("PratyantarDasa", "False"));
+            bool predictMDP = bool.Parse((string)regKey1.GetValue("PredictionsMahaDasa", "False"));
+            bool predictADP = bool.Parse((string)regKey1.GetValue("PredictionsAntharDasa", "False"));
             PdfTextElement dasaElement1 = new PdfTextElement(tableHeads[0].ToString());
             dasaElement1.Font = new PdfTrueTypeFont(new Font(GenOpts.ConFontName, GenOpts.ConFontSize + 2, FontStyle.Bold), true);
             dasaElement1.StringFormat = format;
@@ -2355,7 +2357,9 @@ namespace PROPHET2024
             g1.DrawLine(new PdfPen(Color.Green, 0.7f), 0, g1.ClientSize.Height - 40, g1.ClientSize.Width, g1.ClientSize.Height - 40);
             // x 340 and 740 assume the landscape A4 sheet, 842 points wide.
             g1.DrawString("Page " + (pageNumber + 1).ToString() + " of " + count.ToString(), pFont1, headBrush, new PointF(340, g1.ClientSize.Height - 30), starFormat);
-            g1.DrawString("Page " + (pageNumber + 2).ToString() + " of " + count.ToString(), pFont1, headBrush, new PointF(740, g1.ClientSize.Height - 30), starFormat);
+            // The right half of the last sheet is empty when the page count is odd.
+            if (pageNumber + 2 <= count)
+                g1.DrawString("Page " + (pageNumber + 2).ToString() + " of " + count.ToString(), pFont1, headBrush, new PointF(740, g1.ClientSize.Height - 30), starFormat);
             // pageNumber is even, so this holds for 0 and 2: only the first two sheets carry the
             // link.
             if (pageNumber < 3)

@@ -88,8 +88,10 @@ namespace PROPHET2024
             DistCB.Items.AddRange(PlacesLst.ToArray());
             // Setting SelectedItem raises SelectedIndexChanged, which fills labelLatLon. If the
             // stored place is not in the list, nothing is selected, the label stays empty and the
-            // button handlers fail on str[1].
+            // buttons stay off until a place is chosen.
             DistCB.SelectedItem = (string)key.GetValue("District", "TRIVANDRUM, KERALA");
+            key.Close();
+            BtnPDF.Enabled = BtnWord.Enabled = labelLatLon.Text != "";
 
             GenOpts = Miscellaneous.GetRegistryGenOptions();
 
@@ -127,6 +129,7 @@ namespace PROPHET2024
             }
             catch
             {
+                labelLatLon.Text = "";
                 MessageBox.Show("Error in Latitude Longitude of this place, Please select another place ");
             }
             finally
@@ -136,6 +139,7 @@ namespace PROPHET2024
                 conn.Close();
                 conn.Dispose();
             }
+            BtnPDF.Enabled = BtnWord.Enabled = labelLatLon.Text != "";
         }
 
         private void btnOK_Click(object sender, EventArgs e)

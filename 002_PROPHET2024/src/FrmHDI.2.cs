@@ -54,6 +54,7 @@ namespace PROPHET2024
             optionsKey.SetValue("ExMowddyam", cbMowddyam.Checked);
             optionsKey.SetValue("ExRet", cbRet.Checked);
             optionsKey.SetValue("ExJupiterAspect", cbJupiterAspect.Checked);
+            optionsKey.Close();
 
         }
 
@@ -210,6 +211,7 @@ namespace PROPHET2024
 			optionsKey.SetValue("State", "");
 			optionsKey.SetValue("District", comboBoxPlace.Text);
 			optionsKey.SetValue("LatLonTZ", labelLatLon.Text);
+            optionsKey.Close();
             HoroscopeInData HDData = new HoroscopeInData();
             HDData.Name = TxbName.Text;
             HDData.Sex = RbtnMale.Checked;
@@ -382,6 +384,7 @@ namespace PROPHET2024
 			optionsKey.SetValue("State", "");
 			optionsKey.SetValue("District", comboBoxPlace.Text);
 			optionsKey.SetValue("LatLonTZ", labelLatLon.Text);
+            optionsKey.Close();
             HoroscopeInData HDData = new HoroscopeInData();
             HDData.Name = TxbName.Text;
             HDData.Sex = RbtnMale.Checked;
@@ -414,6 +417,7 @@ namespace PROPHET2024
 			optionsKey.SetValue("State", "");
 			optionsKey.SetValue("District", comboBoxPlace.Text);
 			optionsKey.SetValue("LatLonTZ", labelLatLon.Text);
+            optionsKey.Close();
             HoroscopeInData HDData = new HoroscopeInData();
             HDData.Name = TxbName.Text;
             HDData.Sex = RbtnMale.Checked;
@@ -444,6 +448,7 @@ namespace PROPHET2024
 			optionsKey.SetValue("State", "");
 			optionsKey.SetValue("District", comboBoxPlace.Text);
 			optionsKey.SetValue("LatLonTZ", labelLatLon.Text);
+            optionsKey.Close();
             HoroscopeInData HDData = new HoroscopeInData();
             HDData.Name = TxbName.Text;
             HDData.Sex = RbtnMale.Checked;

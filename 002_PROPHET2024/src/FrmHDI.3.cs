@@ -136,6 +136,7 @@ namespace PROPHET2024
             rkHoroOptions.SetValue("ExRet", cbRet.Checked);
             rkHoroOptions.SetValue("ExJupiterAspect", cbJupiterAspect.Checked);
             rkHoroOptions.SetValue("RasiPapaOrBavaPapa", rbRasiBasedPapa.Checked);
+            rkHoroOptions.Close();
 
             HoroscopeInData Hdata = new HoroscopeInData();
             Hdata.Name = TxbName.Text;

@@ -79,6 +79,7 @@ namespace PROPHET2024
             key.SetValue("ExRet", cbRet.Checked);
             key.SetValue("ExJupiterAspect", cbJupiterAspect.Checked);
             key.SetValue("RasiPapaOrBavaPapa", rbRasiBasedPapa.Checked);
+            key.Close();
 
             HoroscopeInData horoInData = new HoroscopeInData();
 
@@ -117,6 +118,7 @@ namespace PROPHET2024
             key.SetValue("State", "");
             key.SetValue("District", comboBoxPlace.Text);
             key.SetValue("LatLonTZ", labelLatLon.Text);
+            key.Close();
 
             HoroscopeInData horoInData = new HoroscopeInData();
 
@@ -149,6 +151,7 @@ namespace PROPHET2024
             key.SetValue("State", "");
             key.SetValue("District", comboBoxPlace.Text);
             key.SetValue("LatLonTZ", labelLatLon.Text);
+            key.Close();
 
             HoroscopeInData horoInData = new HoroscopeInData();
 

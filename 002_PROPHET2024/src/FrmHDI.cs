@@ -374,7 +374,7 @@ namespace PROPHET2024
 	  this.listViewFace.Items.Add(new ListViewItem(new string[2]
 	  {
 		SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + this.Language, "IdStr", "PG15"),
-		this.HoroM.SunRise.ToString("hh:mm:ss") + ", " + this.HoroM.SunSet.ToString("hh:mm:ss")
+		this.HoroM.SunRise.ToString("hh:mm:ss tt") + ", " + this.HoroM.SunSet.ToString("hh:mm:ss tt")
 	  }));
 	  this.listViewFace.Items.Add(new ListViewItem(new string[2]
 	  {

@@ -293,6 +293,7 @@ namespace PROPHET2024
             Cursor = Cursors.Default;
             StatusLabel0.Text = "Ready";
             statusStrip1.Refresh();
+            Ff.Dispose();
         }
 
         /// <summary>
@@ -665,7 +666,7 @@ namespace PROPHET2024
         {
             // The key is opened writable, which DeleteSubKeyTree requires. If the key is absent,
             // there is nothing to clear.
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\SoldavoPROPHET2015",true))
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\SoldavoPROPHET2024",true))
             {
               if (key == null)
               {
@@ -673,11 +674,11 @@ namespace PROPHET2024
               }
               // Each subkey is checked first because DeleteSubKeyTree throws when the subkey does
               // not exist.
-              if(key.OpenSubKey("HoroOptions")!=null)
+              if(Array.IndexOf(key.GetSubKeyNames(), "HoroOptions") >= 0)
               {
                   key.DeleteSubKeyTree("HoroOptions");
               }
-              if (key.OpenSubKey("MatchOptions") != null)
+              if (Array.IndexOf(key.GetSubKeyNames(), "MatchOptions") >= 0)
               {
                   key.DeleteSubKeyTree("MatchOptions");
               }
@@ -725,6 +726,7 @@ namespace PROPHET2024
         {
             AboutBox AB = new AboutBox();
             AB.ShowDialog(this);
+            AB.Dispose();
         }
 
         private void toolStripMarriageBureau_Click(object sender, EventArgs e) //Marriage bureau

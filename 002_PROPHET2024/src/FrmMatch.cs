@@ -259,6 +259,7 @@ namespace PROPHET2024
             regView.SetValue(@"ExMowddyam", cbMowddyam.Checked);
             regView.SetValue(@"ExRet", cbRet.Checked);
             regView.SetValue(@"ExJupiterAspect", cbJupiterAspect.Checked);
+            regView.Close();
 
 
 
@@ -339,31 +340,31 @@ namespace PROPHET2024
 
                 labelLatLonM.Text = (string)xView.GetValue(@"LatLonTZM", "08:31 N|77:00 E|+5:30, IndianTime|");
 
-                cbFacePage.Checked = bool.Parse((string)xView.GetValue(@"FacePage", true));
-                cbStarMatch.Checked = bool.Parse((string)xView.GetValue(@"StarMatch", true));
-                cbPapaSamya.Checked = bool.Parse((string)xView.GetValue(@"PapaSamya", true));
+                cbFacePage.Checked = bool.Parse((string)xView.GetValue(@"FacePage", "True"));
+                cbStarMatch.Checked = bool.Parse((string)xView.GetValue(@"StarMatch", "True"));
+                cbPapaSamya.Checked = bool.Parse((string)xView.GetValue(@"PapaSamya", "True"));
                 // Unchecking a radio button in code does not check its sibling, so the Bhava
                 // choice is set explicitly.
-                rbRasiBased.Checked = bool.Parse((string)xView.GetValue(@"RasiOrBava", true));
+                rbRasiBased.Checked = bool.Parse((string)xView.GetValue(@"RasiOrBava", "True"));
                 if (!rbRasiBased.Checked)
                 {
                     rbBhavaBased.Checked = true;
                 }
 
-                cbDasaMatch.Checked = bool.Parse((string)xView.GetValue(@"DasaMatch", true));
-                cbFinalResult.Checked = bool.Parse((string)xView.GetValue(@"FinalResult", true));
+                cbDasaMatch.Checked = bool.Parse((string)xView.GetValue(@"DasaMatch", "True"));
+                cbFinalResult.Checked = bool.Parse((string)xView.GetValue(@"FinalResult", "True"));
                 // Each Checked assignment that changes the state fires a CheckedChanged handler
                 // that runs DrawPapaMatch. That method returns early while either LatLon label is
                 // still short.
-                cbUcham.Checked = bool.Parse((string)xView.GetValue(@"ExUcham", true));
-                cbMoolaTrikona.Checked = bool.Parse((string)xView.GetValue(@"ExMoolaTrikona", true));
-                cbSwaShethram.Checked = bool.Parse((string)xView.GetValue(@"ExSwaShethram", true));
-                cbNeecham.Checked = bool.Parse((string)xView.GetValue(@"ExNeecham", true));
-                cbMowddyam.Checked = bool.Parse((string)xView.GetValue(@"ExMowddyam", true));
-                cbRet.Checked = bool.Parse((string)xView.GetValue(@"ExRet", true));
-                cbJupiterAspect.Checked = bool.Parse((string)xView.GetValue(@"ExJupiterAspect", true));
+                cbUcham.Checked = bool.Parse((string)xView.GetValue(@"ExUcham", "True"));
+                cbMoolaTrikona.Checked = bool.Parse((string)xView.GetValue(@"ExMoolaTrikona", "True"));
+                cbSwaShethram.Checked = bool.Parse((string)xView.GetValue(@"ExSwaShethram", "True"));
+                cbNeecham.Checked = bool.Parse((string)xView.GetValue(@"ExNeecham", "True"));
+                cbMowddyam.Checked = bool.Parse((string)xView.GetValue(@"ExMowddyam", "True"));
+                cbRet.Checked = bool.Parse((string)xView.GetValue(@"ExRet", "True"));
+                cbJupiterAspect.Checked = bool.Parse((string)xView.GetValue(@"ExJupiterAspect", "True"));
 
-                rbRasiBased.Checked = bool.Parse((string)xView.GetValue(@"RasiOrBava", true));
+                rbRasiBased.Checked = bool.Parse((string)xView.GetValue(@"RasiOrBava", "True"));
                 rbBhavaBased.Checked = !rbRasiBased.Checked;
             }
             catch
@@ -413,6 +414,7 @@ namespace PROPHET2024
             // label, and that triggers the first computation through InputValue_ValueChanged.
             cbDistrictM.SelectedItem = (string)xView.GetValue(@"DistrictM", "TRIVANDRUM, KERALA");
             cbDistrictF.SelectedItem = (string)xView.GetValue(@"DistrictF", "TRIVANDRUM, KERALA");
+            xView.Close();
 
             MatchNflags = Match.GetNeededMatchFlags();
 
@@ -1027,8 +1029,8 @@ namespace PROPHET2024
             // "hh" is the 12-hour clock with no AM/PM marker, so 14:05:00 shows as "02:05:00".
             listViewFace.Items.Add(new ListViewItem(new string[] {
                 SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PG15"),
-                HoroF.SunRise.ToString("hh:mm:ss") + ", " + HoroF.SunSet.ToString("hh:mm:ss"),
-                HoroM.SunRise.ToString("hh:mm:ss") + ", " + HoroM.SunSet.ToString("hh:mm:ss"),
+                HoroF.SunRise.ToString("hh:mm:ss tt") + ", " + HoroF.SunSet.ToString("hh:mm:ss tt"),
+                HoroM.SunRise.ToString("hh:mm:ss tt") + ", " + HoroM.SunSet.ToString("hh:mm:ss tt"),
             }));
 
             for (int ix = 0; ix < 11; ix++)
@@ -1199,6 +1201,7 @@ namespace PROPHET2024
             regView.SetValue(@"StateF", "");
             regView.SetValue(@"DistrictF", cbDistrictF.Text);
             regView.SetValue(@"LatLonTZF", labelLatLonF.Text);
+            regView.Close();
 
             HoroscopeInData Hid = default(HoroscopeInData);
             Hid.Name = tbNameF.Text;
@@ -1235,6 +1238,7 @@ namespace PROPHET2024
             regView.SetValue(@"StateM", "");
             regView.SetValue(@"DistrictM", cbDistrictM.Text);
             regView.SetValue(@"LatLonTZM", labelLatLonM.Text);
+            regView.Close();
 
             HoroscopeInData Hid = default(HoroscopeInData);
             Hid.Name = tbNameM.Text;
@@ -1614,6 +1618,7 @@ namespace PROPHET2024
             regView.SetValue(@"ExMowddyam", cbMowddyam.Checked);
             regView.SetValue(@"ExRet", cbRet.Checked);
             regView.SetValue(@"ExJupiterAspect", cbJupiterAspect.Checked);
+            regView.Close();
 
             MatchInData matchData = default(MatchInData);
             matchData.FemaleHoroscopeInput.Name = tbNameF.Text;

@@ -268,6 +268,7 @@ namespace PROPHET2024
             // SelectedIndexChanged, which fills labelLatLon before UpdatePanchanga reads it.
             DistCB.Items.AddRange(list.ToArray());
             DistCB.SelectedItem = (string)key.GetValue("District", "TRIVANDRUM, KERALA");
+            key.Close();
             // Only Language is refreshed from the options here. Font1 and ChStyle keep the values
             // read in the constructor.
             GenOpts = Miscellaneous.GetRegistryGenOptions();
@@ -349,7 +350,10 @@ namespace PROPHET2024
             if (strArray.Length > 1)
                 this.richTextBoxDay.AppendText(strArray[1] + "\r\n\r\n");
             if (this.checkBoxDrawRasi.Checked)
+            {
+                this.pictureBoxRasi.Image?.Dispose();
                 this.pictureBoxRasi.Image = Horo1.DrawRasiChartNew(Application.StartupPath, new Size(300, 300), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol);
+            }
             // With the features box unchecked the list is left as it is; its CheckedChanged
             // handler clears it.
             if (!this.checkBoxFeatures.Checked)

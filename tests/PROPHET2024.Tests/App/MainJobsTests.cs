@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
+using Microsoft.Win32;
 using Syncfusion.Windows.Forms.PdfViewer;
 using Xunit;
 
@@ -72,6 +73,8 @@ namespace PROPHET2024.Tests.App
 
         static void Match(Form f, string button)
         {
+            // A first run shows the dates the dialog saves as its defaults.
+            Assert.Equal(new DateTime(2024, 1, 1, 12, 0, 0), C<DateTimePicker>(f, "dtBirthTimeF").Value);
             C<TextBox>(f, "tbNameF").Text = "Asha Test";
             C<TextBox>(f, "tbNameM").Text = "Ravi Test";
             C<DateTimePicker>(f, "dtBirthTimeF").Value = Birth;
@@ -133,6 +136,12 @@ namespace PROPHET2024.Tests.App
             {
                 main.Show();
                 int logged = File.Exists(OpenerLog) ? File.ReadAllLines(OpenerLog).Length : 0;
+                if (item == "marriageCompatibilityToolStripMenuItem")
+                {
+                    // Before the match options are first saved, every part of the report is on.
+                    Registry.CurrentUser.DeleteSubKeyTree(@"Software\SoldavoPROPHET2024\MatchOptions", false);
+                    Assert.True(Astrology.Match.GetNeededMatchFlags().FacePage);
+                }
                 bool placesFree = false;
                 Assert.Empty(Click(main, item, f => { job.Answer(f, pdf); placesFree = PlacesFree(); }));
                 string text;

@@ -83,6 +83,37 @@ namespace PROPHET2024.Tests.App
             }
         }
 
+        [Fact]
+        public void RasiTurnButtonsWaitForAPlace()
+        {
+            // The place last saved from a web look-up is not in the place list.
+            const string HoroKey = @"Software\SoldavoPROPHET2024\HoroOptions";
+            object district;
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(HoroKey))
+            {
+                district = key.GetValue("District", "TRIVANDRUM, KERALA");
+                key.SetValue("District", "Adelaide SA, Australia");
+            }
+            try
+            {
+                using (FormPanchangaTurn form = new FormPanchangaTurn())
+                {
+                    form.Show();
+                    Assert.Equal("", Find<Label>(form, "labelLatLon").Text);
+                    Assert.False(Find<Button>(form, "BtnPDF").Enabled || Find<Button>(form, "BtnWord").Enabled);
+                    Find<ComboBox>(form, "DistCB").SelectedItem = "TRIVANDRUM, KERALA";
+                    Find<Button>(form, "BtnPDF").PerformClick();
+                    Assert.Equal(DialogResult.Yes, form.DialogResult);
+                    Assert.Equal(("TRIVANDRUM, KERALA", "8:31 N"), (((RasiTurnDataIn)form.Tag).LatLonStr1.Place, ((RasiTurnDataIn)form.Tag).LatLonStr1.Latitude));
+                }
+            }
+            finally
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(HoroKey))
+                    key.SetValue("District", district);
+            }
+        }
+
         // Runs test, then puts GenOptions back as they were.
         static void KeepingGenOptions(Action test)
         {
