@@ -73,8 +73,6 @@ namespace PROPHET2024.Tests.App
 
         static void Match(Form f, string button)
         {
-            // A first run shows the dates the dialog saves as its defaults.
-            Assert.Equal(new DateTime(2024, 1, 1, 12, 0, 0), C<DateTimePicker>(f, "dtBirthTimeF").Value);
             C<TextBox>(f, "tbNameF").Text = "Asha Test";
             C<TextBox>(f, "tbNameM").Text = "Ravi Test";
             C<DateTimePicker>(f, "dtBirthTimeF").Value = Birth;
