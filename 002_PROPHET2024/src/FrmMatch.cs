@@ -1026,7 +1026,7 @@ namespace PROPHET2024
                 "HED" + GenOpts.ConLanguage, "IdStr", "Match8"), DTMF.Date + ", " + DTMF.Week, DTMM.Date + ", " + DTMM.Week }));
             listViewFace.Items.Add(new ListViewItem(new string[] { "", DTMF.Time, DTMM.Time }));
 
-            // "hh" is the 12-hour clock with no AM/PM marker, so 14:05:00 shows as "02:05:00".
+            // "hh" is the 12-hour clock and "tt" its AM/PM marker, so 14:05:00 shows as "02:05:00 PM".
             listViewFace.Items.Add(new ListViewItem(new string[] {
                 SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PG15"),
                 HoroF.SunRise.ToString("hh:mm:ss tt") + ", " + HoroF.SunSet.ToString("hh:mm:ss tt"),
