@@ -7,7 +7,7 @@ using Xunit;
 namespace PROPHET2024.Tests
 {
     /// <summary>
-    /// The databases made from the scripts in 001_Astrology/Data, read and written as the jobs do.
+    /// The databases made from the scripts in Astrology/Data, read and written as the jobs do.
     /// </summary>
     public class DataScriptsTests
     {
