@@ -1872,7 +1872,7 @@ namespace PROPHET2024
             else if (GenOpts.RasiChartNorth)
                 CharStyle = RasiCharStyle.NorthIndian;
             else
-                CharStyle = RasiCharStyle.CircularChart;
+                CharStyle = RasiCharStyle.EastIndian;
 
 
 
@@ -2252,7 +2252,7 @@ namespace PROPHET2024
             else if (GenOpts.RasiChartNorth)
                 CharStyle = RasiCharStyle.NorthIndian;
             else
-                CharStyle = RasiCharStyle.CircularChart;
+                CharStyle = RasiCharStyle.EastIndian;
             //------------------------------------------ Cover Page
 
             if (bool.Parse((string)key1.GetValue("CoverPage", false)) == true)

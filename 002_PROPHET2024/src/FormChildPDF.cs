@@ -675,11 +675,11 @@ namespace PROPHET2024
             // South wins when both South and North are set. With neither set, the East chart is
             // used.
             if (GenOpts.RasiChartSouth)
-                CharStyle = RasiCharStyle.SouthChart;
+                CharStyle = RasiCharStyle.SouthIndian;
             else if (GenOpts.RasiChartNorth)
-                CharStyle = RasiCharStyle.NorthChart;
+                CharStyle = RasiCharStyle.NorthIndian;
             else
-                CharStyle = RasiCharStyle.EastChart;
+                CharStyle = RasiCharStyle.EastIndian;
             PdfDocument Pdfdoc = new PdfDocument();
             PdfSection section1 = Pdfdoc.Sections.Add();
             section1.PageSettings.Size = PdfPageSize.A4;
@@ -767,11 +767,11 @@ namespace PROPHET2024
             bool isOnTop = true;
             HoroM = new Horoscope(HoroInData, CDpath, Miscellaneous.GetRegistryHoroPapaExceptions());
             if (GenOpts.RasiChartSouth)
-                CharStyle = RasiCharStyle.SouthChart;
+                CharStyle = RasiCharStyle.SouthIndian;
             else if (GenOpts.RasiChartNorth)
-                CharStyle = RasiCharStyle.NorthChart;
+                CharStyle = RasiCharStyle.NorthIndian;
             else
-                CharStyle = RasiCharStyle.EastChart;
+                CharStyle = RasiCharStyle.EastIndian;
             // rbA4inA4 selects A4, and anything else gives A5. A5inA4 is read separately and only
             // matters when the page size is A5.
             if (bool.Parse((string)regKey1.GetValue("rbA4inA4", true)))

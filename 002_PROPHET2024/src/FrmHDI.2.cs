@@ -67,7 +67,7 @@ namespace PROPHET2024
             if (frmMalayalam.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 MalDateTime malD = (MalDateTime)frmMalayalam.Tag;
-                Planets MalCel = new Planets(new LatLonLoc(latLonstring[0], latLonstring[1], latLonstring[2], "", comboBoxPlace.Text), Ayanamsa.LAHIRI);
+                Planets MalCel = new Planets(new LatLonLoc(latLonstring[0], latLonstring[1], latLonstring[2], "", comboBoxPlace.Text), Ayanamsa.Lahiri);
                 // The converter's result is a regional date. It is turned back into a Gregorian
                 // date with the Lahiri ayanamsa at the selected place.
                 bDateTime.Value = MalCel.MalToEngDateTime(malD);
@@ -481,7 +481,7 @@ namespace PROPHET2024
             // comboBoxPlace_SelectedIndexChanged. If that text has fewer than three parts, the
             // indexing throws.
             string[] latLonstring = labelLatLon.Text.Split('|');
-            Planets MalCel = new Planets(new LatLonLoc(latLonstring[0], latLonstring[1], latLonstring[2], "", comboBoxPlace.Text), Ayanamsa.LAHIRI);
+            Planets MalCel = new Planets(new LatLonLoc(latLonstring[0], latLonstring[1], latLonstring[2], "", comboBoxPlace.Text), Ayanamsa.Lahiri);
             int i;
             double MoonLon;
             double MoonSpeed;

@@ -57,8 +57,8 @@ namespace PROPHET2024
             Language = GenOpts.ConLanguage;
             Font1 = new System.Drawing.Font(GenOpts.ConFontName, GenOpts.ConFontSize, FontStyle.Regular);
 
-            if (GenOpts.RasiChartSouth) ChStyle = RasiCharStyle.South;
-            else ChStyle = RasiCharStyle.North;
+            if (GenOpts.RasiChartSouth) ChStyle = RasiCharStyle.SouthIndian;
+            else ChStyle = RasiCharStyle.NorthIndian;
             LatLonStr LatLonStr1 = default(LatLonStr);
             // labelLatLon must hold three '|'-separated parts (latitude, longitude, time zone), in
             // the form written by DistCB_SelectedIndexChanged; fewer parts throw here. The

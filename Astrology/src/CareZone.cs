@@ -103,7 +103,7 @@ namespace Astrology
          // before it.
          SqlData.TancateTableLite(DataConnString2, "Panchanga");
          Location = new LatLonLoc(panDataIn.LatLonStr1);
-         Plan = new Planets(Location, Ayanamsa.Lahari);
+         Plan = new Planets(Location, Ayanamsa.Lahiri);
          // The day loop starts at midnight. Each pass adds one day, so a start later than ToTime
          // still writes one row.
          panDataIn.FromTime = Miscellaneous.InitTimeto12AM(panDataIn.FromTime);

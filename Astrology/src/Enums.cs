@@ -12,10 +12,9 @@ namespace Astrology
 		NA, Ucham, MoolaTrikana, SwaShethram, Neecham
 	}
 
-	// Lahari, Lahiri and LAHIRI are one model spelt three ways.
 	public enum Ayanamsa
 	{
-		Lahari, Lahiri = Lahari, LAHIRI = Lahari, LahiriCT, KpNew
+		Lahiri, LahiriCT, KpNew
 	}
 
 	// Upagrahas of Saturn (0), Sun, Moon, Mars, Mercury, Jupiter and Venus: the value is the ruling
@@ -30,13 +29,10 @@ namespace Astrology
 		Medam = 1, Idavam, Midhunam, Karkkidakam, Chingam, Kanni, Thulam, Vrschikam, Dhanu, Makaram, Kumbham, Meenam
 	}
 
-	// Horoscope tests only South and North; every other value draws the East layout.
+	// Horoscope tests only SouthIndian and NorthIndian; every other value draws the East layout.
 	public enum RasiCharStyle
 	{
-		South, SouthIndian = South, SouthChart = South,
-		North, NorthIndian = North, NorthChart = North,
-		EastIndian, EastChart = EastIndian, CircularChart = EastIndian,
-		NOTSET
+		SouthIndian, NorthIndian, EastIndian, NOTSET
 	}
 
 	// Bad, Average and Good count 0, 1 and 2 half points in the star match total.

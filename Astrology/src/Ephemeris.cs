@@ -33,7 +33,7 @@ namespace Astrology
             DateTime sr;
             int PSnum;
             string str;
-            Plan = new Planets(Location, Ayanamsa.Lahari);
+            Plan = new Planets(Location, Ayanamsa.Lahiri);
             // mtha and smTh receive Rahu and Kethu longitudes, and the return value is the Moon.
             mTh = Plan.MoonRahuKethu(BirTime, out mtha, out smTh);
             sTh = Plan.Sun(BirTime);

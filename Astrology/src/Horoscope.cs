@@ -55,7 +55,7 @@ namespace Astrology
             Language = HoroInData.Language;
 
 
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahari);
+            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
             AyanaStr = Planets.DegreeToString(TestCal.Aynamsa(Time), false);
             ThePlanet[0].Position = TestCal.Lagnam(Time);
             // The Lagna and Sun get Position2 as one rasi ahead rather than a next-day value.
@@ -232,7 +232,7 @@ namespace Astrology
             Language = HLanguage;
 
 
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahari);
+            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
             AyanaStr = Planets.DegreeToString(TestCal.Aynamsa(Time), false);
             ThePlanet[0].Position = TestCal.Lagnam(Time);
             ThePlanet[0].Position2 = ThePlanet[0].Position + 30.0;
@@ -759,7 +759,7 @@ namespace Astrology
             SolidBrush Drawer = new SolidBrush(Color.Black);
 
             //For South Indian style chart
-            if (ChartStyle == RasiCharStyle.South)
+            if (ChartStyle == RasiCharStyle.SouthIndian)
             {
                 using (Graphics NewChart = Graphics.FromImage(AshtakvargaBitmap))
                 {
@@ -813,7 +813,7 @@ namespace Astrology
                 }
             }
             //For North Indian style chart
-            else if (ChartStyle == RasiCharStyle.North)
+            else if (ChartStyle == RasiCharStyle.NorthIndian)
             {
                 using (Graphics NewChart = Graphics.FromImage(AshtakvargaBitmap))
                 {
@@ -982,7 +982,7 @@ namespace Astrology
             SolidBrush Drawer = new SolidBrush(Color.Black);
 
             //For South Indian style chart
-            if (ChartStyle == RasiCharStyle.South)
+            if (ChartStyle == RasiCharStyle.SouthIndian)
             {
                 using (Graphics RasiChart = Graphics.FromImage(RasiBitmap))
                 {
@@ -1005,8 +1005,8 @@ namespace Astrology
                     string[] PlanetStr = new string[13];
                     // Images 400 pixels or taller show each planet with its degree. Smaller ones
                     // show short names only.
-                    if (iHeight >= 400) PlanetStr = BuildPlanetRasiStrWithDegree(ChartNo, out LagnaRasi, RasiCharStyle.South);
-                    else PlanetStr = BuildPlanetRasiStr(ChartNo, out LagnaRasi, RasiCharStyle.South);
+                    if (iHeight >= 400) PlanetStr = BuildPlanetRasiStrWithDegree(ChartNo, out LagnaRasi, RasiCharStyle.SouthIndian);
+                    else PlanetStr = BuildPlanetRasiStr(ChartNo, out LagnaRasi, RasiCharStyle.SouthIndian);
                     RectangleF DrawRect = new RectangleF(0, 0, RasiBitmap.Width / 4, RasiBitmap.Height / 4); //7
                     float DeltaX = RasiBitmap.Width / 4;
                     RasiChart.DrawString(PlanetStr[12], CellFont, Drawer, DrawRect, stringFormat); //12
@@ -1042,7 +1042,7 @@ namespace Astrology
                 }
             }
             //For North Indian style chart
-            else if (ChartStyle == RasiCharStyle.North)
+            else if (ChartStyle == RasiCharStyle.NorthIndian)
             {
                 using (Graphics RasiChart = Graphics.FromImage(RasiBitmap))
                 {
@@ -1062,8 +1062,8 @@ namespace Astrology
                     RasiChart.DrawString(ReliSymbal, new Font("Wingdings", 12, FontStyle.Regular), Drawer, iWidth / 2, iHeight / 2, stringFormat);
 
                     string[] PlanetStr = new string[13];
-                    if (iHeight >= 400) PlanetStr = BuildPlanetRasiStrWithDegree(ChartNo, out LagnaRasi, RasiCharStyle.North); //For big size images
-                    else PlanetStr = BuildPlanetRasiStr(ChartNo, out LagnaRasi, RasiCharStyle.North); //For small size images
+                    if (iHeight >= 400) PlanetStr = BuildPlanetRasiStrWithDegree(ChartNo, out LagnaRasi, RasiCharStyle.NorthIndian); //For big size images
+                    else PlanetStr = BuildPlanetRasiStr(ChartNo, out LagnaRasi, RasiCharStyle.NorthIndian); //For small size images
                     Rectangle DrawRect = new Rectangle(RasiBitmap.Width * 3 / 8, RasiBitmap.Height / 8, RasiBitmap.Width / 4, RasiBitmap.Height / 4);
                     DrawRect.Y = iHeight / 8;
                     RasiChart.DrawString(PlanetStr[1], CellFont, Drawer, DrawRect, stringFormat); //1
@@ -1126,8 +1126,8 @@ namespace Astrology
 
                     string[] PlanetStr = new string[13];
                     // East cells are filled by rasi number, like the South style.
-                    if (iHeight >= 400) PlanetStr = BuildPlanetRasiStrWithDegree(ChartNo, out LagnaRasi, RasiCharStyle.South);
-                    else PlanetStr = BuildPlanetRasiStr(ChartNo, out LagnaRasi, RasiCharStyle.South);
+                    if (iHeight >= 400) PlanetStr = BuildPlanetRasiStrWithDegree(ChartNo, out LagnaRasi, RasiCharStyle.SouthIndian);
+                    else PlanetStr = BuildPlanetRasiStr(ChartNo, out LagnaRasi, RasiCharStyle.SouthIndian);
                     RectangleF DrawRect = new RectangleF(iWidth / 3, 0, iWidth / 3, iHeight / 3);
                     RasiChart.DrawString(PlanetStr[1], CellFont, Drawer, DrawRect, stringFormat); //1
                     DrawRect.X = 0;
@@ -1216,7 +1216,7 @@ namespace Astrology
             string[] PlanetStr = new string[13];
             LagnaRasi = SVargas[0, ChartNo];
             //For South Style
-            if (Style == RasiCharStyle.South)
+            if (Style == RasiCharStyle.SouthIndian)
             {
                 for (int i = 1; i < 13; i++)
                 {
@@ -1257,7 +1257,7 @@ namespace Astrology
             // Same layout as the degree version but with short names only, for small images.
             LagnaRasi = SVargas[0, ChartNo];
             //For South
-            if (Style == RasiCharStyle.South)
+            if (Style == RasiCharStyle.SouthIndian)
             {
                 for (int i = 1; i < 13; i++)
                 {
@@ -1690,7 +1690,7 @@ namespace Astrology
             String yymmdd = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Language, "IdStr", "YYMMDD");
             double Moon = ThePlanet[2].Position;
             double SaturnPos;
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahari);
+            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
             DateTime DTime = Time;
             DateTime UntilTime = Time.AddYears(80);
             int SRasi, ARasi;
@@ -1760,7 +1760,7 @@ namespace Astrology
             String yymmdd = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Language, "IdStr", "YYMMDD");
             double Moon = ThePlanet[2].Position;
             double SaturnPos;
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahari);
+            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
             DateTime DTime = Time;
             DateTime UntilTime = Time.AddYears(80);
             int SRasi, ARasi;
@@ -1858,7 +1858,7 @@ namespace Astrology
             String yymmdd = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Language, "IdStr", "YYMMDD");
             double Moon = ThePlanet[2].Position;
             double SaturnPos;
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahari);
+            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
             DateTime DTime = Time;
             DateTime UntilTime = Time.AddYears(80);
             int SRasi, ARasi;

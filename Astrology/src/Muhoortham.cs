@@ -28,9 +28,9 @@ namespace Astrology
             Language = Lan;
             //Prepare Planets
             LatLonLoc Location = new LatLonLoc(LatLonStr1);
-            // Longitudes come from Planets with the Lahari ayanamsa, so tables keyed by star,
+            // Longitudes come from Planets with the Lahiri ayanamsa, so tables keyed by star,
             // thithi and yoga must follow the same sidereal reckoning.
-            Plan = new Planets(Location, Ayanamsa.Lahari);
+            Plan = new Planets(Location, Ayanamsa.Lahiri);
         }
         public string GetPanchangaStrings(DateTime dateTimeX)
         {

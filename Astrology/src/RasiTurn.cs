@@ -35,7 +35,7 @@ namespace Astrology
             // latest request.
             SqlData.TancateTableLite(DataConnString2, "RasiTurn");
             LatLonLoc Location1 = new LatLonLoc(rasiTurnDataIn.LatLonStr1);
-            Plan = new Planets(Location1, Ayanamsa.Lahari);
+            Plan = new Planets(Location1, Ayanamsa.Lahiri);
             // Each list goes into the same table, and the name argument is what tells the lists
             // apart.
             if (rasiTurnDataIn.isLagnam) SqlData.InsertInRasiTurnListLite(DataConnString2, FillLagnamRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[0]);

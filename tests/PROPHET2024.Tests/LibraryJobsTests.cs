@@ -14,7 +14,7 @@ namespace PROPHET2024.Tests
     public class LibraryJobsTests
     {
         static readonly LatLonStr Trivandrum = new LatLonStr { Latitude = "8:31 N", Longitude = "77:0 E", TimeZone = "+5:30, Indian Time", State = "KERALA", Place = "TRIVANDRUM, KERALA" };
-        static readonly Planets Plan = new Planets(new LatLonLoc(Trivandrum), Ayanamsa.Lahari);
+        static readonly Planets Plan = new Planets(new LatLonLoc(Trivandrum), Ayanamsa.Lahiri);
         static readonly DateTime Birth = new DateTime(2024, 3, 15, 10, 0, 0);
         readonly string Prophet;
 

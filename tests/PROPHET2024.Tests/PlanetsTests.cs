@@ -12,8 +12,8 @@ namespace PROPHET2024.Tests
     {
         static readonly LatLonLoc Utc = new LatLonLoc("0:0 N", "0:0 E", "+0:00, UTC", "-", "-");
         static readonly LatLonLoc Trivandrum = new LatLonLoc("8:31 N", "77:0 E", "+5:30, Indian Time", "KERALA", "TRIVANDRUM");
-        readonly Planets P = new Planets(Utc, Ayanamsa.Lahari);
-        readonly Planets K = new Planets(Trivandrum, Ayanamsa.Lahari);
+        readonly Planets P = new Planets(Utc, Ayanamsa.Lahiri);
+        readonly Planets K = new Planets(Trivandrum, Ayanamsa.Lahiri);
 
         double Moon(Planets p, DateTime t)
         {

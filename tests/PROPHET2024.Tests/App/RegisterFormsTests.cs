@@ -171,7 +171,7 @@ namespace PROPHET2024.Tests
 
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 // As FrmHDI.btnMalDateCon_Click converts it back.
-                DateTime back = new Planets(Trivandrum, Ayanamsa.LAHIRI).MalToEngDateTime((MalDateTime)form.Tag);
+                DateTime back = new Planets(Trivandrum, Ayanamsa.Lahiri).MalToEngDateTime((MalDateTime)form.Tag);
                 Assert.InRange(back, birth.AddDays(1).AddMinutes(-1), birth.AddDays(1).AddMinutes(1));
             }
         }
