@@ -37,8 +37,6 @@ namespace Astrology
 
         public Horoscope(HoroscopeInData HoroInData, string CDpath, PapaExceptions papaExceptions)
         {
-            string[] parentPath = (Path.GetFullPath(Environment.CurrentDirectory)).Split(Path.DirectorySeparatorChar);
-            string dataDirPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + parentPath[parentPath.Length - 1];
             DataConnString = Miscellaneous.GetSQLiteProphetURI();
             Name = HoroInData.Name;
             if (HoroInData.Sex == true)
@@ -55,39 +53,39 @@ namespace Astrology
             Language = HoroInData.Language;
 
 
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
-            AyanaStr = Planets.DegreeToString(TestCal.Aynamsa(Time), false);
-            ThePlanet[0].Position = TestCal.Lagnam(Time);
+            Planets Plan = new Planets(Location, Ayanamsa.Lahiri);
+            AyanaStr = Planets.DegreeToString(Plan.Aynamsa(Time), false);
+            ThePlanet[0].Position = Plan.Lagnam(Time);
             // The Lagna and Sun get Position2 as one rasi ahead rather than a next-day value.
             // Neither is given a direction mark, because the mark is only added for indexes 3 to
             // 7.
             ThePlanet[0].Position2 = ThePlanet[0].Position + 30.0;
-            SidTimeStr = Planets.DegreeToString(TestCal.SidTime, false);
+            SidTimeStr = Planets.DegreeToString(Plan.SidTime, false);
 
-            ThePlanet[1].Position = TestCal.Sun(Time);
+            ThePlanet[1].Position = Plan.Sun(Time);
             ThePlanet[1].Position2 = ThePlanet[1].Position + 30.0; //Next Kundali rasi - Sun's Position
             // The Moon call also fills Rahu (8) and Ketu (9) through out parameters.
-            ThePlanet[2].Position = TestCal.MoonRahuKethu(Time, out ThePlanet[8].Position, out ThePlanet[9].Position);
+            ThePlanet[2].Position = Plan.MoonRahuKethu(Time, out ThePlanet[8].Position, out ThePlanet[9].Position);
 
-            ThePlanet[3].Position = TestCal.Mars(Time);
-            ThePlanet[3].Position2 = TestCal.Mars(Time2);
-            ThePlanet[4].Position = TestCal.Mercury(Time);
-            ThePlanet[4].Position2 = TestCal.Mercury(Time2);
-            ThePlanet[5].Position = TestCal.Jupitar(Time);
-            ThePlanet[5].Position2 = TestCal.Jupitar(Time2);
-            ThePlanet[6].Position = TestCal.Venus(Time);
-            ThePlanet[6].Position2 = TestCal.Venus(Time2);
-            ThePlanet[7].Position = TestCal.Saturn(Time);
-            ThePlanet[7].Position2 = TestCal.Saturn(Time2);
+            ThePlanet[3].Position = Plan.Mars(Time);
+            ThePlanet[3].Position2 = Plan.Mars(Time2);
+            ThePlanet[4].Position = Plan.Mercury(Time);
+            ThePlanet[4].Position2 = Plan.Mercury(Time2);
+            ThePlanet[5].Position = Plan.Jupitar(Time);
+            ThePlanet[5].Position2 = Plan.Jupitar(Time2);
+            ThePlanet[6].Position = Plan.Venus(Time);
+            ThePlanet[6].Position2 = Plan.Venus(Time2);
+            ThePlanet[7].Position = Plan.Saturn(Time);
+            ThePlanet[7].Position2 = Plan.Saturn(Time2);
 
             //Outer plnete's Income and Outgo to/from Rasi has not been found out from Kundli.
             //So Present Position of Planet is taken as position2
-            DateTime AscDT = new DateTime();
+            DateTime AscDT;
             int AscDegChange;
-            ThePlanet[10].Position = TestCal.Satellites(Time, 0, out AscDT, out AscDegChange);
-            ThePlanet[11].Position = TestCal.Uranas(Time);
-            ThePlanet[12].Position = TestCal.Neptune(Time);
-            ThePlanet[13].Position = TestCal.Pluto(Time);
+            ThePlanet[10].Position = Plan.Satellites(Time, (int)Satellite.Gulika, out AscDT, out AscDegChange);
+            ThePlanet[11].Position = Plan.Uranas(Time);
+            ThePlanet[12].Position = Plan.Neptune(Time);
+            ThePlanet[13].Position = Plan.Pluto(Time);
 
             for (int i = 0; i < 14; i++)
             {
@@ -175,20 +173,20 @@ namespace Astrology
             // the aspects of planets 1 to 9.
             for (int i = 0; i < 23; i++) ThePlanet[i].StrDhristi = WhoAreLookingMe(ThePlanet[i].RasiNumber);
 
-            SunRise = TestCal.SunRise(Time);
-            SunSet = TestCal.SunSet(Time);
-            MalDate = TestCal.EngDateToMalayalam(Time);
-            Panchanga = TestCal.Panchanga(ThePlanet[1].Position, ThePlanet[2].Position);
+            SunRise = Plan.SunRise(Time);
+            SunSet = Plan.SunSet(Time);
+            MalDate = Plan.EngDateToMalayalam(Time);
+            Panchanga = Plan.Panchanga(ThePlanet[1].Position, ThePlanet[2].Position);
             // Needs the Moon's position filled above.
             BalanceDasa = GetBalanceDasaPeriod(ThePlanet[2].Position);
-            Bhava = TestCal.Mid12Bhavas(Time);
+            Bhava = Plan.Mid12Bhavas(Time);
 
             // Must run after the Bhava cusps are filled, because column 9 reads Bhava. The papa
             // tables and rasi chart below read SVargas, so they must come after it.
             SVargas = InitilizeSVarghas();
             PapaValuesRasi = BuildPapaValueString(true, papaExceptions);
             PapaValuesBhava = BuildPapaValueString(false, papaExceptions);
-            AshVarga = TestCal.AshtaVargam(Time);
+            AshVarga = Plan.AshtaVargam(Time);
             int LagnaRasi;
             RasiChart = BuildPlanetRasiStrBureau(0, out LagnaRasi, 0);
         }
@@ -215,8 +213,6 @@ namespace Astrology
         //Overloaded constructor=============================================================================
         public Horoscope(string HName, bool HSex, DateTime HBirTime, LatLonLoc HLocation, string HLanguage, string CDpath, PapaExceptions papaExceptions)
         {
-            string[] parentPath = (Path.GetFullPath(Environment.CurrentDirectory)).Split(Path.DirectorySeparatorChar);
-            string dataDirPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + parentPath[parentPath.Length - 1];
             DataConnString = Miscellaneous.GetSQLiteProphetURI();
 
             Name = HName;
@@ -232,35 +228,35 @@ namespace Astrology
             Language = HLanguage;
 
 
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
-            AyanaStr = Planets.DegreeToString(TestCal.Aynamsa(Time), false);
-            ThePlanet[0].Position = TestCal.Lagnam(Time);
+            Planets Plan = new Planets(Location, Ayanamsa.Lahiri);
+            AyanaStr = Planets.DegreeToString(Plan.Aynamsa(Time), false);
+            ThePlanet[0].Position = Plan.Lagnam(Time);
             ThePlanet[0].Position2 = ThePlanet[0].Position + 30.0;
-            SidTimeStr = Planets.DegreeToString(TestCal.SidTime, false);
+            SidTimeStr = Planets.DegreeToString(Plan.SidTime, false);
 
-            ThePlanet[1].Position = TestCal.Sun(Time);
+            ThePlanet[1].Position = Plan.Sun(Time);
             ThePlanet[1].Position2 = ThePlanet[1].Position + 30.0; //Next Kundali rasi - Sun's Position
-            ThePlanet[2].Position = TestCal.MoonRahuKethu(Time, out ThePlanet[8].Position, out ThePlanet[9].Position);
+            ThePlanet[2].Position = Plan.MoonRahuKethu(Time, out ThePlanet[8].Position, out ThePlanet[9].Position);
 
-            ThePlanet[3].Position = TestCal.Mars(Time);
-            ThePlanet[3].Position2 = TestCal.Mars(Time2);
-            ThePlanet[4].Position = TestCal.Mercury(Time);
-            ThePlanet[4].Position2 = TestCal.Mercury(Time2);
-            ThePlanet[5].Position = TestCal.Jupitar(Time);
-            ThePlanet[5].Position2 = TestCal.Jupitar(Time2);
-            ThePlanet[6].Position = TestCal.Venus(Time);
-            ThePlanet[6].Position2 = TestCal.Venus(Time2);
-            ThePlanet[7].Position = TestCal.Saturn(Time);
-            ThePlanet[7].Position2 = TestCal.Saturn(Time2);
+            ThePlanet[3].Position = Plan.Mars(Time);
+            ThePlanet[3].Position2 = Plan.Mars(Time2);
+            ThePlanet[4].Position = Plan.Mercury(Time);
+            ThePlanet[4].Position2 = Plan.Mercury(Time2);
+            ThePlanet[5].Position = Plan.Jupitar(Time);
+            ThePlanet[5].Position2 = Plan.Jupitar(Time2);
+            ThePlanet[6].Position = Plan.Venus(Time);
+            ThePlanet[6].Position2 = Plan.Venus(Time2);
+            ThePlanet[7].Position = Plan.Saturn(Time);
+            ThePlanet[7].Position2 = Plan.Saturn(Time2);
 
             //Outer plnete's Income and Outgo to/from Rasi has not been found out from Kundli.
             //So Present Position of Planet is taken as position2
-            DateTime AscDT = new DateTime();
+            DateTime AscDT;
             int AscDegChange;
-            ThePlanet[10].Position = TestCal.Satellites(Time, 0, out AscDT, out AscDegChange);
-            ThePlanet[11].Position = TestCal.Uranas(Time);
-            ThePlanet[12].Position = TestCal.Neptune(Time);
-            ThePlanet[13].Position = TestCal.Pluto(Time);
+            ThePlanet[10].Position = Plan.Satellites(Time, (int)Satellite.Gulika, out AscDT, out AscDegChange);
+            ThePlanet[11].Position = Plan.Uranas(Time);
+            ThePlanet[12].Position = Plan.Neptune(Time);
+            ThePlanet[13].Position = Plan.Pluto(Time);
 
             for (int i = 0; i < 14; i++)
             {
@@ -327,17 +323,17 @@ namespace Astrology
             }
             for (int i = 0; i < 23; i++) ThePlanet[i].StrDhristi = WhoAreLookingMe(ThePlanet[i].RasiNumber);
 
-            SunRise = TestCal.SunRise(Time);
-            SunSet = TestCal.SunSet(Time);
-            MalDate = TestCal.EngDateToMalayalam(Time);
-            Panchanga = TestCal.Panchanga(ThePlanet[1].Position, ThePlanet[2].Position);
+            SunRise = Plan.SunRise(Time);
+            SunSet = Plan.SunSet(Time);
+            MalDate = Plan.EngDateToMalayalam(Time);
+            Panchanga = Plan.Panchanga(ThePlanet[1].Position, ThePlanet[2].Position);
             BalanceDasa = GetBalanceDasaPeriod(ThePlanet[2].Position);
-            Bhava = TestCal.Mid12Bhavas(Time);
+            Bhava = Plan.Mid12Bhavas(Time);
 
             SVargas = InitilizeSVarghas();
             PapaValuesRasi = BuildPapaValueString(true, papaExceptions);
             PapaValuesBhava = BuildPapaValueString(false, papaExceptions);
-            AshVarga = TestCal.AshtaVargam(Time);
+            AshVarga = Plan.AshtaVargam(Time);
             int LagnaRasi;
             RasiChart = BuildPlanetRasiStrBureau(0, out LagnaRasi, 0);
         }
@@ -1329,8 +1325,6 @@ namespace Astrology
 
         public static PanchagaString PanchangaStr(Panchaga PAN, string Lang)
         {
-            string[] parentPath = (Path.GetFullPath(Environment.CurrentDirectory)).Split(Path.DirectorySeparatorChar);
-            string dataDirPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + parentPath[parentPath.Length - 1];
             string dataConnString = Miscellaneous.GetSQLiteProphetURI();
             PanchagaString PanchagaStrings = new PanchagaString();
             PanchagaStrings.SrarHD = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Lang, "IdStr", "PG17");
@@ -1362,8 +1356,6 @@ namespace Astrology
 
         public static string BalanceDasaStr(BalanceDasa BD, string Lang)
         {
-            string[] parentPath = (Path.GetFullPath(Environment.CurrentDirectory)).Split(Path.DirectorySeparatorChar);
-            string dataDirPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + parentPath[parentPath.Length - 1];
             string dataConnString = Miscellaneous.GetSQLiteProphetURI();
             // The "YYY", "MMM" and "DDD" placeholders in the text table are replaced by the
             // balance years, months and days.
@@ -1373,8 +1365,6 @@ namespace Astrology
 
         public static MalDateTimeString MalDateTimeStr(MalDateTime MDT, string Langu)
         {
-            string[] parentPath = (Path.GetFullPath(Environment.CurrentDirectory)).Split(Path.DirectorySeparatorChar);
-            string dataDirPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + parentPath[parentPath.Length - 1];
             string dataConnString = Miscellaneous.GetSQLiteProphetURI();
 
             MalDateTimeString MDTStr = new MalDateTimeString();
@@ -1415,8 +1405,6 @@ namespace Astrology
                 case "KAN": return "Kannada";
                 case "TML": return "Tamil";
                 default:
-                    string[] parentPath = (Path.GetFullPath(Environment.CurrentDirectory)).Split(Path.DirectorySeparatorChar);
-                    string dataDirPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + parentPath[parentPath.Length - 1];
                     return SqlData.GetSqlDataLite(Miscellaneous.GetSQLiteProphetURI(), "Languages", "LanShortName", "LanName", Language);
             }
         }
@@ -1454,8 +1442,6 @@ namespace Astrology
 
         public static List<DasaPeriod> BuildPraAntardasaList(int mDasaNo, DasaPeriod antardasaPeriod, DateTime BirthTime, string Language)
         {
-            string[] parentPath = (Path.GetFullPath(Environment.CurrentDirectory)).Split(Path.DirectorySeparatorChar);
-            string dataDirPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + parentPath[parentPath.Length - 1];
             string dataConnString = Miscellaneous.GetSQLiteProphetURI();
             int[] DasaPeriods = new int[9] { 7, 20, 6, 10, 7, 18, 16, 19, 17 };
             List<string> DasaName = SqlData.GetSqlDataGroupLite(dataConnString, "HeadStrings", "HED" + Language, "IdStr", "DP", 0, 8);
@@ -1526,8 +1512,6 @@ namespace Astrology
 
         public static List<DasaPeriod> BuildAntardasaList(DasaPeriod dasaPeriod, DateTime BirthTime, string Language)
         {
-            string[] parentPath = (Path.GetFullPath(Environment.CurrentDirectory)).Split(Path.DirectorySeparatorChar);
-            string dataDirPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + parentPath[parentPath.Length - 1];
             string dataConnString = Miscellaneous.GetSQLiteProphetURI();
             int[] DasaPeriods = new int[9] { 7, 20, 6, 10, 7, 18, 16, 19, 17 };
             List<string> DasaName = SqlData.GetSqlDataGroupLite(dataConnString, "HeadStrings", "HED" + Language, "IdStr", "DP", 0, 8);
@@ -1544,7 +1528,7 @@ namespace Astrology
                     // sub / 120) years of 365.25 days. For example, Venus in Venus gives 20 * 20 *
                     // 3.04375 = 1217.5 days. The nine sub-periods together span major * 365.25
                     // days.
-                    double tempDays = (double)DasaPeriods[dasaPeriod.DasaNo] * DasaPeriods[tempDasa] * 3.04375;
+                    double tempDays = DasaPeriods[dasaPeriod.DasaNo] * DasaPeriods[tempDasa] * 3.04375;
                     tempDD.EndDT = tempDD.StartDT.AddDays(tempDays);
 
                     tempDD.AgeString = new Age(tempDD.EndDT - BirthTime, yymmdd).AgeStringLong;
@@ -1567,7 +1551,7 @@ namespace Astrology
                 int tempDasa = dasaPeriod.DasaNo;
                 for (int j = 0; j < 9; j++)
                 {
-                    double tempDays = (double)DasaPeriods[dasaPeriod.DasaNo] * DasaPeriods[tempDasa] * 3.04375;
+                    double tempDays = DasaPeriods[dasaPeriod.DasaNo] * DasaPeriods[tempDasa] * 3.04375;
                     tempDD.EndDT = tempDD.StartDT.AddDays(tempDays);
                     tempDD.AgeString = new Age(tempDD.EndDT - BirthTime, yymmdd).AgeStringLong;
                     tempDD.DasaName = DasaName[tempDasa];
@@ -1592,8 +1576,6 @@ namespace Astrology
 
         public static DasaPeriod[] BuildDasaList(BalanceDasa bDasa, DateTime StartTime, string Langu)
         {
-            string[] parentPath = (Path.GetFullPath(Environment.CurrentDirectory)).Split(Path.DirectorySeparatorChar);
-            string dataDirPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\" + parentPath[parentPath.Length - 1];
             string dataConnString = Miscellaneous.GetSQLiteProphetURI();
             int[] DasaPeriods = new int[9] { 7, 20, 6, 10, 7, 18, 16, 19, 17 };
             List<string> DasaName = SqlData.GetSqlDataGroupLite(dataConnString, "HeadStrings", "HED" + Langu, "IdStr", "DP", 0, 8);
@@ -1690,20 +1672,20 @@ namespace Astrology
             String yymmdd = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Language, "IdStr", "YYMMDD");
             double Moon = ThePlanet[2].Position;
             double SaturnPos;
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
+            Planets Plan = new Planets(Location, Ayanamsa.Lahiri);
             DateTime DTime = Time;
             DateTime UntilTime = Time.AddYears(80);
             int SRasi, ARasi;
             string str = "";
             do
             {
-                SaturnPos = TestCal.Saturn(DTime);
+                SaturnPos = Plan.Saturn(DTime);
                 SRasi = DistanceBetweenPlanets(Moon, SaturnPos);
 
                 do
                 {
                     DTime = DTime.AddDays(1);
-                    SaturnPos = TestCal.Saturn(DTime);
+                    SaturnPos = Plan.Saturn(DTime);
                     ARasi = DistanceBetweenPlanets(Moon, SaturnPos);
                 }
                 while ((ARasi == SRasi) && DTime < UntilTime);
@@ -1760,19 +1742,19 @@ namespace Astrology
             String yymmdd = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Language, "IdStr", "YYMMDD");
             double Moon = ThePlanet[2].Position;
             double SaturnPos;
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
+            Planets Plan = new Planets(Location, Ayanamsa.Lahiri);
             DateTime DTime = Time;
             DateTime UntilTime = Time.AddYears(80);
             int SRasi, ARasi;
             string str = "";
             do
             {
-                SaturnPos = TestCal.Saturn(DTime);
+                SaturnPos = Plan.Saturn(DTime);
                 SRasi = DistanceBetweenPlanets(Moon, SaturnPos);
                 do
                 {
                     DTime = DTime.AddDays(1);
-                    SaturnPos = TestCal.Saturn(DTime);
+                    SaturnPos = Plan.Saturn(DTime);
                     ARasi = DistanceBetweenPlanets(Moon, SaturnPos);
                 }
                 while ((ARasi == SRasi) && DTime < UntilTime);
@@ -1858,20 +1840,20 @@ namespace Astrology
             String yymmdd = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Language, "IdStr", "YYMMDD");
             double Moon = ThePlanet[2].Position;
             double SaturnPos;
-            Planets TestCal = new Planets(Location, Ayanamsa.Lahiri);
+            Planets Plan = new Planets(Location, Ayanamsa.Lahiri);
             DateTime DTime = Time;
             DateTime UntilTime = Time.AddYears(80);
             int SRasi, ARasi;
             string str = "";
             do
             {
-                SaturnPos = TestCal.Saturn(DTime);
+                SaturnPos = Plan.Saturn(DTime);
                 SRasi = DistanceBetweenPlanets(Moon, SaturnPos);
 
                 do
                 {
                     DTime = DTime.AddDays(1);
-                    SaturnPos = TestCal.Saturn(DTime);
+                    SaturnPos = Plan.Saturn(DTime);
                     ARasi = DistanceBetweenPlanets(Moon, SaturnPos);
                 }
                 while ((ARasi == SRasi) && DTime < UntilTime);
