@@ -90,25 +90,25 @@ namespace Astrology
 
 	public class YearlyPanchanga
 	{
-      string DataConnString1, DataConnString2,Language;
+      string ProphetConnString, CustomerConnString,Language;
       Planets Plan;
       public LatLonLoc Location;
 
 		public YearlyPanchanga(PanchangaDataIn panDataIn)
       {
          this.Language = panDataIn.Language;
-         DataConnString1 = Miscellaneous.GetSQLiteProphetURI();
-         DataConnString2 = Miscellaneous.GetSQLiteCustomerURI();
+         ProphetConnString = Miscellaneous.GetSQLiteProphetURI();
+         CustomerConnString = Miscellaneous.GetSQLiteCustomerURI();
          // Clears the Panchanga table on every construction, so each run replaces the rows written
          // before it.
-         SqlData.TancateTableLite(DataConnString2, "Panchanga");
+         SqlData.TancateTableLite(CustomerConnString, "Panchanga");
          Location = new LatLonLoc(panDataIn.LatLonStr1);
          Plan = new Planets(Location, Ayanamsa.Lahiri);
          // The day loop starts at midnight. Each pass adds one day, so a start later than ToTime
          // still writes one row.
          panDataIn.FromTime = Miscellaneous.InitTimeto12AM(panDataIn.FromTime);
 
-         string RaKaStr = SqlData.GetSqlDataLite(DataConnString1, "HeadStrings", "HED" + Language, "IdStr", "Ephe1");
+         string RaKaStr = SqlData.GetSqlDataLite(ProphetConnString, "HeadStrings", "HED" + Language, "IdStr", "Ephe1");
          // One struct is reused for every day. Remarks is only set when isGulika is on, and
          // Panchaga is reset on each pass.
          PanchangaTurn Instance = default(PanchangaTurn);
@@ -157,9 +157,9 @@ namespace Astrology
             }
             if(panDataIn.isGulika)
             {
-               Instance.Remarks = Planets.GetPlanetDayRiseTime(panDataIn.FromTime, sunRiseTime, sunSetTime, this.DataConnString1, Language);
+               Instance.Remarks = Planets.GetPlanetDayRiseTime(panDataIn.FromTime, sunRiseTime, sunSetTime, this.ProphetConnString, Language);
             }
-            SqlData.InserInPanchagaLite(DataConnString2, Instance);
+            SqlData.InserInPanchagaLite(CustomerConnString, Instance);
             panDataIn.FromTime = panDataIn.FromTime.AddDays(1.0);
          }
          while(panDataIn.FromTime <= panDataIn.ToTime);
@@ -167,41 +167,38 @@ namespace Astrology
 
       private string GetNiYogaRise(DateTime birTime)
       {
-         int Thithi, Karana, ThithiForward, NityaYoga;
-         GetThithiKaranamYogaNumber(birTime, out Thithi, out Karana);
-         string NityaYogaStr = SqlData.GetSqlDataLite(DataConnString1, "HeadStrings","HED"+Language, 
-                                                      "IdStr", "NitYog" + Karana);
+         int KaranaNo, YogaNo, NextYogaNo, NityaYoga;
+         GetThithiKaranamYogaNumber(birTime, out KaranaNo, out YogaNo);
+         string NityaYogaStr = SqlData.GetSqlDataLite(ProphetConnString, "HeadStrings","HED"+Language, 
+                                                      "IdStr", "NitYog" + YogaNo);
 
-         // GetThithiKaranamYogaNumber returns the half-day flag in its second out value and the
-         // yoga number in the third, so the variable named Karana here holds the half-day flag.
-         // The yoga name below is looked up from that flag.
-         NityaYoga = Karana;
+         NityaYoga = YogaNo;
          // Steps one hour at a time until the value changes, then goes back one hour and steps by
          // minutes, so the change is found to the minute. A change that lasts less than an hour
          // and flips back inside that step is missed.
          do
          {
             birTime = birTime.AddHours(1.0);
-            GetThithiKaranamYogaNumber(birTime, out Thithi, out ThithiForward);
-         } while(Karana == ThithiForward);
+            GetThithiKaranamYogaNumber(birTime, out KaranaNo, out NextYogaNo);
+         } while(YogaNo == NextYogaNo);
 
          birTime = birTime.AddHours(-1.0);
-         ThithiForward = Karana;
+         NextYogaNo = YogaNo;
 
          do
          {
             birTime = birTime.AddMinutes(1.0);
-            GetThithiKaranamYogaNumber(birTime, out Thithi, out ThithiForward);
-         } while(Karana == ThithiForward);
+            GetThithiKaranamYogaNumber(birTime, out KaranaNo, out NextYogaNo);
+         } while(YogaNo == NextYogaNo);
 
-         return NityaYogaStr + " " + birTime.ToString("dd-MMM hh:mm:ss tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "HeadStrings", "HED"+Language, "IdStr", "NitYog" + ThithiForward);
+         return NityaYogaStr + " " + birTime.ToString("dd-MMM hh:mm:ss tt") + " " + SqlData.GetSqlDataLite(ProphetConnString, "HeadStrings", "HED"+Language, "IdStr", "NitYog" + NextYogaNo);
       }
 
       private string GetKaranamRise(DateTime birTime, out DateTime outbirTime, int flag)
       {
          int ThithiForward, Karana;
          int Thithi = GetThithiKaranamYogaNumber(birTime, out Karana, out ThithiForward);
-         string KaranamStr = SqlData.GetSqlDataLite(DataConnString1, "TITHI", "KAR" + Karana + Language, "IdStr", "T"+Thithi);
+         string KaranamStr = SqlData.GetSqlDataLite(ProphetConnString, "TITHI", "KAR" + Karana + Language, "IdStr", "T"+Thithi);
          int OldKarana = Karana;
          do
          {
@@ -223,11 +220,11 @@ namespace Astrology
          // ones print just the end time and the next name.
          if(flag == 0)
          {  //Karanam
-            return KaranamStr + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "TITHI", "KAR"+Karana + Language, "IdStr", "T"+Thithi);
+            return KaranamStr + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(ProphetConnString, "TITHI", "KAR"+Karana + Language, "IdStr", "T"+Thithi);
          }
          else
          {  //no Karanam
-            return " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "TITHI","KAR"+Karana + Language, "IdStr", "T"+Thithi);
+            return " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(ProphetConnString, "TITHI","KAR"+Karana + Language, "IdStr", "T"+Thithi);
          }
       }
 
@@ -236,7 +233,7 @@ namespace Astrology
          int ThithiForward, Karana;
          int Thithi = GetThithiKaranamYogaNumber(birTime,out Karana, out ThithiForward);
          int OldTithi = Thithi;
-         string ThithiStr = SqlData.GetSqlDataLite(DataConnString1, "TITHI","TIT"+Language, "IdStr", "T"+Thithi);
+         string ThithiStr = SqlData.GetSqlDataLite(ProphetConnString, "TITHI","TIT"+Language, "IdStr", "T"+Thithi);
          do
          {
             birTime = birTime.AddHours(1.0);
@@ -254,7 +251,7 @@ namespace Astrology
             ThithiForward = GetThithiKaranamYogaNumber(birTime, out Karana, out ThithiForward);
          } while(Thithi == ThithiForward);
 
-         return ThithiStr + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "TITHI","TIT"+Language, "IdStr", "T"+ThithiForward);
+         return ThithiStr + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(ProphetConnString, "TITHI","TIT"+Language, "IdStr", "T"+ThithiForward);
       }
 
       private string GetStarRise(DateTime birTime)
@@ -267,7 +264,7 @@ namespace Astrology
          int star1 = (int) (dStar*3.0/40.0);
 
          int star2 = star1;
-         string StarStr = SqlData.GetSqlDataLite(DataConnString1, "NAKSHATRA", "NAK"+Language, "IdStr", "S"+star1);
+         string StarStr = SqlData.GetSqlDataLite(ProphetConnString, "NAKSHATRA", "NAK"+Language, "IdStr", "S"+star1);
          do
          {
             birTime = birTime.AddHours(1.0);
@@ -285,7 +282,7 @@ namespace Astrology
             star2 = (int) (dStar*3.0/40.0);
          } while(star1 == star2);
 
-         return StarStr + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(DataConnString1, "NAKSHATRA","NAK"+Language, "IdStr", "S"+star2);
+         return StarStr + " " + birTime.ToString("dd-MMM, hh:mm tt") + " " + SqlData.GetSqlDataLite(ProphetConnString, "NAKSHATRA","NAK"+Language, "IdStr", "S"+star2);
       }
 
       int GetThithiKaranamYogaNumber(DateTime birTime, out int KaranaNo, out int nYogaNo)

@@ -29,24 +29,24 @@ namespace Astrology
 
 
             Language = Lan;
-            double mTh, mtha, sTh, smTh, sn, mn, j, v;
+            double mTh, rahuLon, sTh, kethuLon, lagnaLon, marsLon, j, v;
             DateTime sr;
             int PSnum;
             string str;
             Plan = new Planets(Location, Ayanamsa.Lahiri);
-            // mtha and smTh receive Rahu and Kethu longitudes, and the return value is the Moon.
-            mTh = Plan.MoonRahuKethu(BirTime, out mtha, out smTh);
+            // The return value is the Moon.
+            mTh = Plan.MoonRahuKethu(BirTime, out rahuLon, out kethuLon);
             sTh = Plan.Sun(BirTime);
 
-            sn = Plan.Lagnam(BirTime);
-            mn = Plan.Mars(BirTime);
+            lagnaLon = Plan.Lagnam(BirTime);
+            marsLon = Plan.Mars(BirTime);
             j = Plan.Jupitar(BirTime);
             v = Plan.Venus(BirTime);
             Panchaga x = Plan.Panchanga(sTh, mTh);
             PanchagaString s = Horoscope.PanchangaStr(x, Language);
             RasiStr = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "RASI", 1, 12);
             List<string> PlnPosStr = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Ephe", 11, 12);
-            string StrT2 = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "T1");
+            string NazikaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "T1");
 
             sr = Plan.SunRise(BirTime);
             DateTime DaySet = Plan.SunSet(BirTime);
@@ -92,7 +92,7 @@ namespace Astrology
             DethDefects = DethDefects + ". " + s.Star + " - " + x.StarPada.ToString() + "|";
 
             // PSnum here is the ascendant's sign, 1..12, used by the sthira-sign tests below.
-            PSnum = (int)(sn / 30) + 1;
+            PSnum = (int)(lagnaLon / 30) + 1;
 
             s1[0] = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "KariNall");
             if (RasiType.IsSthiraRasi(PSnum) == true
@@ -138,7 +138,7 @@ namespace Astrology
             dts = GetStarRiseSet(BirTime, 1);
             dte = GetStarRiseSet(BirTime, -1);
             Star = s.SrarHD + "?" + dts.ToString("dd-MM-yyyy hh:mm:ss tt") + " To " + dte.ToString("dd-MM-yyyy hh:mm:ss tt") + ", " + s.Star;
-            Star = Star + ", " + s.StarPada + ", " + x.StarNazika + ":" + x.StarVnazika + " " + StrT2 + ", ";
+            Star = Star + ", " + s.StarPada + ", " + x.StarNazika + ":" + x.StarVnazika + " " + NazikaStr + ", ";
             s1 = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "TmlKariNal").Split('?');
             if (IsTamilKariNal(md) == true)
                 TamilKarinalStr = s1[0] + "?" + s1[1] + "(" + mt.Date + ")";
@@ -151,20 +151,20 @@ namespace Astrology
             PSnum = (int)(mnu / 30) + 1;
 
             Thithi = s.ThithiHD + "?" + GetThithiRiseSet(BirTime, 1) + " To " + GetThithiRiseSet(BirTime, -1) + ", ";
-            Thithi = Thithi + s.Thithi + ", " + x.ThithiNazika + ":" + x.ThithiVnazika + " " + StrT2 + ", ";
+            Thithi = Thithi + s.Thithi + ", " + x.ThithiNazika + ":" + x.ThithiVnazika + " " + NazikaStr + ", ";
             Thithi = Thithi + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mnu - ((PSnum - 1) * 30), true) + ", ";
             Thithi = Thithi + "|" + SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Bhoo5") + "?";
             Thithi = Thithi + ThithiDagdhaSoonyaRasi(x.Thithi);
 
             Karanam = s.KaranamHD + "?" + GetKaranamRiseSet(BirTime, 1) + " To " + GetKaranamRiseSet(BirTime, -1) + ", ";
-            Karanam = Karanam + s.Karanam + ", " + x.KaranamNazika + ":" + x.KaranamVnazika + " " + StrT2 + ", ";
+            Karanam = Karanam + s.Karanam + ", " + x.KaranamNazika + ":" + x.KaranamVnazika + " " + NazikaStr + ", ";
 
             // Sun+Moon normalized for the yoga sign display.
             double mao = Planets.NormalizeDegree(mTh + sTh);
             PSnum = (int)(mao / 30) + 1;
 
             nYoga = s.NithayYogaHD + "?" + GetYogaRiseSet(BirTime, 1) + " To " + GetYogaRiseSet(BirTime, -1) + ", ";
-            nYoga = nYoga + s.NithayYoga + ", " + x.NithyaYogaNazika + ":" + x.NithyaYogaVnazika + " " + StrT2 + ", ";
+            nYoga = nYoga + s.NithayYoga + ", " + x.NithyaYogaNazika + ":" + x.NithyaYogaVnazika + " " + NazikaStr + ", ";
             nYoga = nYoga + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mao - ((PSnum - 1) * 30), true) + ", ";
 
             List<string> DayPlnPosStr = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Ephe", 0, 18);
@@ -251,9 +251,9 @@ namespace Astrology
 
             DayPlnPosStr2 = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "PL", 0, 9);
 
-            string s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * sn) / 40)).ToString());
-            PSnum = (int)(sn / 30) + 1;
-            Lagnam = "|" + PlnPosStr[1] + "|" + DayPlnPosStr2[0] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(sn - ((PSnum - 1) * 30), true) + s5;
+            string s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * lagnaLon) / 40)).ToString());
+            PSnum = (int)(lagnaLon / 30) + 1;
+            Lagnam = "|" + PlnPosStr[1] + "|" + DayPlnPosStr2[0] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(lagnaLon - ((PSnum - 1) * 30), true) + s5;
             Lagnam = Lagnam + "?" + GetLagnamRiseSet(BirTime, 1) + " To " + GetLagnamRiseSet(BirTime, -1);
 
             s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * sTh) / 40)).ToString());
@@ -277,15 +277,15 @@ namespace Astrology
 
             // One day ahead is compared with now to pick the '>' or '<' direction mark.
             double mno = Plan.Mars(BirTime.AddDays(1));
-            if (mn < mno)
+            if (marsLon < mno)
                 s5 = ">";
             else
                 s5 = "<";
-            if (Planets.Distance(sTh, mn) <= 17.0)
+            if (Planets.Distance(sTh, marsLon) <= 17.0)
                 s5 = s5 + "@";
-            s5 = s5 + " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mn) / 40)).ToString());
-            PSnum = (int)(mn / 30) + 1;
-            Mars = DayPlnPosStr2[3] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mn - ((PSnum - 1) * 30), true) + s5;
+            s5 = s5 + " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * marsLon) / 40)).ToString());
+            PSnum = (int)(marsLon / 30) + 1;
+            Mars = DayPlnPosStr2[3] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(marsLon - ((PSnum - 1) * 30), true) + s5;
             Mars = Mars + "?" + GetMarsRiseSet(BirTime, 1) + " To " + GetMarsRiseSet(BirTime, -1);
 
 
@@ -342,14 +342,14 @@ namespace Astrology
 
 
             string SrSt = GetRahuRiseSet(BirTime, 1) + " To " + GetRahuRiseSet(BirTime, -1);
-            PSnum = (int)(mtha / 30) + 1;
-            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * mtha) / 40)).ToString());
-            sRahu = DayPlnPosStr2[8] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mtha - ((PSnum - 1) * 30), true) + s5;
+            PSnum = (int)(rahuLon / 30) + 1;
+            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * rahuLon) / 40)).ToString());
+            sRahu = DayPlnPosStr2[8] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(rahuLon - ((PSnum - 1) * 30), true) + s5;
             sRahu = sRahu + "?" + SrSt;
 
-            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * smTh) / 40)).ToString());
-            PSnum = (int)(smTh / 30) + 1;
-            sKethu = DayPlnPosStr2[9] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(smTh - ((PSnum - 1) * 30), true) + s5;
+            s5 = " - " + SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + ((int)((3 * kethuLon) / 40)).ToString());
+            PSnum = (int)(kethuLon / 30) + 1;
+            sKethu = DayPlnPosStr2[9] + " - " + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(kethuLon - ((PSnum - 1) * 30), true) + s5;
             sKethu = sKethu + "?" + SrSt;
 
 
@@ -358,7 +358,7 @@ namespace Astrology
             DayPlnPosStr2 = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "PLNPOS", 24, 28);
 
             // Moon + ascendant - Sun, normalized to 0..360.
-            mao = Planets.NormalizeDegree(mTh + sn - sTh);
+            mao = Planets.NormalizeDegree(mTh + lagnaLon - sTh);
             PSnum = (int)(mao / 30) + 1;
             BhaghyatharaSpudam = DayPlnPosStr2[0] + "?" + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mao - ((PSnum - 1) * 30), true);
 
@@ -366,7 +366,7 @@ namespace Astrology
             PSnum = (int)(mao / 30) + 1;
             BheejaSpudam = DayPlnPosStr2[1] + "?" + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mao - ((PSnum - 1) * 30), true);
 
-            mao = Planets.NormalizeDegree(mTh + mn + j);
+            mao = Planets.NormalizeDegree(mTh + marsLon + j);
             PSnum = (int)(mao / 30) + 1;
             ShethraSpudam = DayPlnPosStr2[2] + "?" + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mao - ((PSnum - 1) * 30), true);
 
@@ -376,7 +376,7 @@ namespace Astrology
 
             // Ascendant times 81, reduced mod 360. A 1° error in the ascendant shifts this point
             // by 81°.
-            mao = Planets.NormalizeDegree(sn * 81d);
+            mao = Planets.NormalizeDegree(lagnaLon * 81d);
             PSnum = (int)(mao / 30) + 1;
             KunnaSpudam = DayPlnPosStr2[4] + "?" + RasiStr[PSnum - 1] + " " + Planets.DegreeToString(mao - ((PSnum - 1) * 30), true);
             PSnum = (int)((3 * mao) / 40);

@@ -60,13 +60,13 @@ namespace Astrology
 			}
 
 			str = TZone.Split(new Char[] { ',' , ':'});
-			int tmpminus = Convert.ToInt16(str[0]);
-			int tmpint2 = Convert.ToInt16(str[1]);
+			int tzHours = Convert.ToInt16(str[0]);
+			int tzMinutes = Convert.ToInt16(str[1]);
 			// The sign is taken from the hour part only, so "-5:30" gives -5.5, not -4.5; "-0:30"
 			// loses its sign because Int16 has no negative zero.
-			TimeZone = Math.Abs(tmpminus)+ tmpint2 / 60.0;
+			TimeZone = Math.Abs(tzHours)+ tzMinutes / 60.0;
 			
-			if (tmpminus < 0)
+			if (tzHours < 0)
 				TimeZone = TimeZone * -1;
 
 			// The stored time zone is offset by +12, so "5:30" is kept as 17.5 and "-5:30" as 6.5;
@@ -100,11 +100,11 @@ namespace Astrology
 			}
 
 			str = LatLonString.TimeZone.Split(new Char[] { ',', ':' });
-			int tmpminus = Convert.ToInt16(str[0]);
-			int tmpint2 = Convert.ToInt16(str[1]);
-			TimeZone = Math.Abs(tmpminus) + tmpint2 / 60.0;
+			int tzHours = Convert.ToInt16(str[0]);
+			int tzMinutes = Convert.ToInt16(str[1]);
+			TimeZone = Math.Abs(tzHours) + tzMinutes / 60.0;
 
-			if (tmpminus < 0)
+			if (tzHours < 0)
 				TimeZone = TimeZone * -1;
 
 			TimeZone = TimeZone + 12.0;

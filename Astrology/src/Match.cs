@@ -75,11 +75,10 @@ namespace Astrology
         /// </summary>
         private void BuildDasaMatch(Horoscope HoroF, Horoscope HoroM)
         {
-            List<string> TmpStr;
+            List<string> ResultWords;
             MatchArray mArr;
-            // TmpStr holds the result words, indexed by the numeric value of Results. Index 0 and
-            // index 2 are the words appended for Bad and for Good.
-            TmpStr = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "Result", 0, 4);
+            // ResultWords holds the result words, indexed by the numeric value of Results.
+            ResultWords = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "Result", 0, 4);
             DasaMatch.FemaleDasaList = Horoscope.BuildDasaList(HoroF.BalanceDasa, HoroF.Time, HoroF.Language);
             DasaMatch.MaleDasaList = Horoscope.BuildDasaList(HoroM.BalanceDasa, HoroM.Time, HoroM.Language);
             
@@ -104,7 +103,7 @@ namespace Astrology
                         if (DasaMatch.DasaOverlapResult == Results.Good)
                         {
                             DasaMatch.DasaOverlapResult = Results.Bad;
-                            DasaMatch.DasaOverlapStr += " " + TmpStr[0] + ". ";
+                            DasaMatch.DasaOverlapStr += " " + ResultWords[(int)Results.Bad] + ". ";
                         }
                         DasaMatch.DasaOverlapStr += DasaMatch.FemaleDasaList[f].DasaName + ":" + 
                             DasaMatch.FemaleDasaList[f].StartDT.ToString("dd-MM-yyyy") + ".." + 
@@ -114,7 +113,7 @@ namespace Astrology
                 }
             }
             if(DasaMatch.DasaOverlapResult == Results.Good)
-                DasaMatch.DasaOverlapStr += " " + TmpStr[2] + ".";
+                DasaMatch.DasaOverlapStr += " " + ResultWords[(int)Results.Good] + ".";
 
             DasaMatch.EqualDasaResult = Results.Good;
             DasaMatch.EqualDasaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa27");
@@ -140,7 +139,7 @@ namespace Astrology
                             if (DasaMatch.EqualDasaResult == Results.Good)
                             {
                                 DasaMatch.EqualDasaResult = Results.Bad;
-                                DasaMatch.EqualDasaStr += " " + TmpStr[0] + ". ";
+                                DasaMatch.EqualDasaStr += " " + ResultWords[(int)Results.Bad] + ". ";
                             }
 							DasaMatch.EqualDasaStr += DasaMatch.MaleDasaList[m].DasaName + ": " + 
                                 DasaMatch.MaleDasaList[m].StartDT.ToString("dd-MM-yyyy") + "..." + 
@@ -152,7 +151,7 @@ namespace Astrology
                             if (DasaMatch.EqualDasaResult == Results.Good)
                             {
                                 DasaMatch.EqualDasaResult = Results.Bad;
-                                DasaMatch.EqualDasaStr += " " + TmpStr[0] + ". ";
+                                DasaMatch.EqualDasaStr += " " + ResultWords[(int)Results.Bad] + ". ";
                             }
 							DasaMatch.EqualDasaStr += DasaMatch.MaleDasaList[m].DasaName + ": " +
                                 DasaMatch.FemaleDasaList[f].StartDT.ToString("dd-MM-yyyy") + "..." +
@@ -162,7 +161,7 @@ namespace Astrology
                 }
             }
             if (DasaMatch.EqualDasaResult == Results.Good)
-                DasaMatch.EqualDasaStr += " " + TmpStr[2] + ".";
+                DasaMatch.EqualDasaStr += " " + ResultWords[(int)Results.Good] + ".";
 
             // mArr is a value reused for both entries, so each Add stores the fields as they were
             // set just before it.
@@ -178,10 +177,10 @@ namespace Astrology
         /// </summary>
         private void BuidPapasamya(Horoscope HoroF, Horoscope HoroM, MatchNeedFlags mFlags)
         {
-            List<string> TmpStr;
+            List<string> ResultWords;
             MatchArray mArr;
             
-            TmpStr = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "Result", 0, 4);
+            ResultWords = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "Result", 0, 4);
             if (mFlags.RasiBased)
                 PapaSamya.Difference = HoroM.PapaValuesRasi.Total - HoroF.PapaValuesRasi.Total;
             else
@@ -247,15 +246,15 @@ namespace Astrology
                 PapaSamya.ResultKuja = Results.Average;
 
             // The texts for Good, Bad and Average share one prefix. They differ only in the
-            // appended result word from TmpStr, at index 2, 0 or 1.
+            // appended result word.
             if (PapaSamya.ResultKuja == Results.VeryGood)
                 PapaSamya.ResultKujaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa19");
             else if (PapaSamya.ResultKuja == Results.Good)
-                PapaSamya.ResultKujaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa20") + TmpStr[2];
+                PapaSamya.ResultKujaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa20") + ResultWords[(int)Results.Good];
             else if (PapaSamya.ResultKuja == Results.Bad)
-                PapaSamya.ResultKujaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa20") + TmpStr[0];
+                PapaSamya.ResultKujaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa20") + ResultWords[(int)Results.Bad];
             else
-                PapaSamya.ResultKujaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa20") + TmpStr[1];
+                PapaSamya.ResultKujaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa20") + ResultWords[(int)Results.Average];
             
 
             mArr.Mach_Type = MatchType.KujaPapa; mArr.MatchResult = PapaSamya.ResultKuja; mArr.MatchResultString = PapaSamya.ResultKujaStr;
@@ -263,61 +262,61 @@ namespace Astrology
         }
 
         /// <summary>
-        /// Ten star comparisons. Each one's result is used as an index into TmpStr, and the results
-        /// are summed to rate the pair.
+        /// Ten star comparisons. Each one's result is used as an index into ResultWords, and the
+        /// results are summed to rate the pair.
         /// </summary>
         private void BuildStarMatch(Horoscope HoroF, Horoscope HoroM)
         {
-            List<string> TmpStr;
+            List<string> ResultWords;
             MatchArray mArr;
 
             // StarMatchEntries is used as a value type, so new array entries can have their fields
             // set in place without being created first.
             StarMatch.StarMatchList = new StarMatchEntries[10];
             
-            TmpStr = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "Result", 0, 4);
+            ResultWords = SqlData.GetSqlDataGroupLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "Result", 0, 4);
             StarMatch.StarMatchList[0].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch1");
             // Planet index 2 supplies the Moon position and sign used for the sign-based
             // comparisons.
             StarMatch.StarMatchList[0].MatchResult = GetRasiPorutham(HoroF.ThePlanet[2].Position, HoroM.ThePlanet[2].Position);
-            StarMatch.StarMatchList[0].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[0].MatchResult];
+            StarMatch.StarMatchList[0].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[0].MatchResult];
 
             StarMatch.StarMatchList[1].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch8");
             StarMatch.StarMatchList[1].MatchResult = RasiAdhipaPorutham(Planets.GetKingPlanetofRasi(HoroF.ThePlanet[2].RasiNumber),
                 Planets.GetKingPlanetofRasi(HoroM.ThePlanet[2].RasiNumber));
-            StarMatch.StarMatchList[1].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[1].MatchResult];
+            StarMatch.StarMatchList[1].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[1].MatchResult];
 
             StarMatch.StarMatchList[2].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch9");
             StarMatch.StarMatchList[2].MatchResult = VasyaPorutham(HoroF.ThePlanet[2].RasiNumber, HoroM.ThePlanet[2].RasiNumber);
-            StarMatch.StarMatchList[2].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[2].MatchResult];
+            StarMatch.StarMatchList[2].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[2].MatchResult];
 
             StarMatch.StarMatchList[3].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch10");
             StarMatch.StarMatchList[3].MatchResult = GanaPorutham(HoroF.Panchanga.Ganam, HoroM.Panchanga.Ganam);
-            StarMatch.StarMatchList[3].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[3].MatchResult];
+            StarMatch.StarMatchList[3].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[3].MatchResult];
             
             StarMatch.StarMatchList[4].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch11");
             StarMatch.StarMatchList[4].MatchResult = YoniPorutham(HoroF.Panchanga.Yoni, HoroM.Panchanga.Yoni);
-            StarMatch.StarMatchList[4].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[4].MatchResult];
+            StarMatch.StarMatchList[4].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[4].MatchResult];
             
             StarMatch.StarMatchList[5].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch12");
             StarMatch.StarMatchList[5].MatchResult = DhinaPorutham(HoroF.Panchanga, HoroM.Panchanga);
-            StarMatch.StarMatchList[5].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[5].MatchResult];
+            StarMatch.StarMatchList[5].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[5].MatchResult];
             
             StarMatch.StarMatchList[6].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch13");
             StarMatch.StarMatchList[6].MatchResult = MahendhraPorutham(HoroF.Panchanga.Star, HoroM.Panchanga.Star);
-            StarMatch.StarMatchList[6].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[6].MatchResult];
+            StarMatch.StarMatchList[6].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[6].MatchResult];
             
             StarMatch.StarMatchList[7].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch14");
             StarMatch.StarMatchList[7].MatchResult = SthreeDheerghaPorutham(HoroF.Panchanga.Star, HoroM.Panchanga.Star);
-            StarMatch.StarMatchList[7].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[7].MatchResult];
+            StarMatch.StarMatchList[7].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[7].MatchResult];
             
             StarMatch.StarMatchList[8].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch15");
             StarMatch.StarMatchList[8].MatchResult = RejjuPorutham(HoroF.Panchanga.Star, HoroM.Panchanga.Star);
-            StarMatch.StarMatchList[8].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[8].MatchResult];
+            StarMatch.StarMatchList[8].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[8].MatchResult];
             
             StarMatch.StarMatchList[9].MatchName = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch16");
             StarMatch.StarMatchList[9].MatchResult = VedhaPorutham(HoroF.Panchanga.Star, HoroM.Panchanga.Star);
-            StarMatch.StarMatchList[9].MatchValueStr = TmpStr[(Int32)StarMatch.StarMatchList[9].MatchResult];
+            StarMatch.StarMatchList[9].MatchValueStr = ResultWords[(Int32)StarMatch.StarMatchList[9].MatchResult];
 
             // Total is added to and never reset here, so it relies on starting at zero for each
             // Match.
@@ -339,7 +338,7 @@ namespace Astrology
                 StarMatch.Result = Results.VeryGood;
 
             StarMatch.ResultHeading = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch18");
-            StarMatch.ResultString = TmpStr[(Int32)StarMatch.Result];
+            StarMatch.ResultString = ResultWords[(Int32)StarMatch.Result];
 
             mArr.Mach_Type = MatchType.Star; mArr.MatchResult = StarMatch.Result; 
             mArr.MatchResultString = StarMatch.TotalHeading + StarMatch.Total.ToString() + ", " + StarMatch.ResultHeading + StarMatch.ResultString;

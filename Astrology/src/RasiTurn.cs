@@ -10,8 +10,8 @@ namespace Astrology
     public class RasiTurn
     {
         //Input
-        private string DataConnString1;
-        private string DataConnString2;
+        private string ProphetConnString;
+        private string CustomerConnString;
         private string Language;
         private Planets Plan;
         public LatLonLoc Location;
@@ -21,33 +21,33 @@ namespace Astrology
         {
             //Source
             Language = rasiTurnDataIn.Language;
-            DataConnString1 = Miscellaneous.GetSQLiteProphetURI();
+            ProphetConnString = Miscellaneous.GetSQLiteProphetURI();
             // Holds twelve sign names. A sign is picked by longitude / 30, so longitudes must lie
             // in [0, 360). For example, 95.4 degrees gives index 3, the fourth name, while exactly
             // 360 would index past the end.
-            RasiStr = SqlData.GetSqlDataGroupLite(DataConnString1, "HeadStrings", "HED" + Language, "IdStr", "RASI", 1, 12);
+            RasiStr = SqlData.GetSqlDataGroupLite(ProphetConnString, "HeadStrings", "HED" + Language, "IdStr", "RASI", 1, 12);
             // Names are read from index 0 upward. Index 0 labels the ascendant and 1 to 9 label
             // the bodies in the order used below.
-            PlanetNameStr = SqlData.GetSqlDataGroupLite(DataConnString1, "HeadStrings", "HED" + Language, "IdStr", "PL", 0, 13);
+            PlanetNameStr = SqlData.GetSqlDataGroupLite(ProphetConnString, "HeadStrings", "HED" + Language, "IdStr", "PL", 0, 13);
             //Result
-            DataConnString2 = Miscellaneous.GetSQLiteCustomerURI();
+            CustomerConnString = Miscellaneous.GetSQLiteCustomerURI();
             // The table is emptied before any insert, so it only ever holds the turns from the
             // latest request.
-            SqlData.TancateTableLite(DataConnString2, "RasiTurn");
+            SqlData.TancateTableLite(CustomerConnString, "RasiTurn");
             LatLonLoc Location1 = new LatLonLoc(rasiTurnDataIn.LatLonStr1);
             Plan = new Planets(Location1, Ayanamsa.Lahiri);
             // Each list goes into the same table, and the name argument is what tells the lists
             // apart.
-            if (rasiTurnDataIn.isLagnam) SqlData.InsertInRasiTurnListLite(DataConnString2, FillLagnamRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[0]);
-            if (rasiTurnDataIn.isSun) SqlData.InsertInRasiTurnListLite(DataConnString2, FillSunRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[1]);
-            if (rasiTurnDataIn.isMoon) SqlData.InsertInRasiTurnListLite(DataConnString2, FillMoonRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[2]);
-            if (rasiTurnDataIn.isMars) SqlData.InsertInRasiTurnListLite(DataConnString2, FillMarsRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[3]);
-            if (rasiTurnDataIn.isMercury) SqlData.InsertInRasiTurnListLite(DataConnString2, FillMercuryRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[4]);
-            if (rasiTurnDataIn.isJupiter) SqlData.InsertInRasiTurnListLite(DataConnString2, FillJupitarRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[5]);
-            if (rasiTurnDataIn.isVenus) SqlData.InsertInRasiTurnListLite(DataConnString2, FillVenusRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[6]);
-            if (rasiTurnDataIn.isSaturn) SqlData.InsertInRasiTurnListLite(DataConnString2, FillSaturnRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[7]);
-            if (rasiTurnDataIn.isRahu) SqlData.InsertInRasiTurnListLite(DataConnString2, FillRahuRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[8]);
-            if (rasiTurnDataIn.isKethu) SqlData.InsertInRasiTurnListLite(DataConnString2, FillKethuRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[9]);
+            if (rasiTurnDataIn.isLagnam) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillLagnamRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[0]);
+            if (rasiTurnDataIn.isSun) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillSunRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[1]);
+            if (rasiTurnDataIn.isMoon) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillMoonRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[2]);
+            if (rasiTurnDataIn.isMars) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillMarsRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[3]);
+            if (rasiTurnDataIn.isMercury) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillMercuryRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[4]);
+            if (rasiTurnDataIn.isJupiter) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillJupitarRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[5]);
+            if (rasiTurnDataIn.isVenus) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillVenusRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[6]);
+            if (rasiTurnDataIn.isSaturn) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillSaturnRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[7]);
+            if (rasiTurnDataIn.isRahu) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillRahuRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[8]);
+            if (rasiTurnDataIn.isKethu) SqlData.InsertInRasiTurnListLite(CustomerConnString, FillKethuRiseSet(rasiTurnDataIn.FromTime, rasiTurnDataIn.ToTime), PlanetNameStr[9]);
         }
         /// <summary>
         /// Each entry records the sign before a turn, the second of the turn and the sign just
@@ -56,7 +56,7 @@ namespace Astrology
         /// </summary>
         private List<rasiTurn> FillKethuRiseSet(DateTime FromTime, DateTime ToTime)
         {
-            Plan.MoonRahuKethu(FromTime, out double dMoon, out double dKethu);
+            Plan.MoonRahuKethu(FromTime, out double dRahu, out double dKethu);
             List<rasiTurn> rasiTurns = new List<rasiTurn>();
             rasiTurn rasiTurn = new rasiTurn();
             rasiTurn.rasiNameTo = RasiStr[(int)(dKethu / 30)];
@@ -70,7 +70,7 @@ namespace Astrology
                 // entry its "to" name and stops the next search from finding the same boundary
                 // again.
                 FromTime = FromTime.AddDays(1);
-                Plan.MoonRahuKethu(FromTime, out dMoon, out dKethu);
+                Plan.MoonRahuKethu(FromTime, out dRahu, out dKethu);
                 rasiTurn.rasiNameTo = RasiStr[(int)(dKethu / 30)];
                 rasiTurns.Add(rasiTurn);
             } while (FromTime <= ToTime);
@@ -78,19 +78,19 @@ namespace Astrology
         }
         private List<rasiTurn> FillRahuRiseSet(DateTime FromTime, DateTime ToTime)
         {
-            // The starting sign here is taken from dMoon, matching the value that GetRahuRiseSet
+            // The starting sign here is taken from dRahu, matching the value that GetRahuRiseSet
             // tracks.
-            Plan.MoonRahuKethu(FromTime, out double dMoon, out double dKethu);
+            Plan.MoonRahuKethu(FromTime, out double dRahu, out double dKethu);
             List<rasiTurn> rasiTurns = new List<rasiTurn>();
             rasiTurn rasiTurn = new rasiTurn();
-            rasiTurn.rasiNameTo = RasiStr[(int)(dMoon / 30)];
+            rasiTurn.rasiNameTo = RasiStr[(int)(dRahu / 30)];
             do
             {
                 rasiTurn.rasiNameFrom = rasiTurn.rasiNameTo;
                 FromTime = rasiTurn.turnTime = GetRahuRiseSet(FromTime);
                 FromTime = FromTime.AddDays(1);
-                Plan.MoonRahuKethu(FromTime, out dMoon, out dKethu);
-                rasiTurn.rasiNameTo = RasiStr[(int)(dMoon / 30)];
+                Plan.MoonRahuKethu(FromTime, out dRahu, out dKethu);
+                rasiTurn.rasiNameTo = RasiStr[(int)(dRahu / 30)];
                 rasiTurns.Add(rasiTurn);
             } while (FromTime <= ToTime);
             return rasiTurns;
@@ -196,13 +196,13 @@ namespace Astrology
             List<rasiTurn> rasiTurns = new List<rasiTurn>();
             rasiTurn rasiTurn = new rasiTurn();
             // MoonRahuKethu returns the moon longitude. The out values are not used here.
-            rasiTurn.rasiNameTo = RasiStr[(int)(Plan.MoonRahuKethu(FromTime, out double dMoon, out double dKethu) / 30)];
+            rasiTurn.rasiNameTo = RasiStr[(int)(Plan.MoonRahuKethu(FromTime, out double dRahu, out double dKethu) / 30)];
             do
             {
                 rasiTurn.rasiNameFrom = rasiTurn.rasiNameTo;
                 FromTime = rasiTurn.turnTime = GetMoonRiseSet(FromTime);
                 FromTime = FromTime.AddDays(1);
-                rasiTurn.rasiNameTo = RasiStr[(int)(Plan.MoonRahuKethu(FromTime, out dMoon, out dKethu) / 30)];
+                rasiTurn.rasiNameTo = RasiStr[(int)(Plan.MoonRahuKethu(FromTime, out dRahu, out dKethu) / 30)];
                 rasiTurns.Add(rasiTurn);
             } while (FromTime <= ToTime);
             return rasiTurns;
@@ -225,22 +225,22 @@ namespace Astrology
             return rasiTurns;
         }
         /// <summary>
-        /// This searches on the dMoon output of MoonRahuKethu. The step sizes match the moon's,
+        /// This searches on the Rahu output of MoonRahuKethu. The step sizes match the moon's,
         /// which needs about two days or more per sign.
         /// </summary>
         private DateTime GetRahuRiseSet(DateTime birTime)
         {
-            Plan.MoonRahuKethu(birTime, out double dMoon, out double dKethu);
+            Plan.MoonRahuKethu(birTime, out double dRahu, out double dKethu);
             // Sign numbers run from 1 to 12. A longitude of 45 degrees gives 2. Only equality with
             // the starting number matters, so a move into either neighbouring sign ends the
             // search.
-            int iNowRasi = (int)(dMoon / 30d) + 1;
+            int iNowRasi = (int)(dRahu / 30d) + 1;
             int iNextRasi = iNowRasi;
             do
             {
                 birTime = birTime.AddDays(1);
-                Plan.MoonRahuKethu(birTime, out dMoon, out dKethu);
-                iNextRasi = (int)(dMoon / 30d) + 1;
+                Plan.MoonRahuKethu(birTime, out dRahu, out dKethu);
+                iNextRasi = (int)(dRahu / 30d) + 1;
             } while (iNowRasi == iNextRasi);
             // After each scan overshoots, the time backs off one unit to the last point still in
             // the old sign, and the next finer scan starts from there. The four passes of a day,
@@ -250,24 +250,24 @@ namespace Astrology
             do
             {
                 birTime = birTime.AddHours(1);
-                Plan.MoonRahuKethu(birTime, out dMoon, out dKethu);
-                iNextRasi = (int)(dMoon / 30d) + 1;
+                Plan.MoonRahuKethu(birTime, out dRahu, out dKethu);
+                iNextRasi = (int)(dRahu / 30d) + 1;
             } while (iNowRasi == iNextRasi);
             birTime = birTime.AddHours(-1);
             iNextRasi = iNowRasi;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                Plan.MoonRahuKethu(birTime, out dMoon, out dKethu);
-                iNextRasi = (int)(dMoon / 30d) + 1;
+                Plan.MoonRahuKethu(birTime, out dRahu, out dKethu);
+                iNextRasi = (int)(dRahu / 30d) + 1;
             } while (iNowRasi == iNextRasi);
             birTime = birTime.AddMinutes(-1);
             iNextRasi = iNowRasi;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                Plan.MoonRahuKethu(birTime, out dMoon, out dKethu);
-                iNextRasi = (int)(dMoon / 30d) + 1;
+                Plan.MoonRahuKethu(birTime, out dRahu, out dKethu);
+                iNextRasi = (int)(dRahu / 30d) + 1;
             } while (iNowRasi == iNextRasi);
             birTime = birTime.AddSeconds(-1);
             iNextRasi = iNowRasi;
@@ -351,33 +351,33 @@ namespace Astrology
         /// </summary>
         private DateTime GetMoonRiseSet(DateTime birTime)
         {
-            int iNowRasi = (int)(Plan.MoonRahuKethu(birTime, out double dMoon, out double dKethu) / 30d) + 1;
+            int iNowRasi = (int)(Plan.MoonRahuKethu(birTime, out double dRahu, out double dKethu) / 30d) + 1;
             int iNextRasi = iNowRasi;
             do
             {
                 birTime = birTime.AddDays(1);
-                iNextRasi = (int)(Plan.MoonRahuKethu(birTime, out dMoon, out dKethu) / 30d) + 1;
+                iNextRasi = (int)(Plan.MoonRahuKethu(birTime, out dRahu, out dKethu) / 30d) + 1;
             } while (iNowRasi == iNextRasi);
             birTime = birTime.AddDays(-1);
             iNextRasi = iNowRasi;
             do
             {
                 birTime = birTime.AddHours(1);
-                iNextRasi = (int)(Plan.MoonRahuKethu(birTime, out dMoon, out dKethu) / 30d) + 1;
+                iNextRasi = (int)(Plan.MoonRahuKethu(birTime, out dRahu, out dKethu) / 30d) + 1;
             } while (iNowRasi == iNextRasi);
             birTime = birTime.AddHours(-1);
             iNextRasi = iNowRasi;
             do
             {
                 birTime = birTime.AddMinutes(1);
-                iNextRasi = (int)(Plan.MoonRahuKethu(birTime, out dMoon, out dKethu) / 30d) + 1;
+                iNextRasi = (int)(Plan.MoonRahuKethu(birTime, out dRahu, out dKethu) / 30d) + 1;
             } while (iNowRasi == iNextRasi);
             birTime = birTime.AddMinutes(-1);
             iNextRasi = iNowRasi;
             do
             {
                 birTime = birTime.AddSeconds(1);
-                iNextRasi = (int)(Plan.MoonRahuKethu(birTime, out dMoon, out dKethu) / 30d) + 1;
+                iNextRasi = (int)(Plan.MoonRahuKethu(birTime, out dRahu, out dKethu) / 30d) + 1;
             } while (iNowRasi == iNextRasi);
             birTime = birTime.AddSeconds(-1);
             iNextRasi = iNowRasi;
