@@ -1532,9 +1532,9 @@ namespace PROPHET2024
             // In the summary, "?" becomes " = " and line breaks become spaces so it fits one
             // merged cell. The exception headings from the registry are then appended.
             if (OnBhava == true)
-                rows1 = HoroM.PapaValuesBhava.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + ".\r\n" + Miscellaneous.BuileExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
+                rows1 = HoroM.PapaValuesBhava.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + ".\r\n" + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
             else
-                rows1 = HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + ".\r\n" + Miscellaneous.BuileExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
+                rows1 = HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + ".\r\n" + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
 
             table1.ApplyHorizontalMerge(5, 0, 7);
             AddTableCell(table1[5, 0], rows1, Color.Black, "IndianHeaderStyle");
@@ -2073,7 +2073,7 @@ namespace PROPHET2024
             AddTableCell(table1[12, 0], MatchR.PapaSamya.ResultKujaStr + ", " + MatchR.PapaSamya.DifferenceStr, Color.Gray, "IndianHeaderStyle");
 
             table1.ApplyHorizontalMerge(13, 0, 7);
-            AddTableCell(table1[13, 0], Miscellaneous.BuileExceptionsHeds(Miscellaneous.GetRegistryMatchPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException")), Color.Gray, "IndianBodyStyle");
+            AddTableCell(table1[13, 0], Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryMatchPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException")), Color.Gray, "IndianBodyStyle");
 
             section.AddParagraph().AppendText("\r\n");
 

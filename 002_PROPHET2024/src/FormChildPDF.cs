@@ -1191,7 +1191,7 @@ namespace PROPHET2024
             pdfGridRow2.Cells[0].Value = MatchR.PapaSamya.ResultKujaStr + ", " + MatchR.PapaSamya.DifferenceStr;
             pdfGridRow2.Cells[0].Style = BuildCellStyle(PdfTextAlignment.Right, FontStyle.Bold);
             pdfGridRow2 = pdfGrid1.Rows.Add(); pdfGridRow2.Cells[0].ColumnSpan = 8;
-            pdfGridRow2.Cells[0].Value = Miscellaneous.BuileExceptionsHeds(Miscellaneous.GetRegistryMatchPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
+            pdfGridRow2.Cells[0].Value = Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryMatchPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
             pdfGridRow2.Cells[0].Style = BuildCellStyle(PdfTextAlignment.Left, FontStyle.Regular);
             // Drawn at the first table's Bottom on pdfpage, with no gap.
             layoutResult = pdfGrid1.Draw(pdfpage, new PointF(0, layoutResult.Bounds.Bottom));
@@ -1897,9 +1897,9 @@ namespace PROPHET2024
             }
             PdfGridRow pdfGridRow1 = pdfGrid.Rows.Add(); pdfGridRow1.Cells[0].ColumnSpan = 8;
             if (OnBhava)
-                pdfGridRow1.Cells[0].Value = HoroM.PapaValuesBhava.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + Miscellaneous.BuileExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
+                pdfGridRow1.Cells[0].Value = HoroM.PapaValuesBhava.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
             else
-                pdfGridRow1.Cells[0].Value = HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + Miscellaneous.BuileExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
+                pdfGridRow1.Cells[0].Value = HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
             FormatTabel(pdfGrid, heads);
             layoutResult = pdfGrid.Draw(pdfpage, new PointF(0, YMargin));
             return layoutResult;

@@ -163,7 +163,7 @@ namespace PROPHET2024
                 case 12: if (!richTextBoxDay.Visible) DrawDay(); break;
                 case 13:
                     PanchagaString ps = Horoscope.PanchangaStr(HoroM.Panchanga, Language);
-                    labelStar.Text = ps.SrarHD + " " + ps.Star;
+                    labelStar.Text = ps.StarHD + " " + ps.Star;
                     break;
                 case 14: if (!pictureBoxBigRasi.Visible) DrawBigRasiChart(); break;
             }

@@ -97,7 +97,7 @@ namespace PROPHET2024
 	  this.listViewPapaCharts.LargeImageList.ImageSize = new Size(200, 200);
 	  // The exception caption is looked up in GenOpts.ConLanguage, while the other headers here
 	  // use Language.
-	  this.labelPapa1.Text = Miscellaneous.BuileExceptionsHeds(this.papaExceptions, SqlData.GetSqlDataLite(connStr, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PapaException"));
+	  this.labelPapa1.Text = Miscellaneous.BuildExceptionsHeds(this.papaExceptions, SqlData.GetSqlDataLite(connStr, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "PapaException"));
 	  this.splitContainerPapa.Visible = true;
 	}
 
@@ -317,7 +317,7 @@ namespace PROPHET2024
 	  this.listViewFace.Clear();
 	  // The star heading and value serve as the column titles, so the first fact sits in the
 	  // header rather than in a row.
-	  this.listViewFace.Columns.Add(panchagaString.SrarHD, 100, HorizontalAlignment.Left);
+	  this.listViewFace.Columns.Add(panchagaString.StarHD, 100, HorizontalAlignment.Left);
 	  this.listViewFace.Columns.Add(panchagaString.Star + ", " + panchagaString.StarPada + ", " + panchagaString.StarNazika, 300, HorizontalAlignment.Left);
 	  this.listViewFace.Items.Add(new ListViewItem(new string[2]
 	  {

@@ -861,7 +861,7 @@ namespace PROPHET2024
             textBoxPapam.Text += MatchR.PapaSamya.ResultKujaStr + ", " + MatchR.PapaSamya.DifferenceStr + "\r\n";
             textBoxPapam.Text += MatchR.PapaSamya.ResultPapaStr + "\r\n\r\n";
 
-            textBoxPapam.Text += Miscellaneous.BuileExceptionsHeds(papaExceptions, 
+            textBoxPapam.Text += Miscellaneous.BuildExceptionsHeds(papaExceptions, 
                                     SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
 
 
@@ -1005,7 +1005,7 @@ namespace PROPHET2024
                 new Age(DateTime.Now - dtBirthTimeM.Value, AgeYMD).AgeStringLong}));
             // The row headings come from the male strings; both sets are built in the same
             // language.
-            listViewFace.Items.Add(new ListViewItem(new string[] { PanchM.SrarHD, PanchF.Star + ", " + PanchF.StarPada,
+            listViewFace.Items.Add(new ListViewItem(new string[] { PanchM.StarHD, PanchF.Star + ", " + PanchF.StarPada,
                 PanchM.Star + ", " + PanchM.StarPada }));
             listViewFace.Items.Add(new ListViewItem(new string[] { PanchM.ThithiHD, PanchF.Thithi, PanchM.Thithi }));
             listViewFace.Items.Add(new ListViewItem(new string[] { PanchM.KaranamHD, PanchF.Karanam, PanchM.Karanam }));

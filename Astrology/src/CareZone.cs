@@ -101,7 +101,7 @@ namespace Astrology
          CustomerConnString = Miscellaneous.GetSQLiteCustomerURI();
          // Clears the Panchanga table on every construction, so each run replaces the rows written
          // before it.
-         SqlData.TancateTableLite(CustomerConnString, "Panchanga");
+         SqlData.TruncateTableLite(CustomerConnString, "Panchanga");
          Location = new LatLonLoc(panDataIn.LatLonStr1);
          Plan = new Planets(Location, Ayanamsa.Lahiri);
          // The day loop starts at midnight. Each pass adds one day, so a start later than ToTime
@@ -159,7 +159,7 @@ namespace Astrology
             {
                Instance.Remarks = Planets.GetPlanetDayRiseTime(panDataIn.FromTime, sunRiseTime, sunSetTime, this.ProphetConnString, Language);
             }
-            SqlData.InserInPanchagaLite(CustomerConnString, Instance);
+            SqlData.InsertInPanchagaLite(CustomerConnString, Instance);
             panDataIn.FromTime = panDataIn.FromTime.AddDays(1.0);
          }
          while(panDataIn.FromTime <= panDataIn.ToTime);

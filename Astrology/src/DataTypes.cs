@@ -77,7 +77,7 @@ namespace Astrology
 
 	public struct PanchagaString
 	{
-		public string SrarHD;
+		public string StarHD;
 		public string Star;
 		public string StarMis1HD;
 		public string StarMis1;
@@ -175,7 +175,7 @@ namespace Astrology
 
 	public struct MatchArray
 	{
-		public MatchType Mach_Type;
+		public MatchType MatchType;
 		public Results MatchResult;
 		public string MatchResultString;
 	}

@@ -137,7 +137,7 @@ namespace Astrology
             // the poison, nectar and heat windows.
             dts = GetStarRiseSet(BirTime, 1);
             dte = GetStarRiseSet(BirTime, -1);
-            Star = s.SrarHD + "?" + dts.ToString("dd-MM-yyyy hh:mm:ss tt") + " To " + dte.ToString("dd-MM-yyyy hh:mm:ss tt") + ", " + s.Star;
+            Star = s.StarHD + "?" + dts.ToString("dd-MM-yyyy hh:mm:ss tt") + " To " + dte.ToString("dd-MM-yyyy hh:mm:ss tt") + ", " + s.Star;
             Star = Star + ", " + s.StarPada + ", " + x.StarNazika + ":" + x.StarVnazika + " " + NazikaStr + ", ";
             s1 = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "TmlKariNal").Split('?');
             if (IsTamilKariNal(md) == true)

@@ -1327,7 +1327,7 @@ namespace Astrology
         {
             string dataConnString = Miscellaneous.GetSQLiteProphetURI();
             PanchagaString PanchagaStrings = new PanchagaString();
-            PanchagaStrings.SrarHD = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Lang, "IdStr", "PG17");
+            PanchagaStrings.StarHD = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Lang, "IdStr", "PG17");
             PanchagaStrings.Star = SqlData.GetSqlDataLite(dataConnString, "NAKSHATRA", "NAK" + Lang, "IdStr", "S" + PAN.Star);
 
             PanchagaStrings.StarMis1HD = SqlData.GetSqlDataLite(dataConnString, "HeadStrings", "HED" + Lang, "IdStr", "PG18");

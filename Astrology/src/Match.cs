@@ -30,7 +30,7 @@ namespace Astrology
                 StarMatch.Result = Results.Good;
 
             if (mFlags.Papasamya)
-                BuidPapasamya(HoroF, HoroM, mFlags);
+                BuildPapasamya(HoroF, HoroM, mFlags);
             else
             {
                 PapaSamya.ResultPapa = Results.Good;
@@ -165,9 +165,9 @@ namespace Astrology
 
             // mArr is a value reused for both entries, so each Add stores the fields as they were
             // set just before it.
-            mArr.Mach_Type = MatchType.DasaOverlap; mArr.MatchResult = DasaMatch.DasaOverlapResult; mArr.MatchResultString = DasaMatch.DasaOverlapStr;
+            mArr.MatchType = MatchType.DasaOverlap; mArr.MatchResult = DasaMatch.DasaOverlapResult; mArr.MatchResultString = DasaMatch.DasaOverlapStr;
             FinalResult.ResultList.Add(mArr);
-            mArr.Mach_Type = MatchType.EqualDasa; mArr.MatchResult = DasaMatch.EqualDasaResult; mArr.MatchResultString = DasaMatch.EqualDasaStr;
+            mArr.MatchType = MatchType.EqualDasa; mArr.MatchResult = DasaMatch.EqualDasaResult; mArr.MatchResultString = DasaMatch.EqualDasaStr;
             FinalResult.ResultList.Add(mArr);
         }
 
@@ -175,7 +175,7 @@ namespace Astrology
         /// Compares the charts' total malefic influence, either by sign or by house depending on
         /// the RasiBased option. The difference is taken as male total minus female total.
         /// </summary>
-        private void BuidPapasamya(Horoscope HoroF, Horoscope HoroM, MatchNeedFlags mFlags)
+        private void BuildPapasamya(Horoscope HoroF, Horoscope HoroM, MatchNeedFlags mFlags)
         {
             List<string> ResultWords;
             MatchArray mArr;
@@ -215,7 +215,7 @@ namespace Astrology
             else
                 PapaSamya.ResultPapaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa24");
 
-            mArr.Mach_Type = MatchType.PapaSamya; mArr.MatchResult = PapaSamya.ResultPapa; mArr.MatchResultString = PapaSamya.ResultPapaStr;
+            mArr.MatchType = MatchType.PapaSamya; mArr.MatchResult = PapaSamya.ResultPapa; mArr.MatchResultString = PapaSamya.ResultPapaStr;
             FinalResult.ResultList.Add(mArr);
 
             // The Kuja check always uses the sign-based values, whatever the RasiBased option
@@ -257,7 +257,7 @@ namespace Astrology
                 PapaSamya.ResultKujaStr = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "MatPapa20") + ResultWords[(int)Results.Average];
             
 
-            mArr.Mach_Type = MatchType.KujaPapa; mArr.MatchResult = PapaSamya.ResultKuja; mArr.MatchResultString = PapaSamya.ResultKujaStr;
+            mArr.MatchType = MatchType.KujaPapa; mArr.MatchResult = PapaSamya.ResultKuja; mArr.MatchResultString = PapaSamya.ResultKujaStr;
             FinalResult.ResultList.Add(mArr);
         }
 
@@ -340,7 +340,7 @@ namespace Astrology
             StarMatch.ResultHeading = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + HoroF.Language, "IdStr", "SMatch18");
             StarMatch.ResultString = ResultWords[(Int32)StarMatch.Result];
 
-            mArr.Mach_Type = MatchType.Star; mArr.MatchResult = StarMatch.Result; 
+            mArr.MatchType = MatchType.Star; mArr.MatchResult = StarMatch.Result; 
             mArr.MatchResultString = StarMatch.TotalHeading + StarMatch.Total.ToString() + ", " + StarMatch.ResultHeading + StarMatch.ResultString;
             FinalResult.ResultList.Add(mArr);
         }

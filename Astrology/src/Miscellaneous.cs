@@ -111,7 +111,7 @@ namespace Astrology
 		/// '?', in the order of the PapaExceptions fields. Gives the caption and the names of the
 		/// exceptions that are set.
 		/// </summary>
-		public static string BuileExceptionsHeds(PapaExceptions Exceptions, string Heading)
+		public static string BuildExceptionsHeds(PapaExceptions Exceptions, string Heading)
 		{
 			string[] names = Heading.Split('?');
 			bool[] set = { Exceptions.Ucham, Exceptions.MoolaTrikona, Exceptions.SwaShethram, Exceptions.Neecham,

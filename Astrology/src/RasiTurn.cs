@@ -33,7 +33,7 @@ namespace Astrology
             CustomerConnString = Miscellaneous.GetSQLiteCustomerURI();
             // The table is emptied before any insert, so it only ever holds the turns from the
             // latest request.
-            SqlData.TancateTableLite(CustomerConnString, "RasiTurn");
+            SqlData.TruncateTableLite(CustomerConnString, "RasiTurn");
             LatLonLoc Location1 = new LatLonLoc(rasiTurnDataIn.LatLonStr1);
             Plan = new Planets(Location1, Ayanamsa.Lahiri);
             // Each list goes into the same table, and the name argument is what tells the lists

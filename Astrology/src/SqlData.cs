@@ -108,7 +108,7 @@ namespace Astrology
 			}
 		}
 
-		public static void TancateTableLite(string ConnStr, string Table)
+		public static void TruncateTableLite(string ConnStr, string Table)
 		{
 			using (SQLiteConnection conn = new SQLiteConnection(ConnStr))
 			{
@@ -118,7 +118,7 @@ namespace Astrology
 			}
 		}
 
-		public static void InserInPanchagaLite(string ConnStr, PanchangaTurn Row)
+		public static void InsertInPanchagaLite(string ConnStr, PanchangaTurn Row)
 		{
 			using (SQLiteConnection conn = new SQLiteConnection(ConnStr))
 			{

@@ -64,7 +64,7 @@ namespace PROPHET2024.Tests
             Assert.DoesNotContain("xxx", h.PapaValuesRasi.PapaStr[3]);
             foreach (string shape in new[] { "SHAD2 10", "Papa2 8", "MatPapa3 8", "Match2 3" })
                 Assert.Equal(int.Parse(shape.Split(' ')[1]), SqlData.GetSqlDataLite(Prophet, "HeadStrings", "HEDENG", "IdStr", shape.Split(' ')[0]).Split('?').Length);
-            Assert.Equal("Exceptions applied: Exalted, Retrograde", Miscellaneous.BuileExceptionsHeds(new PapaExceptions { Ucham = true, Ret = true },
+            Assert.Equal("Exceptions applied: Exalted, Retrograde", Miscellaneous.BuildExceptionsHeds(new PapaExceptions { Ucham = true, Ret = true },
                 SqlData.GetSqlDataLite(Prophet, "HeadStrings", "HEDENG", "IdStr", "PapaException")));
             Assert.DoesNotMatch("YYY|MMM|DDD", Horoscope.BalanceDasaStr(h.BalanceDasa, "ENG"));
             MalDateTimeString mal = Horoscope.MalDateTimeStr(h.MalDate, "ENG");
@@ -115,7 +115,7 @@ namespace PROPHET2024.Tests
 
             string customers = Miscellaneous.GetSQLiteCustomerURI();
             DateTime day = new DateTime(2024, 3, 15, 12, 0, 0);
-            SqlData.InserInPanchagaLite(customers, new PanchangaTurn { Engdate = day, MalDate = "m", Panchaga = "p" });
+            SqlData.InsertInPanchagaLite(customers, new PanchangaTurn { Engdate = day, MalDate = "m", Panchaga = "p" });
             SqlData.InsertInRasiTurnListLite(customers, new List<rasiTurn> { new rasiTurn { rasiNameFrom = "Aries", turnTime = day, rasiNameTo = "Taurus" } }, "Sun");
             using (SQLiteConnection conn = new SQLiteConnection(customers))
             {
@@ -133,8 +133,8 @@ namespace PROPHET2024.Tests
                     Assert.Equal(day, r.GetDateTime(3));
                 }
             }
-            SqlData.TancateTableLite(customers, "Panchanga");
-            SqlData.TancateTableLite(customers, "RasiTurn");
+            SqlData.TruncateTableLite(customers, "Panchanga");
+            SqlData.TruncateTableLite(customers, "RasiTurn");
         }
 
         // The place label as the forms build it from SELECT * FROM LatLon (FrmHDI.2.cs).

@@ -176,7 +176,7 @@ namespace PROPHET2024.Tests
         {
             DataTable rows = new DataTable();
             new SQLiteDataAdapter("SELECT * FROM " + table, Miscellaneous.GetSQLiteCustomerURI()).Fill(rows);
-            SqlData.TancateTableLite(Miscellaneous.GetSQLiteCustomerURI(), table);
+            SqlData.TruncateTableLite(Miscellaneous.GetSQLiteCustomerURI(), table);
             return new List<DataRow>(rows.Select());
         }
 

@@ -44,7 +44,7 @@ namespace PROPHET2024.Tests.App
         public void Dispose()
         {
             foreach (string table in new[] { "Panchanga", "RasiTurn" })
-                Astrology.SqlData.TancateTableLite(Astrology.Miscellaneous.GetSQLiteCustomerURI(), table);
+                Astrology.SqlData.TruncateTableLite(Astrology.Miscellaneous.GetSQLiteCustomerURI(), table);
         }
 
         static T C<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
