@@ -650,8 +650,8 @@ namespace Astrology
         {
             string ret = "";
             birTime = birTime.AddDays(-14);
-            double Star1 = Plan.Sun(birTime);
-            int pSnum = (int)(Star1 * 3 / 40), pSnum1 = pSnum;
+            double SunLon = Plan.Sun(birTime);
+            int pSnum = (int)(SunLon * 3 / 40), pSnum1 = pSnum;
             for (int Day = 0; Day < 35; Day++)
             {
                 birTime = birTime.AddDays(1);
@@ -676,7 +676,7 @@ namespace Astrology
         private string GetNjatuvelaString(DateTime birTime)
         {
             int pSnum, pSnum1 = 0;
-            string str, Rasi;
+            string str, StarName;
             str = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + Language, "IdStr", "Njattuvela");
 
             birTime = birTime.AddDays(-1);
@@ -702,8 +702,8 @@ namespace Astrology
                 pSnum1 = (int)(Plan.Sun(birTime) * 3 / 40);
             }
             // pSnum1 now holds the new star, so the label names the star being entered.
-            Rasi = SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + pSnum1.ToString());
-            str = birTime.ToString("dd-MM-yyyy hh:mm:ss tt") + " " + Rasi + str + ", ";
+            StarName = SqlData.GetSqlDataLite(DataConnString, "NAKSHATRA", "NAK" + Language, "IdStr", "S" + pSnum1.ToString());
+            str = birTime.ToString("dd-MM-yyyy hh:mm:ss tt") + " " + StarName + str + ", ";
             return str;
 
         }
@@ -1485,33 +1485,33 @@ namespace Astrology
         /// </summary>
         private string GetMoonRiseSet(DateTime birTime, int Dir)
         {
-            double Jupi, sat;
-            int pSnum = (int)(Plan.MoonRahuKethu(birTime, out Jupi, out sat) / 30) + 1, pSnum1 = pSnum;
+            double RahuDeg, KethuDeg;
+            int pSnum = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) / 30) + 1, pSnum1 = pSnum;
             while (pSnum == pSnum1)
             {
                 birTime = birTime.AddDays(-1 * Dir);
-                pSnum1 = (int)(Plan.MoonRahuKethu(birTime, out Jupi, out sat) / 30) + 1;
+                pSnum1 = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) / 30) + 1;
             }
             birTime = birTime.AddDays(Dir);
             pSnum1 = pSnum;
             while (pSnum == pSnum1)
             {
                 birTime = birTime.AddHours(-1 * Dir);
-                pSnum1 = (int)(Plan.MoonRahuKethu(birTime, out Jupi, out sat) / 30) + 1;
+                pSnum1 = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) / 30) + 1;
             }
             birTime = birTime.AddHours(Dir);
             pSnum1 = pSnum;
             while (pSnum == pSnum1)
             {
                 birTime = birTime.AddMinutes(-1 * Dir);
-                pSnum1 = (int)(Plan.MoonRahuKethu(birTime, out Jupi, out sat) / 30) + 1;
+                pSnum1 = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) / 30) + 1;
             }
             birTime = birTime.AddMinutes(Dir);
             pSnum1 = pSnum;
             while (pSnum == pSnum1)
             {
                 birTime = birTime.AddSeconds(-1 * Dir);
-                pSnum1 = (int)(Plan.MoonRahuKethu(birTime, out Jupi, out sat) / 30) + 1;
+                pSnum1 = (int)(Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg) / 30) + 1;
             }
             birTime = birTime.AddSeconds(Dir);
             pSnum1 = pSnum;
@@ -1736,10 +1736,10 @@ namespace Astrology
         /// </summary>
         private int GetThithiKaranamYogaNumber(DateTime birTime, out int KaranaNo, out int nYogaNo)
         {
-            double JupDeg, SaturnDeg;
+            double RahuDeg, KethuDeg;
             double Star1, Star2, Star3, Star4;
             Star1 = Plan.Sun(birTime);
-            Star2 = Plan.MoonRahuKethu(birTime, out JupDeg, out SaturnDeg);
+            Star2 = Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg);
             Star3 = Star2 - Star1;
             // Keeps the elongation in 0..360 so the thithi index never goes negative.
             if (Star3 < 0)
@@ -1780,16 +1780,16 @@ namespace Astrology
         private DateTime GetStarRiseSet(DateTime birTime, int Dir)
         {
 
-            double JupDeg, SaturnDeg;
+            double RahuDeg, KethuDeg;
             int pSnum;
-            double Star1 = Plan.MoonRahuKethu(birTime, out JupDeg, out SaturnDeg);
+            double Star1 = Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg);
             // A star spans 13°20' (40/3 degrees), so longitude*3/40 gives the star index 0..26.
             // For example, a Moon at 100° gives 300/40 = 7.5, which is star 7.
             pSnum = (int)(Star1 * 3 / 40); int pSnum1 = pSnum;
             while (pSnum == pSnum1)
             {
                 birTime = birTime.AddHours(-1 * Dir);
-                Star1 = Plan.MoonRahuKethu(birTime, out JupDeg, out SaturnDeg);
+                Star1 = Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg);
                 pSnum1 = (int)(Star1 * 3 / 40);
             }
             birTime = birTime.AddHours(Dir);
@@ -1797,7 +1797,7 @@ namespace Astrology
             while (pSnum == pSnum1)
             {
                 birTime = birTime.AddMinutes(-1 * Dir);
-                Star1 = Plan.MoonRahuKethu(birTime, out JupDeg, out SaturnDeg);
+                Star1 = Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg);
                 pSnum1 = (int)(Star1 * 3 / 40);
             }
             birTime = birTime.AddMinutes(Dir);
@@ -1805,7 +1805,7 @@ namespace Astrology
             while (pSnum == pSnum1)
             {
                 birTime = birTime.AddSeconds(-1 * Dir);
-                Star1 = Plan.MoonRahuKethu(birTime, out JupDeg, out SaturnDeg);
+                Star1 = Plan.MoonRahuKethu(birTime, out RahuDeg, out KethuDeg);
                 pSnum1 = (int)(Star1 * 3 / 40);
             }
             birTime = birTime.AddSeconds(Dir);
