@@ -137,7 +137,7 @@ namespace PROPHET2024.Tests
             SqlData.TruncateTableLite(customers, "RasiTurn");
         }
 
-        // The place label as the forms build it from SELECT * FROM LatLon (FrmHDI.2.cs).
+        // The place label as the forms build it from SELECT * FROM LatLon (FrmHDI.InputEvents.cs).
         static string Label(string place)
         {
             using (SQLiteConnection conn = new SQLiteConnection(Miscellaneous.GetSQLiteLatLonURI()))
