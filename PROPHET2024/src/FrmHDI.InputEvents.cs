@@ -484,15 +484,15 @@ namespace PROPHET2024
             Planets MalCel = new Planets(new LatLonLoc(latLonstring[0], latLonstring[1], latLonstring[2], "", comboBoxPlace.Text), Ayanamsa.Lahiri);
             int i;
             double MoonLon;
-            double MoonSpeed;
             double RahuLon;
+            double KethuLon;
             // Monthly mode lists every occurrence of the star in the range. The other mode lists
             // only those that fall in the regional month MalMonth.
             if (isMonthly)
             {
                 while (dateFrom <= dateTo)
                 {
-                    MoonLon = MalCel.MoonRahuKethu(dateFrom, out MoonSpeed, out RahuLon);
+                    MoonLon = MalCel.MoonRahuKethu(dateFrom, out RahuLon, out KethuLon);
                     // Moon longitude is in degrees, and each star spans 13°20' (40/3 degrees), so
                     // multiplying by 3/40 gives the 0-based star index. For example, a longitude
                     // of 100° gives 7.5, which truncates to 7.
@@ -528,7 +528,7 @@ namespace PROPHET2024
                         // month, even if the star occurs twice in it.
                         for (i = 0; i < 65; i++)
                         {
-                            MoonLon = MalCel.MoonRahuKethu(dateFrom, out MoonSpeed, out RahuLon);
+                            MoonLon = MalCel.MoonRahuKethu(dateFrom, out RahuLon, out KethuLon);
                             if (((int)(MoonLon * 3 / 40)) == StarNo)
                             {
                                 MalDateTime malD1;

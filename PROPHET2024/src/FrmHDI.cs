@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-#nullable disable
 namespace PROPHET2024
 {
   public partial class FrmHDI : Form
@@ -30,8 +29,8 @@ namespace PROPHET2024
 	  if (!this.tabControlPreview.Visible)
 		return;
 	  // Expects at least three '|' parts. Index 2 is passed on as the time zone.
-	  string[] strArray = this.labelLatLon.Text.Split('|');
-	  LatLonLoc latLonLoc = new LatLonLoc(strArray[0], strArray[1], strArray[2], "", this.comboBoxPlace.Text);
+	  string[] latLonTZ = this.labelLatLon.Text.Split('|');
+	  LatLonLoc latLonLoc = new LatLonLoc(latLonTZ[0], latLonTZ[1], latLonTZ[2], "", this.comboBoxPlace.Text);
 	  // Flags are built before the Horoscope is constructed because the constructor takes them.
 	  // labelPapa1 later describes the same flags.
 	  this.papaExceptions = this.BuildPapaExceptionsFlags();
@@ -42,27 +41,26 @@ namespace PROPHET2024
 	  this.listViewPapaRasi.Font = this.labelPapa1.Font = this.labelPapa2.Font = this.labelPapa3.Font = this.listViewPapaCharts.Font = Font1;
 	  // The header string must split on '?' into at least eight entries: one name column plus
 	  // seven value columns.
-	  string[] Strs = SqlData.GetSqlDataLite(connStr, "HeadStrings", "HED" + Language, "IdStr", "Papa2").Split('?');
+	  string[] headers = SqlData.GetSqlDataLite(connStr, "HeadStrings", "HED" + Language, "IdStr", "Papa2").Split('?');
 	  if (this.rbRasiBasedPapa.Checked)
 	  {
 		// PapaStr[3] is a caption, not a table row. Its '?' separators are removed so it reads as
 		// plain text.
 		this.labelPapa2.Text = (SqlData.GetSqlDataLite(connStr, "HeadStrings", "HED" + Language, "IdStr", "Papa1a") + " " + this.HoroM.PapaValuesRasi.PapaStr[3].Replace("?", ""));
-		this.listViewPapaRasi.Columns.Add(Strs[0], 100, HorizontalAlignment.Left);
+		this.listViewPapaRasi.Columns.Add(headers[0], 100, HorizontalAlignment.Left);
 		for (int index = 1; index < 8; ++index)
-		  this.listViewPapaRasi.Columns.Add(Strs[index], 80, HorizontalAlignment.Left);
+		  this.listViewPapaRasi.Columns.Add(headers[index], 80, HorizontalAlignment.Left);
 		// Only PapaStr[0..2] are table rows. Each splits on '?' into the cells of one row.
 		for (int index = 0; index < 3; ++index)
 		{
 		  string[] items = this.HoroM.PapaValuesRasi.PapaStr[index].Split('?');
 		  this.listViewPapaRasi.Items.Add(new ListViewItem(items));
 		}
-		string str1 = "";
 		this.listViewPapaCharts.Clear();
 		this.imageListPapaChart.Images.Clear();
 		// Chart type 0 is the only image here, so item 0 points at image 0.
-		this.imageListPapaChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-		this.listViewPapaCharts.Items.Add(new ListViewItem(str1));
+		this.imageListPapaChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+		this.listViewPapaCharts.Items.Add(new ListViewItem(""));
 		this.listViewPapaCharts.Items[0].ImageIndex = 0;
 	  }
 	  else
@@ -70,25 +68,24 @@ namespace PROPHET2024
 		// Same layout as the rasi branch, but the caption uses the "Papa1b" header and the bhava
 		// values.
 		this.labelPapa2.Text = (SqlData.GetSqlDataLite(connStr, "HeadStrings", "HED" + Language, "IdStr", "Papa1b") + " " + this.HoroM.PapaValuesBhava.PapaStr[3].Replace("?", ""));
-		this.listViewPapaRasi.Columns.Add(Strs[0], 100, HorizontalAlignment.Left);
+		this.listViewPapaRasi.Columns.Add(headers[0], 100, HorizontalAlignment.Left);
 		for (int index = 1; index < 8; ++index)
-		  this.listViewPapaRasi.Columns.Add(Strs[index], 80, HorizontalAlignment.Left);
+		  this.listViewPapaRasi.Columns.Add(headers[index], 80, HorizontalAlignment.Left);
 		for (int index = 0; index < 3; ++index)
 		{
 		  string[] items = this.HoroM.PapaValuesBhava.PapaStr[index].Split('?');
 		  this.listViewPapaRasi.Items.Add(new ListViewItem(items));
 		}
-		string str2 = "";
 		this.listViewPapaCharts.Clear();
 		this.imageListPapaChart.Images.Clear();
 		// Chart types 9, 10 and 11 are added in this order. Item n therefore shows image n, which
 		// the loop below relies on.
-		this.imageListPapaChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 9, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-		this.listViewPapaCharts.Items.Add(new ListViewItem(str2));
-		this.imageListPapaChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 10, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-		this.listViewPapaCharts.Items.Add(new ListViewItem(str2));
-		this.imageListPapaChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 11, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-		this.listViewPapaCharts.Items.Add(new ListViewItem(str2));
+		this.imageListPapaChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 9, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+		this.listViewPapaCharts.Items.Add(new ListViewItem(""));
+		this.imageListPapaChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 10, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+		this.listViewPapaCharts.Items.Add(new ListViewItem(""));
+		this.imageListPapaChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 11, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+		this.listViewPapaCharts.Items.Add(new ListViewItem(""));
 		for (int index = 0; index < 3; ++index)
 		  this.listViewPapaCharts.Items[index].ImageIndex = index;
 	  }
@@ -113,22 +110,22 @@ namespace PROPHET2024
 	  // AshStr[0] is the '?'-separated header with at least 14 columns. AshStr[1..8] are the eight
 	  // value rows.
 	  string[] AshStr = this.HoroM.BuildAshtavargaString(this.HoroM.AshVarga);
-	  string[] strArray1 = AshStr[0].Split('?');
+	  string[] headers = AshStr[0].Split('?');
 	  this.listViewAstakV.Clear();
 	  this.listViewAstakIm.Clear();
 	  this.imageListAstk.Images.Clear();
 	  for (int index = 0; index < 14; ++index)
-		this.listViewAstakV.Columns.Add(strArray1[index], 40, HorizontalAlignment.Left);
+		this.listViewAstakV.Columns.Add(headers[index], 40, HorizontalAlignment.Left);
 	  // Row index runs from 1, so both the item and the image for row n sit at position n-1. Image
 	  // n-1 is added after its item's ImageIndex is set, which keeps the two lists in step.
 	  for (int index = 1; index < 9; ++index)
 	  {
-		string[] strArray2 = AshStr[index].Split('?');
-		this.listViewAstakV.Items.Add(new ListViewItem(strArray2));
+		string[] cells = AshStr[index].Split('?');
+		this.listViewAstakV.Items.Add(new ListViewItem(cells));
 		this.listViewAstakIm.Items.Add(new ListViewItem("  "));
 		this.listViewAstakIm.Items[index - 1].ImageIndex = index - 1;
 		// The chart is drawn from the same split cells shown in the table row.
-		this.imageListAstk.Images.Add((Image) this.HoroM.DrawAshtakChartNew(strArray2, new Size(100, 100), this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize));
+		this.imageListAstk.Images.Add(this.HoroM.DrawAshtakChartNew(cells, new Size(100, 100), this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize));
 	  }
 	  this.listViewAstakIm.LargeImageList = this.imageListAstk;
 	  this.listViewAstakIm.LargeImageList.ImageSize = new Size(100, 100);
@@ -196,20 +193,19 @@ namespace PROPHET2024
 	  this.listViewBhava.Columns.Add(stringGroupLite[4], 100, HorizontalAlignment.Left);
 	  this.listViewBhava.Columns.Add(stringGroupLite[5], 70, HorizontalAlignment.Left);
 	  this.listViewBhava.Columns.Add(stringGroupLite[6], 100, HorizontalAlignment.Left);
-	  string[] strArray = this.HoroM.BuildPlanetsBhavaRasiString(9);
+	  string[] houseRasis = this.HoroM.BuildPlanetsBhavaRasiString(9);
 	  for (int index = 0; index < 12; ++index)
 	  {
-		string[] strArray2 = strArray[index].Split('?');
+		string[] cells = houseRasis[index].Split('?');
 		// A house with no planets has an empty second field. It is shown as "-" so the cell is not
 		// blank.
-		if (strArray2[1] == string.Empty)
-		  strArray2[1] = "-";
+		if (cells[1] == string.Empty)
+		  cells[1] = "-";
 		// Bhava[i,0..2] are the three degree values of house i+1, formatted by DegreeToString.
-		this.listViewBhava.Items.Add(new ListViewItem(new string[6]{ (index + 1).ToString(), Planets.DegreeToString(this.HoroM.Bhava[index, 0], false), Planets.DegreeToString(this.HoroM.Bhava[index, 1], false), Planets.DegreeToString(this.HoroM.Bhava[index, 2], false), strArray2[0], strArray2[1] }));
+		this.listViewBhava.Items.Add(new ListViewItem(new string[6]{ (index + 1).ToString(), Planets.DegreeToString(this.HoroM.Bhava[index, 0], false), Planets.DegreeToString(this.HoroM.Bhava[index, 1], false), Planets.DegreeToString(this.HoroM.Bhava[index, 2], false), cells[0], cells[1] }));
 	  }
-	  string str = "";
-	  this.pictureBoxBhava.Image = (Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 9, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol);
-	  this.labelBhava0.Text = str;
+	  this.pictureBoxBhava.Image = this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 9, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol);
+	  this.labelBhava0.Text = "";
 	  this.splitContainerBhava.Visible = true;
 	}
 
@@ -219,31 +215,31 @@ namespace PROPHET2024
 	/// </summary>
 	private void DrawYoga()
 	{
-	  this.pictureBox4.Image = (Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol);
-	  HoroscopeInData srcLoc1 = default(HoroscopeInData);
-	  srcLoc1.Name = this.TxbName.Text;
-	  srcLoc1.Sex = this.RbtnMale.Checked;
-	  srcLoc1.BirTime = this.bDateTime.Value;
+	  this.pictureBox4.Image = this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol);
+	  HoroscopeInData horoInData = default(HoroscopeInData);
+	  horoInData.Name = this.TxbName.Text;
+	  horoInData.Sex = this.RbtnMale.Checked;
+	  horoInData.BirTime = this.bDateTime.Value;
 	  // Same "latitude|longitude|timezone" layout read in DrawPapaValue.
-	  string[] strArray = this.labelLatLon.Text.Split('|');
-	  srcLoc1.Location.Latitude = strArray[0];
-	  srcLoc1.Location.Longitude = strArray[1];
-	  srcLoc1.Location.TimeZone = strArray[2];
-	  srcLoc1.Location.State = "";
-	  srcLoc1.Location.Place = this.comboBoxPlace.Text;
-	  srcLoc1.Language = this.Language;
-	  this.ListOfYogas = new Yogas(srcLoc1);
+	  string[] latLonTZ = this.labelLatLon.Text.Split('|');
+	  horoInData.Location.Latitude = latLonTZ[0];
+	  horoInData.Location.Longitude = latLonTZ[1];
+	  horoInData.Location.TimeZone = latLonTZ[2];
+	  horoInData.Location.State = "";
+	  horoInData.Location.Place = this.comboBoxPlace.Text;
+	  horoInData.Language = this.Language;
+	  this.ListOfYogas = new Yogas(horoInData);
 	  this.lbxYoga.Font = this.tbxYoga.Font = Font1;
 	  // The DataSource is cleared first because Items cannot be modified while a list box is
 	  // data-bound.
-	  this.lbxYoga.DataSource = (object) null;
+	  this.lbxYoga.DataSource = null;
 	  this.lbxYoga.Items.Clear();
 	  this.lbxYoga.SuspendLayout();
 	  // Binds only when something was found. Otherwise the box stays empty and the text box
 	  // carries the message.
 	  if (this.ListOfYogas.AllApplicableYogaList.Count > 0)
 	  {
-		this.lbxYoga.DataSource = (object) this.ListOfYogas.AllApplicableYogaList;
+		this.lbxYoga.DataSource = this.ListOfYogas.AllApplicableYogaList;
 		this.lbxYoga.DisplayMember = "YogaName";
 		this.lbxYoga.ValueMember = "YogaID";
 	  }
@@ -268,18 +264,17 @@ namespace PROPHET2024
 	  // redraws.
 	  string str3 = str2 + ", Age now: " + new Age(DateTime.Now - this.bDateTime.Value, SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + this.GenOpts.ConLanguage, "IdStr", "YYMMDD")).AgeStringLong + ", " + Horoscope.NowDasaAntharDasa(this.HoroM.BalanceDasa, this.HoroM.Time, this.HoroM.Language);
 	  this.textBoxAstro.Font = Font1;
-	  this.textBoxAstro.Text = str3.ToString();
+	  this.textBoxAstro.Text = str3;
 	  this.imageListChartAstro.Images.Clear();
 	  this.listViewChartAstro.Clear();
-	  string str4 = string.Empty;
 	  this.listViewChartAstro.Font = Font2;
 	  // Chart types 0, 4 and 9 are added in order, so item n matches image n.
-	  this.imageListChartAstro.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChartAstro.Items.Add(new ListViewItem(str4));
-	  this.imageListChartAstro.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 4, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChartAstro.Items.Add(new ListViewItem(str4));
-	  this.imageListChartAstro.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 9, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChartAstro.Items.Add(new ListViewItem(str4));
+	  this.imageListChartAstro.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChartAstro.Items.Add(new ListViewItem(""));
+	  this.imageListChartAstro.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 4, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChartAstro.Items.Add(new ListViewItem(""));
+	  this.imageListChartAstro.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 9, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChartAstro.Items.Add(new ListViewItem(""));
 	  for (int index = 0; index < 3; ++index)
 		this.listViewChartAstro.Items[index].ImageIndex = index;
 	  this.listViewChartAstro.LargeImageList = this.imageListChartAstro;
@@ -295,12 +290,12 @@ namespace PROPHET2024
 		this.DasaTreeAstro.Nodes.Add(dasaPeriodArray[index1].StartDT.ToString("dd-MM-yyyy") + "..." + dasaPeriodArray[index1].EndDT.ToString("dd-MM-yyyy") + " - " + dasaPeriodArray[index1].DasaName + ", " + dasaPeriodArray[index1].AgeString);
 		// Tag format: main-period number, "__0" for a main-period node, and "main_sub" for a
 		// sub-period node, e.g. "3__0" and "3_5".
-		this.DasaTreeAstro.Nodes[index1].Tag = (object) (dasaPeriodArray[index1].DasaNo.ToString() + "__0");
+		this.DasaTreeAstro.Nodes[index1].Tag = dasaPeriodArray[index1].DasaNo.ToString() + "__0";
 		List<DasaPeriod> dasaPeriodList = Horoscope.BuildAntardasaList(dasaPeriodArray[index1], this.bDateTime.Value, this.Language);
 		for (int index2 = 0; index2 < dasaPeriodList.Count; ++index2)
 		{
 		  this.DasaTreeAstro.Nodes[index1].Nodes.Add(dasaPeriodList[index2].StartDT.ToString("dd-MM-yyyy") + "..." + dasaPeriodList[index2].EndDT.ToString("dd-MM-yyyy") + " - " + dasaPeriodList[index2].DasaName + ", " + dasaPeriodList[index2].AgeString);
-		  this.DasaTreeAstro.Nodes[index1].Nodes[index2].Tag = (object) (dasaPeriodArray[index1].DasaNo.ToString() + "_" + dasaPeriodList[index2].DasaNo.ToString());
+		  this.DasaTreeAstro.Nodes[index1].Nodes[index2].Tag = dasaPeriodArray[index1].DasaNo.ToString() + "_" + dasaPeriodList[index2].DasaNo.ToString();
 		}
 	  }
 	  this.DasaTreeAstro.EndUpdate();
@@ -416,7 +411,7 @@ namespace PROPHET2024
 	private void DrawBigRasiChart()
 	{
 	  this.pictureBoxBigRasi.Visible = true;
-	  this.pictureBoxBigRasi.Image = (Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(400, 400), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol);
+	  this.pictureBoxBigRasi.Image = this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(400, 400), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol);
 	}
 
 	/// <summary>
@@ -425,23 +420,22 @@ namespace PROPHET2024
 	private void DrawRasiChars()
 	{
 	  this.listViewChart.Clear();
-	  string str = "";
 	  this.listViewChart.Font = Font2;
 	  this.imageListChart.Images.Clear();
-	  this.imageListChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChart.Items.Add(new ListViewItem(str));
-	  this.imageListChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 4, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChart.Items.Add(new ListViewItem(str));
-	  this.imageListChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 2, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChart.Items.Add(new ListViewItem(str));
-	  this.imageListChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 3, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChart.Items.Add(new ListViewItem(str));
-	  this.imageListChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 5, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChart.Items.Add(new ListViewItem(str));
-	  this.imageListChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 6, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChart.Items.Add(new ListViewItem(str));
-	  this.imageListChart.Images.Add((Image) this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 7, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
-	  this.listViewChart.Items.Add(new ListViewItem(str));
+	  this.imageListChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 0, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChart.Items.Add(new ListViewItem(""));
+	  this.imageListChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 4, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChart.Items.Add(new ListViewItem(""));
+	  this.imageListChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 2, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChart.Items.Add(new ListViewItem(""));
+	  this.imageListChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 3, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChart.Items.Add(new ListViewItem(""));
+	  this.imageListChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 5, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChart.Items.Add(new ListViewItem(""));
+	  this.imageListChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 6, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChart.Items.Add(new ListViewItem(""));
+	  this.imageListChart.Images.Add(this.HoroM.DrawRasiChartNew(Application.StartupPath, new Size(200, 200), 7, this.ChStyle, this.GenOpts.ConFontName, this.GenOpts.ConFontSize, this.GenOpts.RelSymbol));
+	  this.listViewChart.Items.Add(new ListViewItem(""));
 	  for (int index = 0; index < 7; ++index)
 		this.listViewChart.Items[index].ImageIndex = index;
 	  this.listViewChart.LargeImageList = this.imageListChart;
@@ -462,12 +456,12 @@ namespace PROPHET2024
 	  for (int index1 = 0; index1 < 9; ++index1)
 	  {
 		this.DasaTree.Nodes.Add(dasaPeriodArray[index1].StartDT.ToString("dd-MM-yyyy") + "..." + dasaPeriodArray[index1].EndDT.ToString("dd-MM-yyyy") + " - " + dasaPeriodArray[index1].DasaName + ", " + dasaPeriodArray[index1].AgeString);
-		this.DasaTree.Nodes[index1].Tag = (object) (dasaPeriodArray[index1].DasaNo.ToString() + "__0");
+		this.DasaTree.Nodes[index1].Tag = dasaPeriodArray[index1].DasaNo.ToString() + "__0";
 		List<DasaPeriod> dasaPeriodList1 = Horoscope.BuildAntardasaList(dasaPeriodArray[index1], this.bDateTime.Value, this.Language);
 		for (int index2 = 0; index2 < dasaPeriodList1.Count; ++index2)
 		{
 		  this.DasaTree.Nodes[index1].Nodes.Add(dasaPeriodList1[index2].StartDT.ToString("dd-MM-yyyy") + "..." + dasaPeriodList1[index2].EndDT.ToString("dd-MM-yyyy") + " - " + dasaPeriodList1[index2].DasaName + ", " + dasaPeriodList1[index2].AgeString);
-		  this.DasaTree.Nodes[index1].Nodes[index2].Tag = (object) (dasaPeriodArray[index1].DasaNo.ToString() + "_" + dasaPeriodList1[index2].DasaNo.ToString());
+		  this.DasaTree.Nodes[index1].Nodes[index2].Tag = dasaPeriodArray[index1].DasaNo.ToString() + "_" + dasaPeriodList1[index2].DasaNo.ToString();
 		  // The sub-sub list needs both the main-period number and the sub-period.
 		  List<DasaPeriod> dasaPeriodList2 = Horoscope.BuildPraAntardasaList(dasaPeriodArray[index1].DasaNo, dasaPeriodList1[index2], this.bDateTime.Value, this.Language);
 		  for (int index3 = 0; index3 < dasaPeriodList2.Count; ++index3)
@@ -475,7 +469,7 @@ namespace PROPHET2024
 			this.DasaTree.Nodes[index1].Nodes[index2].Nodes.Add(dasaPeriodList2[index3].StartDT.ToString("dd-MM-yyyy") + "..." + dasaPeriodList2[index3].EndDT.ToString("dd-MM-yyyy") + " - " + dasaPeriodList2[index3].DasaName + ", " + dasaPeriodList2[index3].AgeString);
 			// The deepest level takes its tag straight from DasaPrdIndxStr instead of the
 			// "main_sub" form.
-			this.DasaTree.Nodes[index1].Nodes[index2].Nodes[index3].Tag = (object) dasaPeriodList2[index3].DasaPrdIndxStr;
+			this.DasaTree.Nodes[index1].Nodes[index2].Nodes[index3].Tag = dasaPeriodList2[index3].DasaPrdIndxStr;
 		  }
 		}
 	  }
