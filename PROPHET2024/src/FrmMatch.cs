@@ -318,53 +318,53 @@ namespace PROPHET2024
             ImagePath = GetImagePath();
             // The key is created and seeded with defaults only on first use. Later runs read
             // whatever the save handlers last wrote.
-            RegistryKey xView = Registry.CurrentUser.OpenSubKey(@"Software\SoldavoPROPHET2024\MatchOptions", true);
-            if (xView == null)
+            RegistryKey regView = Registry.CurrentUser.OpenSubKey(@"Software\SoldavoPROPHET2024\MatchOptions", true);
+            if (regView == null)
             {
-                xView = Registry.CurrentUser.CreateSubKey(@"Software\SoldavoPROPHET2024\MatchOptions");
-                SetMatchDefalultRegistryValus(xView);
+                regView = Registry.CurrentUser.CreateSubKey(@"Software\SoldavoPROPHET2024\MatchOptions");
+                SetMatchDefaultRegistryValues(regView);
             }
 
             try
             {
-                tbNameF.Text = (string)xView.GetValue(@"NameF", "Female");
+                tbNameF.Text = (string)regView.GetValue(@"NameF", "Female");
                 // Assigning the pickers fires InputValue_ValueChanged, which returns early until
                 // both LatLon labels are filled. A saved date outside the 2022–2026 range throws,
                 // which skips the rest of this block and sends control to the catch below; the
                 // check boxes not yet read keep their designer state.
-                dtBirthTimeF.Value = DateTime.Parse((string)xView.GetValue(@"DateTimeF"));
-                labelLatLonF.Text = (string)xView.GetValue(@"LatLonTZF", "08:31 N|77:00 E|+5:30, IndianTime|");
+                dtBirthTimeF.Value = DateTime.Parse((string)regView.GetValue(@"DateTimeF"));
+                labelLatLonF.Text = (string)regView.GetValue(@"LatLonTZF", "08:31 N|77:00 E|+5:30, IndianTime|");
 
-                tbNameM.Text = (string)xView.GetValue(@"NameM", "Male");
-                dtBirthTimeM.Value = DateTime.Parse((string)xView.GetValue(@"DateTimeM"));
+                tbNameM.Text = (string)regView.GetValue(@"NameM", "Male");
+                dtBirthTimeM.Value = DateTime.Parse((string)regView.GetValue(@"DateTimeM"));
 
-                labelLatLonM.Text = (string)xView.GetValue(@"LatLonTZM", "08:31 N|77:00 E|+5:30, IndianTime|");
+                labelLatLonM.Text = (string)regView.GetValue(@"LatLonTZM", "08:31 N|77:00 E|+5:30, IndianTime|");
 
-                cbFacePage.Checked = bool.Parse((string)xView.GetValue(@"FacePage", "True"));
-                cbStarMatch.Checked = bool.Parse((string)xView.GetValue(@"StarMatch", "True"));
-                cbPapaSamya.Checked = bool.Parse((string)xView.GetValue(@"PapaSamya", "True"));
+                cbFacePage.Checked = bool.Parse((string)regView.GetValue(@"FacePage", "True"));
+                cbStarMatch.Checked = bool.Parse((string)regView.GetValue(@"StarMatch", "True"));
+                cbPapaSamya.Checked = bool.Parse((string)regView.GetValue(@"PapaSamya", "True"));
                 // Unchecking a radio button in code does not check its sibling, so the Bhava
                 // choice is set explicitly.
-                rbRasiBased.Checked = bool.Parse((string)xView.GetValue(@"RasiOrBava", "True"));
+                rbRasiBased.Checked = bool.Parse((string)regView.GetValue(@"RasiOrBava", "True"));
                 if (!rbRasiBased.Checked)
                 {
                     rbBhavaBased.Checked = true;
                 }
 
-                cbDasaMatch.Checked = bool.Parse((string)xView.GetValue(@"DasaMatch", "True"));
-                cbFinalResult.Checked = bool.Parse((string)xView.GetValue(@"FinalResult", "True"));
+                cbDasaMatch.Checked = bool.Parse((string)regView.GetValue(@"DasaMatch", "True"));
+                cbFinalResult.Checked = bool.Parse((string)regView.GetValue(@"FinalResult", "True"));
                 // Each Checked assignment that changes the state fires a CheckedChanged handler
                 // that runs DrawPapaMatch. That method returns early while either LatLon label is
                 // still short.
-                cbUcham.Checked = bool.Parse((string)xView.GetValue(@"ExUcham", "True"));
-                cbMoolaTrikona.Checked = bool.Parse((string)xView.GetValue(@"ExMoolaTrikona", "True"));
-                cbSwaShethram.Checked = bool.Parse((string)xView.GetValue(@"ExSwaShethram", "True"));
-                cbNeecham.Checked = bool.Parse((string)xView.GetValue(@"ExNeecham", "True"));
-                cbMowddyam.Checked = bool.Parse((string)xView.GetValue(@"ExMowddyam", "True"));
-                cbRet.Checked = bool.Parse((string)xView.GetValue(@"ExRet", "True"));
-                cbJupiterAspect.Checked = bool.Parse((string)xView.GetValue(@"ExJupiterAspect", "True"));
+                cbUcham.Checked = bool.Parse((string)regView.GetValue(@"ExUcham", "True"));
+                cbMoolaTrikona.Checked = bool.Parse((string)regView.GetValue(@"ExMoolaTrikona", "True"));
+                cbSwaShethram.Checked = bool.Parse((string)regView.GetValue(@"ExSwaShethram", "True"));
+                cbNeecham.Checked = bool.Parse((string)regView.GetValue(@"ExNeecham", "True"));
+                cbMowddyam.Checked = bool.Parse((string)regView.GetValue(@"ExMowddyam", "True"));
+                cbRet.Checked = bool.Parse((string)regView.GetValue(@"ExRet", "True"));
+                cbJupiterAspect.Checked = bool.Parse((string)regView.GetValue(@"ExJupiterAspect", "True"));
 
-                rbRasiBased.Checked = bool.Parse((string)xView.GetValue(@"RasiOrBava", "True"));
+                rbRasiBased.Checked = bool.Parse((string)regView.GetValue(@"RasiOrBava", "True"));
                 rbBhavaBased.Checked = !rbRasiBased.Checked;
             }
             catch
@@ -412,9 +412,9 @@ namespace PROPHET2024
             // after the AddRange calls. When the saved name is not listed, the selection stays as
             // it was and no lookup runs. When it is listed, SelectedIndexChanged fills the LatLon
             // label, and that triggers the first computation through InputValue_ValueChanged.
-            cbDistrictM.SelectedItem = (string)xView.GetValue(@"DistrictM", "TRIVANDRUM, KERALA");
-            cbDistrictF.SelectedItem = (string)xView.GetValue(@"DistrictF", "TRIVANDRUM, KERALA");
-            xView.Close();
+            cbDistrictM.SelectedItem = (string)regView.GetValue(@"DistrictM", "TRIVANDRUM, KERALA");
+            cbDistrictF.SelectedItem = (string)regView.GetValue(@"DistrictF", "TRIVANDRUM, KERALA");
+            regView.Close();
 
             MatchNflags = Match.GetNeededMatchFlags();
 
@@ -488,7 +488,7 @@ namespace PROPHET2024
         /// Seeds a new key on first run. Dates are written as text because Load reads them with
         /// DateTime.Parse.
         /// </summary>
-        private void SetMatchDefalultRegistryValus(RegistryKey MyKey)
+        private void SetMatchDefaultRegistryValues(RegistryKey MyKey)
         {
             MyKey.SetValue(@"FacePage", true);
             MyKey.SetValue(@"StarMatch", true);
@@ -517,33 +517,33 @@ namespace PROPHET2024
         /// </summary>
         private string GetImagePath()
         {
-            string mIimagePath;
+            string imagePath;
 
             if (GenOpts.RasiChartSouth)
             {
                 if (GenOpts.RasiChartBW)
                 {
-                    mIimagePath = System.Windows.Forms.Application.StartupPath + @"\Images\ChartSouth\" + @"sRasiBW.jpg";
+                    imagePath = System.Windows.Forms.Application.StartupPath + @"\Images\ChartSouth\" + @"sRasiBW.jpg";
                 }
                 else
                 {
-                    mIimagePath = System.Windows.Forms.Application.StartupPath + @"\Images\ChartSouth\" + @"sRasiCO.jpg";
+                    imagePath = System.Windows.Forms.Application.StartupPath + @"\Images\ChartSouth\" + @"sRasiCO.jpg";
                 }
             }
             else
             {
                 if (GenOpts.RasiChartBW)
                 {
-                    mIimagePath = System.Windows.Forms.Application.StartupPath + @"\Images\ChartNorth\" + @"nRasiBW.jpg";
+                    imagePath = System.Windows.Forms.Application.StartupPath + @"\Images\ChartNorth\" + @"nRasiBW.jpg";
                 }
                 else
                 {
-                    mIimagePath = System.Windows.Forms.Application.StartupPath + @"\Images\ChartNorth\" + @"nRasiCO.jpg";
+                    imagePath = System.Windows.Forms.Application.StartupPath + @"\Images\ChartNorth\" + @"nRasiCO.jpg";
                 }
 
             }
 
-            return mIimagePath;
+            return imagePath;
         }
 
 
@@ -828,7 +828,7 @@ namespace PROPHET2024
 
             // Only the text before the first '?' is used as the last column heading.
             string PaHd3 = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "MatPapa3").Split('?')[0];
-            string Thd6 = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Total");
+            string TotalHd = SqlData.GetSqlDataLite(DataConnString, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Total");
 
 
 
@@ -895,12 +895,12 @@ namespace PROPHET2024
             {
                 // The total row leaves the six house cells blank and puts the total in the last
                 // column.
-                listViewPapaFM.Items.Add(new ListViewItem(new string[] { Thd6, " ", " ", " ", " ", " ", " ", 
+                listViewPapaFM.Items.Add(new ListViewItem(new string[] { TotalHd, " ", " ", " ", " ", " ", " ", 
                 HoroF.PapaValuesRasi.Total.ToString() }));
             }
             else
             {
-                listViewPapaFM.Items.Add(new ListViewItem(new string[] { Thd6, " ", " ", " ", " ", " ", " ", 
+                listViewPapaFM.Items.Add(new ListViewItem(new string[] { TotalHd, " ", " ", " ", " ", " ", " ", 
                 HoroF.PapaValuesBhava.Total.ToString() }));
             }
 
@@ -930,12 +930,12 @@ namespace PROPHET2024
 
             if (rbRasiBased.Checked)
             {
-                listViewPapaM.Items.Add(new ListViewItem(new string[] { Thd6, " ", " ", " ", " ", " ", " ", 
+                listViewPapaM.Items.Add(new ListViewItem(new string[] { TotalHd, " ", " ", " ", " ", " ", " ", 
                 HoroM.PapaValuesRasi.Total.ToString() }));
             }
             else
             {
-                listViewPapaM.Items.Add(new ListViewItem(new string[] { Thd6, " ", " ", " ", " ", " ", " ", 
+                listViewPapaM.Items.Add(new ListViewItem(new string[] { TotalHd, " ", " ", " ", " ", " ", " ", 
                 HoroM.PapaValuesBhava.Total.ToString() }));
             }
 
@@ -1318,13 +1318,13 @@ namespace PROPHET2024
         /// </summary>
         void AddRecordMarriageBureau(HoroscopeInData HoroData)
         {
-            int Saham;
+            int LagnaRasi;
             Horoscope myHoro = new Horoscope(HoroData, CDpath, papaExceptions);
             Astrology.PanchagaString PanchStr = Astrology.Horoscope.PanchangaStr(myHoro.Panchanga, GenOpts.ConLanguage);
 
             // Only elements 1..12 of the Rasi array are stored, one per Rasi column.
-            string[] Rasi = myHoro.BuildPlanetRasiStr(0, out Saham, Astrology.RasiCharStyle.SouthIndian);
-            string[] Nava = myHoro.BuildPlanetRasiStr(4, out Saham, Astrology.RasiCharStyle.SouthIndian);
+            string[] Rasi = myHoro.BuildPlanetRasiStr(0, out LagnaRasi, Astrology.RasiCharStyle.SouthIndian);
+            string[] Nava = myHoro.BuildPlanetRasiStr(4, out LagnaRasi, Astrology.RasiCharStyle.SouthIndian);
 
             SQLiteConnection conn = new SQLiteConnection(Miscellaneous.GetSQLiteCustomerURI());
             SQLiteCommand cmd = new SQLiteCommand("INSERT INTO MarriageBureau " +
@@ -1389,11 +1389,11 @@ namespace PROPHET2024
                 conn.Open();
                 if (cmd.ExecuteNonQuery() > 0)
                 {
-                    System.Int64 i64;
+                    System.Int64 RegNo;
                     // The rowid of the new row, reported to the user as the Reg. No.
-                    i64 = conn.LastInsertRowId;
+                    RegNo = conn.LastInsertRowId;
 
-                    MessageBox.Show("A record with Reg. No." + i64 + Environment.NewLine +
+                    MessageBox.Show("A record with Reg. No." + RegNo + Environment.NewLine +
                         "Name: " + HoroData.Name + Environment.NewLine +
                         "Birth Time: " + HoroData.BirTime.ToString("dd'/'MM'/'yyyy  hh':'mm':'ss tt") +
                         " has been added to marriage bureau database",
