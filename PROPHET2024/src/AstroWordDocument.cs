@@ -916,7 +916,6 @@ namespace PROPHET2024
             List<string> Age0Str = SqlData.GetSqlDataGroupLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "DA", 0, 3);
             string YYMMDD = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "YYMMDD");
 
-            int Psn = 1;
             // The option is read from HoroOptions as text and parsed with bool.Parse; a value not
             // yet written counts as "False".
             bool AntharDasaBool = bool.Parse((string)key1.GetValue("AntharDasa", "False"));
@@ -1009,7 +1008,6 @@ namespace PROPHET2024
                             paragraph0.AppendText(ReadDasaPrediction(DasaNo.ToString() + "_" + AntharDasa, AprNextDasaDate) + "\r\n");
                         else if (PratyantarDasaBool == true)
                             paragraph0.AppendText("--------------------------------------------------------------------------\r\n");
-                        Psn++;
 
                         // Pratyantar Part started
                         if (PratyantarDasaBool == true)
@@ -1058,7 +1056,6 @@ namespace PROPHET2024
                                 else
                                     paragraph0.AppendText(AprPrwnDasaDdate.ToString("dd-MM-yyyy") + "\r\n");
 
-                                Psn++;
                                 // Advances to the next lord in the nine-lord ring. Index 8 wraps
                                 // to 0.
                                 PratyantarDasa++;
@@ -1107,7 +1104,6 @@ namespace PROPHET2024
                         paragraph0.AppendText(ReadDasaPrediction(DasaNo.ToString() + "__0", NextDasaDate) + "\r\n");
                     else if (AntharDasaBool == true)
                         paragraph0.AppendText("--------------------------------------\r\n");
-                    Psn++;
 
                 }
 
@@ -1133,15 +1129,15 @@ namespace PROPHET2024
         {
             # region "Yoga Predictions"
             // The list items must be YogaIdName, which the foreach casts to.
-            ArrayList YogaNumberString;
+            ArrayList AppYogaList;
 
             if (AllApp == true)
             {
-                YogaNumberString = Yoga_dobj.AllApplicableYogaList;
+                AppYogaList = Yoga_dobj.AllApplicableYogaList;
             }
             else
             {
-                YogaNumberString = Yoga_dobj.AllApplicableBenificialYogaList;
+                AppYogaList = Yoga_dobj.AllApplicableBenificialYogaList;
             }
             IWParagraph paragraph1 = section.AddParagraph();
             paragraph1.ApplyStyle("IndianHeaderStyle");
@@ -1152,7 +1148,7 @@ namespace PROPHET2024
 
             int cntr = 1;
 
-            foreach (YogaIdName YogaIndexName in YogaNumberString)
+            foreach (YogaIdName YogaIndexName in AppYogaList)
             {
                 YogaData YoDa = SqlData.GetSqlDataYogaDetailesLite(SQLiteDataPath1, YogaIndexName.YogaID, GenOpts.ConLanguage);
                 // Yogas are numbered from 1, each followed by its condition and result.
@@ -1491,12 +1487,12 @@ namespace PROPHET2024
         }
         private void PapaValueOnBhavaAndRasi(bool OnBhava, IWSection section)
         {
-            string rows1;
+            string cellText;
 
             if (OnBhava == true)
-                rows1 = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Papa1b");
+                cellText = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Papa1b");
             else
-                rows1 = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Papa1a");
+                cellText = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Papa1a");
             string[] words = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Papa2").Split('?');// An array for 8, there after rach one to 8 individual
             
 
@@ -1507,7 +1503,7 @@ namespace PROPHET2024
             table1.ResetCells(6, 8);
             
             table1.ApplyHorizontalMerge(0, 0, 7);
-            AddTableCell(table1[0, 0], rows1, Color.Black, "IndianHeaderStyle");
+            AddTableCell(table1[0, 0], cellText, Color.Black, "IndianHeaderStyle");
             for (int i = 0; i < 8; i++)
                 AddTableCell(table1[1, i], words[i], Color.Black, "IndianHeaderStyle");
 
@@ -1532,12 +1528,12 @@ namespace PROPHET2024
             // In the summary, "?" becomes " = " and line breaks become spaces so it fits one
             // merged cell. The exception headings from the registry are then appended.
             if (OnBhava == true)
-                rows1 = HoroM.PapaValuesBhava.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + ".\r\n" + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
+                cellText = HoroM.PapaValuesBhava.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + ".\r\n" + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
             else
-                rows1 = HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + ".\r\n" + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
+                cellText = HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ") + ".\r\n" + Miscellaneous.BuildExceptionsHeds(Miscellaneous.GetRegistryHoroPapaExceptions(), SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "PapaException"));
 
             table1.ApplyHorizontalMerge(5, 0, 7);
-            AddTableCell(table1[5, 0], rows1, Color.Black, "IndianHeaderStyle");
+            AddTableCell(table1[5, 0], cellText, Color.Black, "IndianHeaderStyle");
             section.AddParagraph().AppendText(" ");
         }
         private void DrawBhavaTable(IWSection section)
@@ -1637,7 +1633,7 @@ namespace PROPHET2024
             paragragh.ApplyStyle(ParagraphStyle);
             paragragh.AppendText(CellText);
             cell.CellFormat.Borders.Color = CellBorderColor;
-            cell.CellFormat.Borders.LineWidth = Convert.ToSingle(0.5);
+            cell.CellFormat.Borders.LineWidth = 0.5f;
             cell.CellFormat.Borders.BorderType = BorderStyle.Single;
         }
 
@@ -1734,11 +1730,11 @@ namespace PROPHET2024
             // Positions here use the Lahiri ayanamsa regardless of the chart options.
             Planets P = new Planets(new LatLonLoc(latlonStr), Ayanamsa.LahiriCT);
             int BMalMonth = P.EngDateToMalayalam(bDateTime).Month;
-            double dummy1, dummy2;
-            double MoonRis;
+            double RahuLon, KethuLon;
+            double MoonLon;
             // Moon longitude × 3/40 is the longitude divided by 13°20′, one of 27 stars. Example:
             // 100° × 3 / 40 = 7.5, so star 7 counting from 0.
-            int BMoonDrish = (int)(P.MoonRahuKethu(bDateTime, out dummy1, out dummy2) * 3d / 40d);   // Star number of the birth Moon
+            int BMoonStar = (int)(P.MoonRahuKethu(bDateTime, out RahuLon, out KethuLon) * 3d / 40d);   // Star number of the birth Moon
 
             if (isMonthly == true)
             {
@@ -1746,12 +1742,12 @@ namespace PROPHET2024
                 MalDateTime Mal;
                 while (dateFrom <= dateTo)
                 {
-                    MoonRis = P.MoonRahuKethu(dateFrom, out dummy1, out dummy2);
+                    MoonLon = P.MoonRahuKethu(dateFrom, out RahuLon, out KethuLon);
                     // A matching day is one whose moon lies in the same star as at birth. It is
                     // compared as the truncated 0–26 star index.
-                    if ((int)(MoonRis * 3d / 40d) == BMoonDrish)
+                    if ((int)(MoonLon * 3d / 40d) == BMoonStar)
                     {
-                        PanchagaString NakTitYoga2 = Horoscope.PanchangaStr(P.Panchanga(P.Sun(dateFrom), MoonRis), GenOpts.ConLanguage);
+                        PanchagaString NakTitYoga2 = Horoscope.PanchangaStr(P.Panchanga(P.Sun(dateFrom), MoonLon), GenOpts.ConLanguage);
                         Mal = P.EngDateToMalayalam(dateFrom);
                         StarList = StarList + dateFrom.ToString("yyyy MMM dd ddd") + ",  " + Mal.Year.ToString() + " " + SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "M" + Mal.Month.ToString()) + "  " + Mal.Date.ToString() + ",  " + NakTitYoga2.Star  + ",  " + NakTitYoga2.Thithi + ",  " + NakTitYoga2.NithayYoga + "\r\n";
                         // After a hit, the search jumps 27 days, about one sidereal lunar month.
@@ -1786,10 +1782,10 @@ namespace PROPHET2024
                         // scan ends early when a 27-day hop leaves the month.
                         for (int i = 0; i < 65; i++)
                         {
-                            MoonRis = P.MoonRahuKethu(dateFrom, out dummy1, out dummy2);
-                            if ((int)(MoonRis * 3d / 40d) == BMoonDrish)
+                            MoonLon = P.MoonRahuKethu(dateFrom, out RahuLon, out KethuLon);
+                            if ((int)(MoonLon * 3d / 40d) == BMoonStar)
                             {
-                                PanchagaString NakTitYoga2 = Horoscope.PanchangaStr(P.Panchanga(P.Sun(dateFrom), MoonRis), GenOpts.ConLanguage);
+                                PanchagaString NakTitYoga2 = Horoscope.PanchangaStr(P.Panchanga(P.Sun(dateFrom), MoonLon), GenOpts.ConLanguage);
                                 Mal2 = P.EngDateToMalayalam(dateFrom);
                                 StarList = StarList + dateFrom.ToString("yyyy MMM dd ddd") + ",  " + Mal2.Year.ToString() + " " + SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "M" + Mal2.Month.ToString()) + "  " + Mal2.Date.ToString() + ",  " + NakTitYoga2.Star  + ",  " + NakTitYoga2.Thithi + ",  " + NakTitYoga2.NithayYoga + "\r\n";
                                 dateFrom = dateFrom.AddDays(27);            // Nak time hops 27 days ahead
@@ -2008,9 +2004,9 @@ namespace PROPHET2024
 
             // RasiOrBava is stored as text. True selects the rasi papa values for both persons and
             // false the bhava ones.
-            bool bra1 = bool.Parse((string)Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2024\\MatchOptions").GetValue("RasiOrBava", true));
+            bool rasiPapa = bool.Parse((string)Registry.CurrentUser.OpenSubKey("Software\\SoldavoPROPHET2024\\MatchOptions").GetValue("RasiOrBava", true));
             string BorB;
-            if (bra1 == true)
+            if (rasiPapa == true)
                 BorB = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "MatPapa0");
             else
                 BorB = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "MatPapa1");
@@ -2027,7 +2023,7 @@ namespace PROPHET2024
             for (int j = 0; j < 3; j++)
             {
                 string[] values;
-                if (bra1 == true)
+                if (rasiPapa == true)
                     values = HoroF.PapaValuesRasi.PapaStr[j].Split('?');
                 else
                     values = HoroF.PapaValuesBhava.PapaStr[j].Split('?');
@@ -2036,7 +2032,7 @@ namespace PROPHET2024
             }
 
 
-            if (bra1 == true)
+            if (rasiPapa == true)
                 BorB = HoroF.PapaValuesRasi.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ");
             else
                 BorB = HoroF.PapaValuesBhava.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ");
@@ -2053,7 +2049,7 @@ namespace PROPHET2024
             for (int j = 0; j < 3; j++)
             {
                 string[] values;
-                if (bra1 == true)
+                if (rasiPapa == true)
                     values = HoroM.PapaValuesRasi.PapaStr[j].Split('?');
                 else
                     values = HoroM.PapaValuesBhava.PapaStr[j].Split('?');
@@ -2061,7 +2057,7 @@ namespace PROPHET2024
                     AddTableCell(table1[j + 8, i], values[i], Color.Gray, "IndianBodyStyle");
             }
 
-            if (bra1 == true)
+            if (rasiPapa == true)
                 BorB = HoroM.PapaValuesRasi.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ");
             else
                 BorB = HoroM.PapaValuesBhava.PapaStr[3].Replace("?", " = ").Replace("\r\n", " ");
@@ -2399,8 +2395,7 @@ namespace PROPHET2024
                 // AllAppYogas chooses between all applicable yogas and only the beneficial ones.
                 bool AllApp = bool.Parse((string)key1.GetValue("AllAppYogas", true));
 
-                Yogas _listOfYogas = new Yogas(horoInData);
-                YogaPredictions(_listOfYogas, AllApp, section);
+                YogaPredictions(new Yogas(horoInData), AllApp, section);
             }
 
 
