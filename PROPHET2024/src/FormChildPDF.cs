@@ -594,7 +594,7 @@ namespace PROPHET2024
         /// </summary>
         private void BuildPrasnam(PdfPage pdfPage)
         {
-            string heads = HoroM.Name + ", " + HoroM.Time.ToString("dd-MM-yyyy, hh:mm:ss tt, dddd") + ", " +
+            string title = HoroM.Name + ", " + HoroM.Time.ToString("dd-MM-yyyy, hh:mm:ss tt, dddd") + ", " +
                 HoroM.Location.District + ", " + HoroM.Location.State + ", " + HoroM.Location.LatString + ", " +
                 HoroM.Location.LonString + ", " + HoroM.Location.TimeZoneString;
             List<string> tableHeads;
@@ -610,7 +610,7 @@ namespace PROPHET2024
             tableHeads.Add("16*"); tableHeads.Add("30*");
             // Index 0 becomes the spanning title, so the person and place line replaces the first
             // fetched heading.
-            tableHeads[0] = heads;
+            tableHeads[0] = title;
             PdfGrid pdfGrid = new PdfGrid();
             RectangleF bounds; PdfGridRow pdfGridRow;
             pdfGrid.Columns.Add(13);
@@ -632,14 +632,14 @@ namespace PROPHET2024
                     pdfGridRow.Cells[3].Value = HoroM.ThePlanet[i].RasiDegree;
                     // The SVargas value is printed, then GetKingPlanetofRasi turns it into a
                     // planet index whose ShortName follows the dash.
-                    pdfGridRow.Cells[4].Value = HoroM.SVargas[i, 0].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 0])].ShortName;
+                    pdfGridRow.Cells[4].Value = HoroM.SVargas[i, 0].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 0])].ShortName;
                     pdfGridRow.Cells[5].Value = HoroM.ThePlanet[HoroM.SVargas[i, 1]].ShortName;
-                    pdfGridRow.Cells[6].Value = HoroM.SVargas[i, 2].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 2])].ShortName;
-                    pdfGridRow.Cells[7].Value = HoroM.SVargas[i, 3].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 3])].ShortName;
-                    pdfGridRow.Cells[8].Value = HoroM.SVargas[i, 4].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 4])].ShortName;
-                    pdfGridRow.Cells[9].Value = HoroM.SVargas[i, 5].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 5])].ShortName;
-                    pdfGridRow.Cells[10].Value = HoroM.SVargas[i, 6].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 6])].ShortName;
-                    pdfGridRow.Cells[11].Value = HoroM.SVargas[i, 7].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 7])].ShortName;
+                    pdfGridRow.Cells[6].Value = HoroM.SVargas[i, 2].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 2])].ShortName;
+                    pdfGridRow.Cells[7].Value = HoroM.SVargas[i, 3].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 3])].ShortName;
+                    pdfGridRow.Cells[8].Value = HoroM.SVargas[i, 4].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 4])].ShortName;
+                    pdfGridRow.Cells[9].Value = HoroM.SVargas[i, 5].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 5])].ShortName;
+                    pdfGridRow.Cells[10].Value = HoroM.SVargas[i, 6].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 6])].ShortName;
+                    pdfGridRow.Cells[11].Value = HoroM.SVargas[i, 7].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[i, 7])].ShortName;
                     pdfGridRow.Cells[12].Value = HoroM.ThePlanet[HoroM.SVargas[i, 8]].ShortName;
                 }
             }
@@ -968,9 +968,9 @@ namespace PROPHET2024
                 statusStrip.Refresh();
                 // AllAppYogas true lists every applicable yoga. False lists only the beneficial
                 // ones.
-                bool AppYogaOnNot = bool.Parse((string)regKey1.GetValue("AllAppYogas", true));
+                bool allAppYogas = bool.Parse((string)regKey1.GetValue("AllAppYogas", true));
                 Yogas ListOfYogas = new Yogas(HoroInData);
-                layoutResult = YogaPredictions(ListOfYogas, AppYogaOnNot, page1, layoutResult);
+                layoutResult = YogaPredictions(ListOfYogas, allAppYogas, page1, layoutResult);
             }
             if (bool.Parse((string)regKey1.GetValue("MahaDasa", false))) // vimsothari DASA
             {
@@ -1095,23 +1095,23 @@ namespace PROPHET2024
             List<string> heads = new List<string>();
             heads.Add(SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "MatPapa25"));
             heads.Add(HoroF.Name); heads.Add(HoroM.Name);
-            string str1 = ""; string str2 = "";
+            string dasaLinesF = ""; string dasaLinesM = "";
             // Each list becomes one multi-line cell, with one "name start . . . end" line per
             // dasa.
             for (int i = 0; i < 9; i++)
             {
-                str1 = str1 + MatchR.DasaMatch.FemaleDasaList[i].DasaName + " " +
+                dasaLinesF = dasaLinesF + MatchR.DasaMatch.FemaleDasaList[i].DasaName + " " +
                     MatchR.DasaMatch.FemaleDasaList[i].StartDT.ToString("dd-MM-yyyy") + " . . . " +
                     MatchR.DasaMatch.FemaleDasaList[i].EndDT.ToString("dd-MM-yyyy") + "\r\n";
-                str2 = str2 + MatchR.DasaMatch.MaleDasaList[i].DasaName + " " +
+                dasaLinesM = dasaLinesM + MatchR.DasaMatch.MaleDasaList[i].DasaName + " " +
                     MatchR.DasaMatch.MaleDasaList[i].StartDT.ToString("dd-MM-yyyy") + " . . . " +
                     MatchR.DasaMatch.MaleDasaList[i].EndDT.ToString("dd-MM-yyyy") + "\r\n";
             }
             PdfGrid pdfGrid = new PdfGrid();
             pdfGrid.Columns.Add(2);
             PdfGridRow pdfGridRow = pdfGrid.Rows.Add();
-            pdfGridRow.Cells[0].Value = str1;
-            pdfGridRow.Cells[1].Value = str2;
+            pdfGridRow.Cells[0].Value = dasaLinesF;
+            pdfGridRow.Cells[1].Value = dasaLinesM;
             pdfGridRow = pdfGrid.Rows.Add(); pdfGridRow.Cells[0].ColumnSpan = 2;
             pdfGridRow.Cells[0].Value = MatchR.DasaMatch.EqualDasaStr + "\r\n" + MatchR.DasaMatch.DasaOverlapStr;
             FormatTabel(pdfGrid, heads);
@@ -1282,38 +1282,38 @@ namespace PROPHET2024
             pdfGridRow.Cells[0].Value = heds[6];
             pdfGridRow.Cells[1].Value = HoroF.SunRise.ToString("hh:mm:ss tt") + ", " + HoroF.SunSet.ToString("hh:mm:ss tt");
             pdfGridRow.Cells[2].Value = HoroM.SunRise.ToString("hh:mm:ss tt") + ", " + HoroM.SunSet.ToString("hh:mm:ss tt");
-            MalDateTimeString malDateFHMale = Horoscope.MalDateTimeStr(HoroF.MalDate, GenOpts.ConLanguage);
-            MalDateTimeString malDateFHFemale = Horoscope.MalDateTimeStr(HoroM.MalDate, GenOpts.ConLanguage);
+            MalDateTimeString malDateF = Horoscope.MalDateTimeStr(HoroF.MalDate, GenOpts.ConLanguage);
+            MalDateTimeString malDateM = Horoscope.MalDateTimeStr(HoroM.MalDate, GenOpts.ConLanguage);
             pdfGridRow = pdfGrid.Rows.Add();
             pdfGridRow.Cells[0].Value = heds[7];
-            pdfGridRow.Cells[1].Value = malDateFHMale.Ayanam + ", " + malDateFHMale.Rethu + ", " + malDateFHMale.Date + ", " + malDateFHMale.Week + ", " + malDateFHMale.Time;
-            pdfGridRow.Cells[2].Value = malDateFHFemale.Ayanam + ", " + malDateFHFemale.Rethu + ", " + malDateFHFemale.Date + ", " + malDateFHFemale.Week + ", " + malDateFHFemale.Time;
-            PanchagaString panchagaStringMale = Horoscope.PanchangaStr(HoroF.Panchanga, GenOpts.ConLanguage);
-            PanchagaString panchagaStringFemale = Horoscope.PanchangaStr(HoroM.Panchanga, GenOpts.ConLanguage);
+            pdfGridRow.Cells[1].Value = malDateF.Ayanam + ", " + malDateF.Rethu + ", " + malDateF.Date + ", " + malDateF.Week + ", " + malDateF.Time;
+            pdfGridRow.Cells[2].Value = malDateM.Ayanam + ", " + malDateM.Rethu + ", " + malDateM.Date + ", " + malDateM.Week + ", " + malDateM.Time;
+            PanchagaString panchagaStringF = Horoscope.PanchangaStr(HoroF.Panchanga, GenOpts.ConLanguage);
+            PanchagaString panchagaStringM = Horoscope.PanchangaStr(HoroM.Panchanga, GenOpts.ConLanguage);
             pdfGridRow = pdfGrid.Rows.Add();
             pdfGridRow.Cells[0].Value = heds[8];
-            pdfGridRow.Cells[1].Value = panchagaStringMale.Star + " " + panchagaStringMale.StarPada;
-            pdfGridRow.Cells[2].Value = panchagaStringFemale.Star + " " + panchagaStringFemale.StarPada;
+            pdfGridRow.Cells[1].Value = panchagaStringF.Star + " " + panchagaStringF.StarPada;
+            pdfGridRow.Cells[2].Value = panchagaStringM.Star + " " + panchagaStringM.StarPada;
             pdfGridRow = pdfGrid.Rows.Add();
             pdfGridRow.Cells[0].Value = heds[9];
-            pdfGridRow.Cells[1].Value = panchagaStringMale.StarMis1;
-            pdfGridRow.Cells[2].Value = panchagaStringFemale.StarMis1;
+            pdfGridRow.Cells[1].Value = panchagaStringF.StarMis1;
+            pdfGridRow.Cells[2].Value = panchagaStringM.StarMis1;
             pdfGridRow = pdfGrid.Rows.Add();
             pdfGridRow.Cells[0].Value = heds[10];
-            pdfGridRow.Cells[1].Value = panchagaStringMale.StarMis2;
-            pdfGridRow.Cells[2].Value = panchagaStringFemale.StarMis2;
+            pdfGridRow.Cells[1].Value = panchagaStringF.StarMis2;
+            pdfGridRow.Cells[2].Value = panchagaStringM.StarMis2;
             pdfGridRow = pdfGrid.Rows.Add();
             pdfGridRow.Cells[0].Value = heds[11];
-            pdfGridRow.Cells[1].Value = panchagaStringMale.Thithi;
-            pdfGridRow.Cells[2].Value = panchagaStringFemale.Thithi;
+            pdfGridRow.Cells[1].Value = panchagaStringF.Thithi;
+            pdfGridRow.Cells[2].Value = panchagaStringM.Thithi;
             pdfGridRow = pdfGrid.Rows.Add();
             pdfGridRow.Cells[0].Value = heds[12];
-            pdfGridRow.Cells[1].Value = panchagaStringMale.Karanam;
-            pdfGridRow.Cells[2].Value = panchagaStringFemale.Karanam;
+            pdfGridRow.Cells[1].Value = panchagaStringF.Karanam;
+            pdfGridRow.Cells[2].Value = panchagaStringM.Karanam;
             pdfGridRow = pdfGrid.Rows.Add();
             pdfGridRow.Cells[0].Value = heds[13];
-            pdfGridRow.Cells[1].Value = panchagaStringMale.NithayYoga;
-            pdfGridRow.Cells[2].Value = panchagaStringFemale.NithayYoga;
+            pdfGridRow.Cells[1].Value = panchagaStringF.NithayYoga;
+            pdfGridRow.Cells[2].Value = panchagaStringM.NithayYoga;
             pdfGridRow = pdfGrid.Rows.Add();
             pdfGridRow.Cells[0].Value = heds[14];
             pdfGridRow.Cells[1].Value = Horoscope.BalanceDasaStr(HoroF.BalanceDasa, GenOpts.ConLanguage);
@@ -1435,12 +1435,11 @@ namespace PROPHET2024
             // Four strings: the title, then the labels for the main, sub and third-level periods.
             List<string> tableHeads = SqlData.GetSqlDataGroupLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "DA", 0, 3);
             string mdY = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "YYMMDD");
-            int pageCount = 1;
             bool predictADAP = bool.Parse((string)regKey1.GetValue("AntharDasa", "False"));
             bool predictPD = bool.Parse((string)regKey1.GetValue("PratyantarDasa", "False"));
             bool predictMDP = bool.Parse((string)regKey1.GetValue("PredictionsMahaDasa", "False"));
             bool predictADP = bool.Parse((string)regKey1.GetValue("PredictionsAntharDasa", "False"));
-            PdfTextElement dasaElement1 = new PdfTextElement(tableHeads[0].ToString());
+            PdfTextElement dasaElement1 = new PdfTextElement(tableHeads[0]);
             dasaElement1.Font = new PdfTrueTypeFont(new Font(GenOpts.ConFontName, GenOpts.ConFontSize + 2, FontStyle.Bold), true);
             dasaElement1.StringFormat = format;
             layoutResult = dasaElement1.Draw(layoutResult.Page, new RectangleF(0, layoutResult.Bounds.Bottom + 50, pdfpage.GetClientSize().Width, pdfpage.GetClientSize().Height));
@@ -1473,7 +1472,7 @@ namespace PROPHET2024
                         DateTime lastADAP = adap0;
                         // 3.04375 is 365.25 / 120, so a sub-period lasts main years × sub years /
                         // 120 years, in days. Example: 7 × 20 × 3.04375 = 426.125 days.
-                        addedDays = addedDays + (double)(dasaYears[dasaNo] * dasaYears[ADAPdasaNo] * 3.04375);
+                        addedDays = addedDays + dasaYears[dasaNo] * dasaYears[ADAPdasaNo] * 3.04375;
                         adap0 = (startDasa.AddDays(addedDays));
                         // This sub-period ended before birth. It is not printed, and the sub index
                         // moves on.
@@ -1502,7 +1501,6 @@ namespace PROPHET2024
                             else if (predictPD)
                                 dasaElement1.Text = dasaElement1.Text + "--------------------------------------------------------------------------\r\n";
 
-                            pageCount++;
 
                             if (predictPD) // PD
                             {
@@ -1536,7 +1534,6 @@ namespace PROPHET2024
                                             dasaElement1.Text = dasaElement1.Text + adap0.ToString("dd-MM-yyyy") + "\r\n";
                                         else
                                             dasaElement1.Text = dasaElement1.Text + adap3.ToString("dd-MM-yyyy") + "\r\n";
-                                        pageCount++;
                                         PDdasaNo = PDdasaNo + 1; if (PDdasaNo > 8) PDdasaNo = 0;
                                     }
                                 }
@@ -1563,7 +1560,6 @@ namespace PROPHET2024
                         dasaElement1.Text = dasaElement1.Text + ReadDasaPrediction(dasaNo.ToString() + "__0", endDasa) + "\r\n";
                     else if (predictADAP)
                         dasaElement1.Text = dasaElement1.Text + "--------------------------------------\r\n";
-                    pageCount++;
                 }
             }
             // The whole text is drawn as one element starting 10 points below the heading.
@@ -1638,8 +1634,8 @@ namespace PROPHET2024
             layoutResult = element1.Draw(layoutResult.Page, new RectangleF(0, layoutResult.Bounds.Bottom + 5, pdfpage.GetClientSize().Width, pdfpage.GetClientSize().Height));
             // The Karanam key takes two lookups. The TITHI table, column "KarNo" plus Karanam and
             // row "T" plus the 0-based Thithi, gives the number used after "Kar".
-            string TithiNo = SqlData.GetSqlDataLite(SQLiteDataPath1, "TITHI", "KarNo" + HoroM.Panchanga.Karanam.ToString(), "IdStr", "T" + HoroM.Panchanga.Thithi.ToString());
-            element1.Text = SqlData.GetSqlDataLite(SQLiteDataPath1, gp, "Phal" + GenOpts.ConLanguage, "KeyID", "Kar" + TithiNo);
+            string karanam = SqlData.GetSqlDataLite(SQLiteDataPath1, "TITHI", "KarNo" + HoroM.Panchanga.Karanam.ToString(), "IdStr", "T" + HoroM.Panchanga.Thithi.ToString());
+            element1.Text = SqlData.GetSqlDataLite(SQLiteDataPath1, gp, "Phal" + GenOpts.ConLanguage, "KeyID", "Kar" + karanam);
             element1.Font = new PdfTrueTypeFont(new Font(GenOpts.ConFontName, GenOpts.ConFontSize, FontStyle.Regular), true);
             layoutResult = element1.Draw(layoutResult.Page, new RectangleF(0, layoutResult.Bounds.Bottom + 5, pdfpage.GetClientSize().Width, pdfpage.GetClientSize().Height));
             element1.Text = SqlData.GetSqlDataLite(SQLiteDataPath1, gp, "Phal" + GenOpts.ConLanguage, "KeyID", "Yog" + (HoroM.Panchanga.NithayYoga + 1).ToString());
@@ -1751,23 +1747,23 @@ namespace PROPHET2024
             float YMargin = 0;
             if (!isOnTop) YMargin = layoutResult.Bounds.Bottom + 20;
             if (pageSize == PdfPageSize.A5) YMargin = 0;
-            string[] gockharaHeds; List<string> heads = new List<string>();
+            string[] words; List<string> heads = new List<string>();
             string[] AShtaStrings = HoroM.BuildAshtavargaString(HoroM.AshVarga);
             PdfGrid pdfGrid = new PdfGrid();
             pdfGrid.Columns.Add(14);
             pdfGrid.Columns[0].Width = 50;
             for (int j = 1; j < 9; j++)
             {
-                gockharaHeds = AShtaStrings[j].Split('?');
+                words = AShtaStrings[j].Split('?');
                 PdfGridRow pdfGridRow = pdfGrid.Rows.Add();
                 for (int i = 0; i < 14; i++)
                 {
-                    pdfGridRow.Cells[i].Value = gockharaHeds[i];
+                    pdfGridRow.Cells[i].Value = words[i];
                 }
             }
             // AShtaStrings[0] must split into at least 14 heads, giving 15 with the title.
-            gockharaHeds = AShtaStrings[0].Split('?');
-            heads = StringToList(gockharaHeds);
+            words = AShtaStrings[0].Split('?');
+            heads = StringToList(words);
             heads.Insert(0, SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "AHTAK1"));
             // On A5 the column heads use a fixed 9-point font so that 14 heads fit.
             if (pageSize == PdfPageSize.A5)
@@ -1776,22 +1772,22 @@ namespace PROPHET2024
                 FormatTabel(pdfGrid, heads);
             layoutResult = pdfGrid.Draw(pdfpage, new PointF(0, YMargin));
             PdfGraphics g1 = pdfpage.Graphics;
-            float _height = layoutResult.Bounds.Bottom;
+            float gridBottom = layoutResult.Bounds.Bottom;
             // Seven small charts in two rows, 80 points apart. The second row is 80 lower and
             // shifted 40 right. Chart 8 is larger: it sits to the right on A4 and below on A5.
-            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[1].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 10, _height + 5);
-            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[2].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 90, _height + 5);
-            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[3].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 170, _height + 5);
-            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[4].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 250, _height + 5);
-            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[5].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 50, _height + 85);
-            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[6].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 130, _height + 85);
+            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[1].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 10, gridBottom + 5);
+            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[2].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 90, gridBottom + 5);
+            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[3].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 170, gridBottom + 5);
+            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[4].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 250, gridBottom + 5);
+            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[5].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 50, gridBottom + 85);
+            g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[6].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 130, gridBottom + 85);
             // layoutResult comes from the seventh chart, so the next block is placed by that
             // chart. The larger chart drawn through g1 is not part of it.
-            layoutResult = new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[7].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)).Draw(pdfpage, 210, _height + 85);
+            layoutResult = new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[7].Split('?'), new Size(100, 100), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)).Draw(pdfpage, 210, gridBottom + 85);
             if (pageSize == PdfPageSize.A4)
-                g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[8].Split('?'), new Size(150, 150), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 340, _height + 10);
+                g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[8].Split('?'), new Size(150, 150), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 340, gridBottom + 10);
             else
-                g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[8].Split('?'), new Size(150, 150), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 115, _height + 165);
+                g1.DrawImage(new PdfBitmap(HoroM.DrawAshtakChartNew(AShtaStrings[8].Split('?'), new Size(150, 150), CharStyle, GenOpts.ConFontName, GenOpts.ConFontSize)), 115, gridBottom + 165);
             return layoutResult;
         }
         /// <summary>
@@ -1805,8 +1801,8 @@ namespace PROPHET2024
             if (!isOnTop) YMargin = layoutResult.Bounds.Bottom + 20;
             if (pageSize == PdfPageSize.A5) YMargin = 0;
             string heds = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "SHAD2");
-            string[] gockharaHeds = heds.Split('?');
-            List<string> heads = StringToList(gockharaHeds);
+            string[] words = heds.Split('?');
+            List<string> heads = StringToList(words);
             heads.Insert(0, SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "SHAD1"));
             PdfGrid pdfGrid = new PdfGrid();
             pdfGrid.Columns.Add(10);
@@ -1817,14 +1813,14 @@ namespace PROPHET2024
                 if (j < 11)
                 {
                     pdfGridRow.Cells[0].Value = HoroM.ThePlanet[j].LongName;
-                    pdfGridRow.Cells[1].Value = HoroM.SVargas[j, 0].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 0])].ShortName;
+                    pdfGridRow.Cells[1].Value = HoroM.SVargas[j, 0].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 0])].ShortName;
                     pdfGridRow.Cells[2].Value = HoroM.ThePlanet[HoroM.SVargas[j, 1]].ShortName;
-                    pdfGridRow.Cells[3].Value = HoroM.SVargas[j, 2].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 2])].ShortName;
-                    pdfGridRow.Cells[4].Value = HoroM.SVargas[j, 3].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 3])].ShortName;
-                    pdfGridRow.Cells[5].Value = HoroM.SVargas[j, 4].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 4])].ShortName;
-                    pdfGridRow.Cells[6].Value = HoroM.SVargas[j, 5].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 5])].ShortName;
-                    pdfGridRow.Cells[7].Value = HoroM.SVargas[j, 6].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 6])].ShortName;
-                    pdfGridRow.Cells[8].Value = HoroM.SVargas[j, 7].ToString() + "-" + HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 7])].ShortName;
+                    pdfGridRow.Cells[3].Value = HoroM.SVargas[j, 2].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 2])].ShortName;
+                    pdfGridRow.Cells[4].Value = HoroM.SVargas[j, 3].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 3])].ShortName;
+                    pdfGridRow.Cells[5].Value = HoroM.SVargas[j, 4].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 4])].ShortName;
+                    pdfGridRow.Cells[6].Value = HoroM.SVargas[j, 5].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 5])].ShortName;
+                    pdfGridRow.Cells[7].Value = HoroM.SVargas[j, 6].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 6])].ShortName;
+                    pdfGridRow.Cells[8].Value = HoroM.SVargas[j, 7].ToString() + "-" + HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.SVargas[j, 7])].ShortName;
                     pdfGridRow.Cells[9].Value = HoroM.ThePlanet[HoroM.SVargas[j, 8]].ShortName;
                 }
                 else
@@ -1877,22 +1873,22 @@ namespace PROPHET2024
             else
                 heds = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Papa1a");
             // Papa2 must split into at least eight heads for the eight columns.
-            string[] gockharaHeds = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Papa2").Split('?');
-            List<string> heads = StringToList(gockharaHeds);
+            string[] words = SqlData.GetSqlDataLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "Papa2").Split('?');
+            List<string> heads = StringToList(words);
             heads.Insert(0, heds);
             PdfGrid pdfGrid = new PdfGrid();
             pdfGrid.Columns.Add(8);
             for (int j = 0; j < 3; j++)
             {
                 if (OnBhava)
-                    gockharaHeds = HoroM.PapaValuesBhava.PapaStr[j].Split('?');
+                    words = HoroM.PapaValuesBhava.PapaStr[j].Split('?');
                 else
-                    gockharaHeds = HoroM.PapaValuesRasi.PapaStr[j].Split('?');
+                    words = HoroM.PapaValuesRasi.PapaStr[j].Split('?');
                 PdfGridRow pdfGridRow = pdfGrid.Rows.Add();
                 for (int i = 0; i < 8; i++)
                 {
 
-                    pdfGridRow.Cells[i].Value = gockharaHeds[i];
+                    pdfGridRow.Cells[i].Value = words[i];
                 }
             }
             PdfGridRow pdfGridRow1 = pdfGrid.Rows.Add(); pdfGridRow1.Cells[0].ColumnSpan = 8;
@@ -1929,7 +1925,7 @@ namespace PROPHET2024
             float YMargin = 0;
             if (!isOnTop) YMargin = layoutResult.Bounds.Bottom + 20;
             List<string> heads = SqlData.GetSqlDataGroupLite(SQLiteDataPath1, "HeadStrings", "HED" + GenOpts.ConLanguage, "IdStr", "BHAVA", 1, 8);
-            string[] SlokaHeds = HoroM.BuildPlanetsBhavaRasiString(9);
+            string[] houseRows = HoroM.BuildPlanetsBhavaRasiString(9);
             PdfGrid pdfGrid = new PdfGrid();
             pdfGrid.Columns.Add(6);
             pdfGrid.Columns[0].Width = 35; pdfGrid.Columns[1].Width = 68; pdfGrid.Columns[2].Width = 68; pdfGrid.Columns[3].Width = 68; pdfGrid.Columns[4].Width = 80; pdfGrid.Columns[5].Width = 90;
@@ -1940,7 +1936,7 @@ namespace PROPHET2024
                 pdfGridRow.Cells[1].Value = Planets.DegreeToString(HoroM.Bhava[i, 0], false);
                 pdfGridRow.Cells[2].Value = Planets.DegreeToString(HoroM.Bhava[i, 1], false);
                 pdfGridRow.Cells[3].Value = Planets.DegreeToString(HoroM.Bhava[i, 2], false);
-                string[] temp = SlokaHeds[i].Split('?');
+                string[] temp = houseRows[i].Split('?');
                 pdfGridRow.Cells[4].Value = temp[0];
                 if (temp[1] == string.Empty) temp[1] = "-"; pdfGridRow.Cells[5].Value = temp[1];
             }
@@ -1977,7 +1973,7 @@ namespace PROPHET2024
                 pdfGridRow.Cells[0].Value = HoroM.ThePlanet[i].LongName;
                 pdfGridRow.Cells[1].Value = HoroM.ThePlanet[i].RasiName + ";" + HoroM.ThePlanet[i].RasiDegree;
                 pdfGridRow.Cells[2].Value = HoroM.ThePlanet[i].StrPosStreng;
-                pdfGridRow.Cells[3].Value = HoroM.ThePlanet[(int)Planets.GetKingPlanetofRasi(HoroM.ThePlanet[i].RasiNumber)].ShortName;
+                pdfGridRow.Cells[3].Value = HoroM.ThePlanet[Planets.GetKingPlanetofRasi(HoroM.ThePlanet[i].RasiNumber)].ShortName;
                 pdfGridRow.Cells[4].Value = HoroM.ThePlanet[i].StrDhristi;
                 pdfGridRow.Cells[5].Value = HoroM.ThePlanet[i].RasiStar;
             }
