@@ -48,11 +48,10 @@ namespace PROPHET2024
             //
             InitializeComponent();
 
-            string[] SomePaths = Application.StartupPath.Split(System.IO.Path.DirectorySeparatorChar);
             DataConnString = Miscellaneous.GetSQLiteProphetURI();
         }
 
-        private void FormPeriodicEphimeris_Load(object sender, EventArgs e)
+        private void FormPanchangaTurn_Load(object sender, EventArgs e)
         {
             // Opened writable and created when missing, so the GetValue call below never runs on a
             // null key.
@@ -447,7 +446,7 @@ namespace PROPHET2024
             this.Controls.Add(this.GBoxPlace);
             this.Controls.Add(this.groupBox1);
             this.Name = "FormPanchangaTurn";
-            this.Load += new EventHandler(this.FormPeriodicEphimeris_Load);
+            this.Load += new EventHandler(this.FormPanchangaTurn_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.GBoxPlace.ResumeLayout(false);

@@ -619,7 +619,7 @@ namespace PROPHET2024
         /// Restore copies the chosen file over the live copy in the per-user data folder. Nothing
         /// is copied unless the user confirms.
         /// </summary>
-        private void toolStripMenuItem1_Click_1(object sender, EventArgs e) //Restore
+        private void toolStripMenuItemRestore_Click(object sender, EventArgs e) //Restore
         {
              OpenFileDialog oFileDialog = new OpenFileDialog();
 
@@ -1117,7 +1117,7 @@ namespace PROPHET2024
             this.toolStripMenuItemRestore.Image = Properties.Resources.Data_Database_Backup_icon;
             this.toolStripMenuItemRestore.Name = "toolStripMenuItemRestore";
             resources.ApplyResources(this.toolStripMenuItemRestore, "toolStripMenuItemRestore");
-            this.toolStripMenuItemRestore.Click += new EventHandler(this.toolStripMenuItem1_Click_1);
+            this.toolStripMenuItemRestore.Click += new EventHandler(this.toolStripMenuItemRestore_Click);
             // 
             // windowsMenu
             // 

@@ -82,7 +82,7 @@ namespace PROPHET2024
             Cursor = Cursors.Default;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonGraph_Click(object sender, EventArgs e)
         {
             LatLonStr LatLonStr1 = default(LatLonStr);
             LatLonStr1.Latitude = labelLatLon.Text.Split('|')[0];
@@ -276,7 +276,7 @@ namespace PROPHET2024
             this.UpdatePanchanga();
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button1_Click(object sender, EventArgs e)
         {
             // Requires this form's parent's parent to be a Form; otherwise the cast or the Parent
             // access throws.
@@ -310,45 +310,45 @@ namespace PROPHET2024
             // The star index is 0-based and the MemoStrings keys start at 1. Each memo is
             // "heading:body"; text after a second ':' is not shown, and a memo without ':' shows
             // only its heading.
-            string[] strArray = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Nak" + (Horo1.Panchanga.Star + 1)).Split(':');
+            string[] memo = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Nak" + (Horo1.Panchanga.Star + 1)).Split(':');
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Bold);
-            this.richTextBoxDay.AppendText(strArray[0] + " : ");
+            this.richTextBoxDay.AppendText(memo[0] + " : ");
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Regular);
-            if (strArray.Length > 1)
-                this.richTextBoxDay.AppendText(strArray[1] + "\r\n\r\n");
+            if (memo.Length > 1)
+                this.richTextBoxDay.AppendText(memo[1] + "\r\n\r\n");
             // Thithi numbers 16 to 29 fold onto 1 to 14 so both fortnights share descriptions; 15
             // and 30 keep their own. Example: Thithi 20 gives 21, then "Tit6".
-            int num = Horo1.Panchanga.Thithi + 1;
-            if (num > 15 && num < 30)
-                num -= 15;
-            strArray = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Tit" + num).Split(':');
+            int thithi = Horo1.Panchanga.Thithi + 1;
+            if (thithi > 15 && thithi < 30)
+                thithi -= 15;
+            memo = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Tit" + thithi).Split(':');
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Bold);
-            this.richTextBoxDay.AppendText(strArray[0] + " : ");
+            this.richTextBoxDay.AppendText(memo[0] + " : ");
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Regular);
-            if (strArray.Length > 1)
-                this.richTextBoxDay.AppendText(strArray[1] + "\r\n\r\n");
+            if (memo.Length > 1)
+                this.richTextBoxDay.AppendText(memo[1] + "\r\n\r\n");
             // The Karanam description key is found through the TITHI table (column "KarNo" +
             // Karanam, row "T" + Thithi). Both values are used here without the +1 added to the
             // others.
-            string sqlDataLite = SqlData.GetSqlDataLite(this.DataConnString, "TITHI", "KarNo" + Horo1.Panchanga.Karanam, "IdStr", "T" + Horo1.Panchanga.Thithi);
-            strArray = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Kar" + sqlDataLite).Split(':');
+            string karanam = SqlData.GetSqlDataLite(this.DataConnString, "TITHI", "KarNo" + Horo1.Panchanga.Karanam, "IdStr", "T" + Horo1.Panchanga.Thithi);
+            memo = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Kar" + karanam).Split(':');
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Bold);
-            this.richTextBoxDay.AppendText(strArray[0] + " : ");
+            this.richTextBoxDay.AppendText(memo[0] + " : ");
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Regular);
-            if (strArray.Length > 1)
-                this.richTextBoxDay.AppendText(strArray[1] + "\r\n\r\n");
-            strArray = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Yog" + (Horo1.Panchanga.NithayYoga + 1)).Split(':');
+            if (memo.Length > 1)
+                this.richTextBoxDay.AppendText(memo[1] + "\r\n\r\n");
+            memo = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Yog" + (Horo1.Panchanga.NithayYoga + 1)).Split(':');
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Bold);
-            this.richTextBoxDay.AppendText(strArray[0] + " : ");
+            this.richTextBoxDay.AppendText(memo[0] + " : ");
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Regular);
-            if (strArray.Length > 1)
-                this.richTextBoxDay.AppendText(strArray[1] + "\r\n\r\n");
-            strArray = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Day" + Horo1.MalDate.Week).Split(':');
+            if (memo.Length > 1)
+                this.richTextBoxDay.AppendText(memo[1] + "\r\n\r\n");
+            memo = SqlData.GetSqlDataLite(this.DataConnString, "MemoStrings", this.Language, "IdStr", "Day" + Horo1.MalDate.Week).Split(':');
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Bold);
-            this.richTextBoxDay.AppendText(strArray[0] + " : ");
+            this.richTextBoxDay.AppendText(memo[0] + " : ");
             this.richTextBoxDay.SelectionFont = new Font(this.Font1, FontStyle.Regular);
-            if (strArray.Length > 1)
-                this.richTextBoxDay.AppendText(strArray[1] + "\r\n\r\n");
+            if (memo.Length > 1)
+                this.richTextBoxDay.AppendText(memo[1] + "\r\n\r\n");
             if (this.checkBoxDrawRasi.Checked)
             {
                 this.pictureBoxRasi.Image?.Dispose();
@@ -616,7 +616,7 @@ namespace PROPHET2024
             resources.ApplyResources(this.button1, "button1");
             this.button1.Name = "button1";
             this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click_1);
+            this.button1.Click += new EventHandler(this.button1_Click);
             // 
             // comboBoxEvent
             // 
@@ -642,7 +642,7 @@ namespace PROPHET2024
             resources.ApplyResources(this.buttonGraph, "buttonGraph");
             this.buttonGraph.Name = "buttonGraph";
             this.buttonGraph.UseVisualStyleBackColor = true;
-            this.buttonGraph.Click += new EventHandler(this.button1_Click);
+            this.buttonGraph.Click += new EventHandler(this.buttonGraph_Click);
             // 
             // GBoxPlace
             // 

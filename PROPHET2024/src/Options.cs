@@ -20,7 +20,7 @@ namespace PROPHET2024
         {
             InitializeComponent();
             GenOptions GenOpts = Miscellaneous.GetRegistryGenOptions();
-            comboFontName.Items.AddRange(Array.ConvertAll(FontFamily.Families, f => (object)f.Name));
+            comboFontName.Items.AddRange(Array.ConvertAll(FontFamily.Families, f => f.Name));
             comboLanguage.SelectedIndex = Array.IndexOf(Languages, GenOpts.ConLanguage);
             comboFontName.Text = GenOpts.ConFontName;
             numericFontSize.Value = Math.Min(Math.Max((decimal)GenOpts.ConFontSize, numericFontSize.Minimum), numericFontSize.Maximum);
